@@ -1,0 +1,82 @@
+#pragma warning disable 1591
+
+using IXDATOR;
+using IXDATOR.Enums;
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+public sealed partial class fb : PanelBase
+{
+    public fb()
+    {
+        InitializeComponent();
+    }
+
+    #region Methods
+
+    public void RefreshTeamList()
+    {
+        if (LeagueContext.GameSettings == null)
+        {
+            return;
+        }
+        SuspendLayout();
+        // The loop reads all 25 slots, so the league must hold at least 25 teams or teams[i]
+        // throws.
+        var teams = LeagueContext.GameSettings.Teams.OrderBy(a => a.TeamRank).Take(25).ToList();
+        for (var i = 0; i < 25; i++)
+        {
+            var label1 = (Label)Controls[StringTable.esa(940281610) + (i + 1)];
+            var pb1 = (PictureBox)Controls[StringTable.esa(940293814) + (i + 1)];
+            // Declared inside the loop, so each click handler captures its own row's team rather
+            // than the last one.
+            var cCurrentTeam = teams[i];
+            pb1.Image = cCurrentTeam.TeamLogo_Small;
+            label1.Text = cCurrentTeam.TeamNameWithRecord;
+            if (cCurrentTeam.CPURun == false)
+            {
+                label1.Font = new System.Drawing.Font(label1.Font, System.Drawing.FontStyle.Bold);
+            }
+            else
+            {
+                label1.Font = new System.Drawing.Font(label1.Font, System.Drawing.FontStyle.Regular);
+            }
+            pb1.Cursor = Cursors.Hand;
+            label1.Cursor = Cursors.Hand;
+            pb1.Click += (object s, EventArgs f) => ChangeLeagues(s, f, cCurrentTeam.TeamID);
+            label1.Click += (object s, EventArgs f) => ChangeLeagues(s, f, cCurrentTeam.TeamID);
+        }
+        ResumeLayout();
+    }
+
+    #endregion
+
+    #region Events
+
+    private void ChangeLeagues(object sender, object f, int TeamID)
+    {
+        // For non-Career leagues, dwc must run before dwo.
+        if (LeagueContext.GameSettings.LeagueType != IXDATOR.Enums.LeagueType.Career)
+        { LeagueContext.hoa.dwc(); }
+        LeagueContext.hoa.dwo(TeamID);
+        // hnu may be unset.
+        if (LeagueContext.hnu != null)
+        { LeagueContext.hnu.PerformClick(); }
+    }
+
+    private void fb_Load(object sender, EventArgs e)
+    {
+        RefreshTeamList();
+    }
+
+    public void RefreshIfLoaded()
+    {
+        if (LeagueContext.GameSettings == null)
+        {
+            return;
+        }
+        RefreshTeamList();
+    }
+    #endregion
+}
