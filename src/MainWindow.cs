@@ -1,0 +1,46 @@
+using System;
+using System.Windows.Forms;
+
+/// <summary>
+/// The main window: a menu that reaches every job, and the shown team.
+/// </summary>
+public partial class MainWindow : Form
+{
+    private readonly MenuStrip menu = new MenuStrip();
+    private readonly Label teamLabel = new Label { Dock = DockStyle.Top, Height = 24 };
+    private readonly Button refreshButton = new Button { Text = "Refresh", Dock = DockStyle.Top };
+
+    public MainWindow()
+    {
+        Text = "Football League";
+        Width = 1100;
+        Height = 700;
+        Controls.Add(refreshButton);
+        Controls.Add(teamLabel);
+        Controls.Add(menu);
+        MainMenuStrip = menu;
+        LeagueContext.hnu = refreshButton;
+        refreshButton.Click += (s, e) => RefreshView();
+    }
+
+    /// <summary>The id of the shown team, or 0 when none is shown.</summary>
+    public int ShownTeamId { get; private set; }
+
+    /// <summary>Clears the shown team.</summary>
+    public void dwc()
+    {
+        ShownTeamId = 0;
+        teamLabel.Text = string.Empty;
+    }
+
+    /// <summary>Shows one team.</summary>
+    public void dwo(int teamId)
+    {
+        ShownTeamId = teamId;
+    }
+
+    private void RefreshView()
+    {
+        teamLabel.Text = ShownTeamId == 0 ? string.Empty : "Team " + ShownTeamId;
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The source object that a <see cref="PayloadEventArgs"/> carries.
+/// </summary>
+public class Payload
+{
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms;
+
+static class Program
+{
+    [STAThread]
+    static void Main()
+    {
+        Application.EnableVisualStyles();
+        Application.SetCompatibleTextRenderingDefault(false);
+        LeagueContext.hoa = new MainWindow();
+        Application.Run(LeagueContext.hoa);
+    }
+}
