@@ -21,6 +21,39 @@ public partial class MainWindow : Form
         MainMenuStrip = menu;
         LeagueContext.hnu = refreshButton;
         refreshButton.Click += (s, e) => RefreshView();
+        AddLeagueMenus();
+        AddStatsMenus();
+        AddRecruitingMenus();
+        AddGameMenus();
+        AddScreenMenus();
+        AddPlayerCardMenus();
+    }
+
+    // Each part of the program adds its menu items in its own partial file.
+    partial void AddLeagueMenus();
+    partial void AddStatsMenus();
+    partial void AddRecruitingMenus();
+    partial void AddGameMenus();
+    partial void AddScreenMenus();
+    partial void AddPlayerCardMenus();
+
+    /// <summary>Adds an item under a top-level menu, creating that menu on first use.</summary>
+    public ToolStripMenuItem AddMenuItem(string menuName, string text, EventHandler click)
+    {
+        ToolStripMenuItem top = null;
+        foreach (ToolStripMenuItem item in menu.Items)
+        {
+            if (item.Text == menuName)
+            {
+                top = item;
+            }
+        }
+        if (top == null)
+        {
+            top = new ToolStripMenuItem(menuName);
+            menu.Items.Add(top);
+        }
+        return (ToolStripMenuItem)top.DropDownItems.Add(text, null, click);
     }
 
     /// <summary>The id of the shown team, or 0 when none is shown.</summary>
