@@ -385,7 +385,7 @@ public sealed partial class PlayerCardForm : BaseForm
                 lblStat3.Visible = true;
                 lblStat3.Text = currentPlayer.SeasonStats.PassingYardsPerGame.ToString();
                 lblStat4.Visible = true;
-                lblStat4.Text = currentPlayer.SeasonStats.PassCompletionPct.ToString();
+                lblStat4.Text = currentPlayer.SeasonStats.PassingCompletionPercentage.ToString();
                 lblStat5.Visible = true;
                 lblStat5.Text = currentPlayer.SeasonStats.PassingTouchdowns.ToString();
                 lblStat6.Visible = true;
@@ -649,9 +649,9 @@ public sealed partial class PlayerCardForm : BaseForm
             // SchoolOffer
             if (team != null)
             {
-                // The offer is matched by TeamCoachId against the viewing team's ID. No offer
+                // The offer is matched by TeamID against the viewing team's ID. No offer
                 // shows 0 interest.
-                SchoolOffer so = currentPlayer.Offers.Where(a => a.TeamCoachId == team.TeamID).FirstOrDefault();
+                SchoolOffer so = currentPlayer.Offers.Where(a => a.TeamID == team.TeamID).FirstOrDefault();
                 progReportInterest.SetProgress(so == null ? 0 : so.Interest);
                 this.SetPosition(progReportInterest, true);
             }

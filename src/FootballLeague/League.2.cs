@@ -1,8 +1,8 @@
 using System.Linq;
 using System.Data;
-using Enums;
+using IXDATOR.Enums;
 
-namespace FootballLeague
+namespace IXDATOR
 {
     public partial class League
     {
@@ -30,10 +30,10 @@ namespace FootballLeague
                 LeagueProvider.PositionBenchmarks[pos + " " + PlayerRating.Speed] = 0;
                 LeagueProvider.PositionBenchmarks[pos + " " + PlayerRating.Strength] = 0;
                 LeagueProvider.PositionBenchmarks[pos + " " + PlayerRating.Tackling] = 0;
-                var players = LeagueProvider.CurrentLeague.AllActivePlayers.Where(b => b.Position1 == pos).ToList();
+                var players = LeagueProvider.CurrentLeague.AllActivePlayers.Where(b => b.Position == pos).ToList();
                 // With no active players at this position, averages come from every player at it,
                 // so the benchmark is not left at zero.
-                if (players.Count == 0) { players = LeagueProvider.CurrentLeague.AllPlayers.Where(b => b.Position1 == pos).ToList(); }
+                if (players.Count == 0) { players = LeagueProvider.CurrentLeague.AllPlayers.Where(b => b.Position == pos).ToList(); }
                 // If neither list has anyone, the zeros set above stay, and Average, which throws
                 // on an empty sequence, is never called.
                 if (players.Count > 0)
@@ -67,7 +67,7 @@ namespace FootballLeague
         public Conference GetConferenceByName(string ConferenceName)
         {
             // Exact, case-sensitive match; the first hit wins and null means none.
-            return Conferences.FirstOrDefault(a => a.ConferenceName == ConferenceName);
+            return Conferences.FirstOrDefault(a => a.Name == ConferenceName);
         }
 
         public static Division GetDivisionByName(Conference c, string DivisionName)

@@ -6,7 +6,7 @@ using System.Drawing.Imaging;
 using System.Linq;
 using ProtoBuf;
 
-namespace FootballLeague
+namespace IXDATOR
 {
     public partial class League
     {

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using ProtoBuf;
 
-namespace FootballLeague
+namespace IXDATOR
 {
     public partial class League
     {
@@ -795,13 +795,13 @@ namespace FootballLeague
         }
 
         /// <summary>
-        /// Builds the two all-star rosters. North takes players whose PlayerID contains
-        /// "PROBOWL_NORTH_", and South takes the IDs in Schedule.SeniorBowlSouth. Both are ordered
+        /// Builds the two all-star rosters. North takes the IDs in Schedule.SeniorBowlNorth, and
+        /// South takes the IDs in Schedule.SeniorBowlSouth. Both are ordered
         /// by Position, and each row shows the player's PerformanceDisplay text.
         /// </summary>
         public string ProBowlHTML(Enums.HtmlFormat htmltype)
         {
-            var bb = (from a in AllActivePlayers where a.PlayerID.Contains("PROBOWL_NORTH_") orderby a.Position select a.SeasonStats.PerformanceDisplay(a, false, true)).ToList();
+            var bb = (from a in AllActivePlayers where LeagueProvider.CurrentLeague.Schedule.SeniorBowlNorth.Contains(a.PlayerID) orderby a.Position select a.SeasonStats.PerformanceDisplay(a, false, true)).ToList();
             var fb = (from a in AllActivePlayers where LeagueProvider.CurrentLeague.Schedule.SeniorBowlSouth.Contains(a.PlayerID) orderby a.Position select a.SeasonStats.PerformanceDisplay(a, false, true)).ToList();
             StringBuilder css = new StringBuilder();
             css.Append(LeagueProvider.CurrentLeague.GetHeader(true, htmltype));

@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 using Ionic.Zip;
 using ProtoBuf;
 
-namespace FootballLeague
+namespace IXDATOR
 {
 	[Serializable]
 	[ProtoContract]

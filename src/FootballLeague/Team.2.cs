@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 
-namespace FootballLeague
+namespace IXDATOR
 {
     public partial class Team
     {
@@ -28,7 +28,7 @@ namespace FootballLeague
                     case "Name":
                         // Equal names have no further key, so they keep their order from
                         // ListToSearch, because LINQ ordering is stable.
-                        PlayerList = ListToSearch.OrderByDescending(a => a.PlayerName).ToList();
+                        PlayerList = ListToSearch.OrderByDescending(a => a.FullName).ToList();
                         break;
                     case "Position":
                         PlayerList = ListToSearch.OrderByDescending(a => a.Position).ThenBy(a => a.FirstName).ThenBy(a => a.LastName).ToList();
@@ -62,7 +62,7 @@ namespace FootballLeague
                         PlayerList = ListToSearch.OrderByDescending(a => a.SeasonStats.RushingYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "REC":
-                        PlayerList = ListToSearch.OrderByDescending(a => a.SeasonStats.Receptions).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        PlayerList = ListToSearch.OrderByDescending(a => a.SeasonStats.Catches).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "Tackles":
                         PlayerList = ListToSearch.OrderByDescending(a => a.SeasonStats.Tackles).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
@@ -88,7 +88,7 @@ namespace FootballLeague
                 switch (SortBy)
                 {
                     case "Name":
-                        PlayerList = ListToSearch.OrderBy(a => a.PlayerName).ToList();
+                        PlayerList = ListToSearch.OrderBy(a => a.FullName).ToList();
                         break;
                     case "Position":
                         PlayerList = ListToSearch.OrderBy(a => a.Position).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
@@ -118,7 +118,7 @@ namespace FootballLeague
                         PlayerList = ListToSearch.OrderBy(a => a.SeasonStats.RushingYards).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "REC":
-                        PlayerList = ListToSearch.OrderBy(a => a.SeasonStats.Receptions).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                        PlayerList = ListToSearch.OrderBy(a => a.SeasonStats.Catches).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                         break;
                     case "Tackles":
                         PlayerList = ListToSearch.OrderBy(a => a.SeasonStats.Tackles).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();

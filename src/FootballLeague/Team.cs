@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 
-using FootballLeague.Libraries;
+using IXDATOR.Libraries;
 using ProtoBuf;
 
-namespace FootballLeague
+namespace IXDATOR
 
 {
     [Serializable]

@@ -41,7 +41,7 @@ namespace IXDATOR
                     {
                         case "Name":
                             // Name has no last- or first-name tie-break, unlike every other key.
-                            list = Players.OrderByDescending((Player a) => a.PlayerName).ToList();
+                            list = Players.OrderByDescending((Player a) => a.FullName).ToList();
                             return list;
                         case "Position":
                             // Only the primary key is descending; ties still go by last name, then
@@ -99,7 +99,7 @@ namespace IXDATOR
                 switch (SortBy)
                 {
                     case "Name":
-                        list = Players.OrderBy((Player a) => a.PlayerName).ToList();
+                        list = Players.OrderBy((Player a) => a.FullName).ToList();
                         break;
                     case "Position":
                         list = Players.OrderBy((Player a) => a.Position).ThenBy((Player a) => a.LastName).ThenBy((Player a) => a.FirstName).ToList();

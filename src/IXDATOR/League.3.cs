@@ -110,7 +110,7 @@ namespace IXDATOR
 								list = list2.OrderByDescending((Team a) => a.School).ToList<Team>();
 								break;
 							case 2:
-								list = list2.OrderByDescending((Team a) => a.Record.PointsFor).ThenBy((Team a) => a.TeamName).ToList<Team>();
+								list = list2.OrderByDescending((Team a) => a.PointsFor).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
 							case 3:
 								list = list2.OrderByDescending((Team a) => a.SeasonStats.RushingYards).ThenBy((Team a) => a.TeamName).ToList<Team>();
@@ -143,7 +143,7 @@ namespace IXDATOR
 								break;
 							}
 							case 10:
-								list = list2.OrderByDescending((Team a) => a.SeasonStats.FG).ThenBy((Team a) => a.TeamName).ToList<Team>();
+								list = list2.OrderByDescending((Team a) => a.SeasonStats.FGMade).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
 							case 11:
 								list = list2.OrderByDescending((Team a) => a.SeasonStats.PointsFor).ThenBy((Team a) => a.TeamName).ToList<Team>();
@@ -256,7 +256,7 @@ namespace IXDATOR
 							list = list2.OrderByDescending((Team a) => a.SeasonStats.PassingTouchdowns).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						case 10:
-							list = list2.OrderByDescending((Team a) => a.SeasonStats.FG).ThenBy((Team a) => a.TeamName).ToList<Team>();
+							list = list2.OrderByDescending((Team a) => a.SeasonStats.FGMade).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						case 11:
 						{
@@ -293,7 +293,7 @@ namespace IXDATOR
 			// result.
 			foreach (Team team in this.Teams)
 			{
-				Player player = Enumerable.FirstOrDefault<Player>(team.AllPlayers, (Player p) => p.Id == id);
+				Player player = Enumerable.FirstOrDefault<Player>(team.AllPlayers, (Player p) => p.PlayerID == id);
 				if (player != null)
 				{
 					return player;
@@ -302,7 +302,7 @@ namespace IXDATOR
 			// RecruitingClass and Transfers may be null and are skipped in that case.
 			if (this.RecruitingClass != null)
 			{
-				Player player2 = Enumerable.FirstOrDefault<Player>(this.RecruitingClass.Recruits, (Player p) => p.Id == id);
+				Player player2 = Enumerable.FirstOrDefault<Player>(this.RecruitingClass.Recruits, (Player p) => p.PlayerID == id);
 				if (player2 != null)
 				{
 					return player2;
@@ -310,13 +310,13 @@ namespace IXDATOR
 			}
 			if (this.Transfers != null)
 			{
-				Player player3 = Enumerable.FirstOrDefault<Player>(this.Transfers, (Player p) => p.Id == id);
+				Player player3 = Enumerable.FirstOrDefault<Player>(this.Transfers, (Player p) => p.PlayerID == id);
 				if (player3 != null)
 				{
 					return player3;
 				}
 			}
-			Player player4 = Enumerable.FirstOrDefault<Player>(this.RetiredPlayers, (Player p) => p.Id == id);
+			Player player4 = Enumerable.FirstOrDefault<Player>(this.RetiredPlayers, (Player p) => p.PlayerID == id);
 			if (player4 != null)
 			{
 				return player4;
@@ -344,7 +344,7 @@ namespace IXDATOR
 			}
 			if (this.Transfers != null)
 			{
-				Player player = Enumerable.FirstOrDefault<Player>(this.Transfers, (Player p) => p.Id == id);
+				Player player = Enumerable.FirstOrDefault<Player>(this.Transfers, (Player p) => p.PlayerID == id);
 				if (player != null)
 				{
 					return player;
@@ -422,13 +422,13 @@ namespace IXDATOR
 								list = Enumerable.Where<Team>(LeagueProvider.CurrentLeague.Teams, (Team a) => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderByDescending((Team a) => (double)a.SeasonStats.PointsAgainst / (double)a.Wins).ToList<Team>();
 								break;
 							case 1:
-								list = Enumerable.Where<Team>(LeagueProvider.CurrentLeague.Teams, (Team a) => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderByDescending((Team a) => (double)a.SeasonStats.RushingYardsAllowed / (double)a.Wins).ToList<Team>();
+								list = Enumerable.Where<Team>(LeagueProvider.CurrentLeague.Teams, (Team a) => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderByDescending((Team a) => (double)a.SeasonStats.RushingYardsAgainst / (double)a.Wins).ToList<Team>();
 								break;
 							case 2:
 								list = Enumerable.Where<Team>(LeagueProvider.CurrentLeague.Teams, (Team a) => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderByDescending((Team a) => (double)a.SeasonStats.RushingAttemptsAllowed / (double)a.Wins).ToList<Team>();
 								break;
 							case 3:
-								list = Enumerable.Where<Team>(LeagueProvider.CurrentLeague.Teams, (Team a) => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderByDescending((Team a) => (double)a.SeasonStats.PassingYardsAllowed / (double)a.Wins).ToList<Team>();
+								list = Enumerable.Where<Team>(LeagueProvider.CurrentLeague.Teams, (Team a) => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderByDescending((Team a) => (double)a.SeasonStats.PassingYardsAgainst / (double)a.Wins).ToList<Team>();
 								break;
 							case 4:
 								// From case 4 on, lower values rank higher, so the sort is
@@ -533,7 +533,7 @@ namespace IXDATOR
 								list2 = Enumerable.ToList<Team>(Enumerable.OrderBy<Team, double>(LeagueProvider.CurrentLeague.Teams, (Team a) => (double)a.SeasonStats.PassingTouchdowns / (double)a.Wins));
 								break;
 							case 7:
-								list2 = Enumerable.ToList<Team>(Enumerable.OrderBy<Team, double>(LeagueProvider.CurrentLeague.Teams, (Team a) => (double)a.SeasonStats.FG / (double)a.Wins));
+								list2 = Enumerable.ToList<Team>(Enumerable.OrderBy<Team, double>(LeagueProvider.CurrentLeague.Teams, (Team a) => (double)a.SeasonStats.FGMade / (double)a.Wins));
 								break;
 							}
 						}

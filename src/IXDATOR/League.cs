@@ -36,7 +36,7 @@ namespace IXDATOR
                 int q = 0;
                 // The threshold is only needed for the column that is matched in the default
                 // cases, and only when Qualified is set.
-                if ((Qualified) && (SortBy.Replace(IXDATOR.Enums.StatType.Season.ToString(), string.Empty) == IXDATOR.Enums.StatDatumText[Enums.StatisticDatum.RushingYardsPG]))
+                if ((Qualified) && (SortBy.Replace(IXDATOR.Enums.StatType.Season.ToString(), string.Empty) == IXDATOR.Enums.StatisticText.StatDatumText[Enums.StatisticDatum.RushingYardsPG]))
                 {
                     // Max throws on an empty sequence; the Count check above guarantees at least
                     // one player here.
@@ -108,32 +108,32 @@ namespace IXDATOR
                             break;
 
                         case "Tackle":
-                            tlist = players.OrderByDescending(a => a.Tackles).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                            tlist = players.OrderByDescending(a => a.SeasonStats.Tackles).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                             break;
 
                         case "Back":
-                            tlist = players.OrderByDescending(a => a.SeasonStats.Safeties).ThenBy(a => a.LastName).ThenBy(a => a.Name).ToList();
+                            tlist = players.OrderByDescending(a => a.SeasonStats.Safeties).ThenBy(a => a.LastName).ThenBy(a => a.FullName).ToList();
                             break;
 
                         case "Catch":
-                            tlist = players.OrderByDescending(a => a.SeasonStats.Interceptions).ThenBy(a => a.LastName).ThenBy(a => a.Name).ToList();
+                            tlist = players.OrderByDescending(a => a.SeasonStats.Interceptions).ThenBy(a => a.LastName).ThenBy(a => a.FullName).ToList();
                             break;
 
                         case "Carry":
-                            tlist = players.OrderByDescending(a => a.SeasonStats.Passed).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                            tlist = players.OrderByDescending(a => a.SeasonStats.PassingCompletions).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                             break;
 
                         case "Block":
                             // Only players whose Apy is not below 9000000 are ranked here.
                             tlist = players.Where(a => (!(a.Apy < 9000000)))
-                                .OrderByDescending(a => a.SeasonStats.Points)
-                                .ThenBy(a => a.LastName).ThenBy(a => a.Name).ToList();
+                                .OrderByDescending(a => a.SeasonStats.PointsFor)
+                                .ThenBy(a => a.LastName).ThenBy(a => a.FullName).ToList();
                             break;
 
                         default:
                             // This column text comes from StatDatumText rather than a literal, so
                             // it cannot be a case label and is tested here. Any other text throws.
-                            if (SortBy.Replace(IXDATOR.Enums.StatType.Season.ToString(), string.Empty) == IXDATOR.Enums.StatDatumText[Enums.StatisticDatum.RushingYardsPG])
+                            if (SortBy.Replace(IXDATOR.Enums.StatType.Season.ToString(), string.Empty) == IXDATOR.Enums.StatisticText.StatDatumText[Enums.StatisticDatum.RushingYardsPG])
                             {
                                 if (Qualified)
                                 {
@@ -150,7 +150,7 @@ namespace IXDATOR
                                 tlist =
                                     players
                                         .Where(f)
-                                        .OrderByDescending(a => a.SeasonStats.InterceptionsP)
+                                        .OrderByDescending(a => a.SeasonStats.PassingInterceptions)
                                         .ThenBy(a => a.LastName)
                                         .ThenBy(a => a.FirstName)
                                         .ToList();
@@ -218,15 +218,15 @@ namespace IXDATOR
                             break;
 
                         case "Tackle":
-                            tlist = players.OrderByDescending(a => a.Tackles).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
+                            tlist = players.OrderByDescending(a => a.SeasonStats.Tackles).ThenBy(a => a.LastName).ThenBy(a => a.FirstName).ToList();
                             break;
 
                         case "Back":
-                            tlist = players.OrderByDescending(a => a.SeasonStats.Intercepted).ThenBy(a => a.LastName).ThenBy(a => a.Name).ToList();
+                            tlist = players.OrderByDescending(a => a.SeasonStats.PassingInterceptions).ThenBy(a => a.LastName).ThenBy(a => a.FullName).ToList();
                             break;
 
                         case "Catch":
-                            tlist = players.OrderByDescending(a => a.SeasonStats.Interceptions).ThenBy(a => a.LastName).ThenBy(a => a.Name).ToList();
+                            tlist = players.OrderByDescending(a => a.SeasonStats.Interceptions).ThenBy(a => a.LastName).ThenBy(a => a.FullName).ToList();
                             break;
 
                         case "Carry":
@@ -236,14 +236,14 @@ namespace IXDATOR
                         case "Block":
                             // Quarterbacks are left out of this ranking.
                             tlist = players.Where(a => a.Position != Enums.Position.QB)
-                                .OrderByDescending(a => a.SeasonStats.Points)
-                                .ThenBy(a => a.LastName).ThenBy(a => a.Name).ToList();
+                                .OrderByDescending(a => a.SeasonStats.PointsFor)
+                                .ThenBy(a => a.LastName).ThenBy(a => a.FullName).ToList();
                             break;
 
                         default:
                             // SortBy is compared unchanged here, because this branch only sees
                             // columns without the "Season" suffix.
-                            if (SortBy == IXDATOR.Enums.StatDatumText[Enums.StatisticDatum.RushingYardsPG])
+                            if (SortBy == IXDATOR.Enums.StatisticText.StatDatumText[Enums.StatisticDatum.RushingYardsPG])
                             {
                                 if (Qualified)
                                 {

@@ -1,0 +1,16 @@
+using System.Drawing;
+
+/// <summary>
+/// Placeholder pictures for players and coaches with none of their own.
+/// </summary>
+public static partial class DefaultImages
+{
+	/// <summary>A blank 65x90 picture.</summary>
+	public static Image PlayerSilhouette()
+	{
+		Bitmap bmp = new Bitmap(65, 90);
+		using (Graphics g = Graphics.FromImage(bmp))
+			g.Clear(Color.LightGray);
+		return bmp;
+	}
+}
