@@ -94,7 +94,8 @@ namespace IXDATOR
 		public Team AwayTeam { get { return LeagueProvider.CurrentLeague.GetTeamByID(AwayTeamID); } }
 		public int HomeScore { get; set; }
 		public int AwayScore { get; set; }
-		public bool HasntBeenPlayed { get; set; } = true;
+		/// <summary>A game is played once it has a score (a game cannot end 0-0).</summary>
+		public bool HasntBeenPlayed { get { return HomeScore == 0 && AwayScore == 0; } }
 		/// <summary>The conference of a conference championship game.</summary>
 		public string Conference { get; set; } = string.Empty;
 		/// <summary>The title of a conference championship game; empty for other games.</summary>

@@ -47,12 +47,13 @@ namespace IXDATOR
 		private bool InConference(Game g) { Team o = Opponent(g); return o != null && !string.IsNullOrEmpty(Conference) && o.Conference == Conference; }
 		private bool InDivision(Game g) { Team o = Opponent(g); return InConference(g) && o.Division == Division; }
 
-		public int Wins { get { return PlayedGames.Count(Won); } }
-		public int Losses { get { return PlayedGames.Count(Lost); } }
-		public int GamesPlayed { get { return PlayedGames.Count; } }
-		public double WinPct { get { int n = GamesPlayed; return n == 0 ? 0 : (double)Wins / n; } }
-		public int PointsFor { get { return PlayedGames.Sum(g => g.HomeTeamID == TeamID ? g.HomeScore : g.AwayScore); } }
-		public int PointsAgainst { get { return PlayedGames.Sum(g => g.HomeTeamID == TeamID ? g.AwayScore : g.HomeScore); } }
+		// The totals are the season stats the games record; the splits come from the schedule.
+		public int Wins { get { return SeasonStats.Wins; } }
+		public int Losses { get { return SeasonStats.Losses; } }
+		public int GamesPlayed { get { return SeasonStats.Games; } }
+		public double WinPct { get { return SeasonStats.WinPct; } }
+		public int PointsFor { get { return SeasonStats.PointsFor; } }
+		public int PointsAgainst { get { return SeasonStats.PointsAgainst; } }
 		public int HomeWins { get { return PlayedGames.Count(g => g.HomeTeamID == TeamID && Won(g)); } }
 		public int HomeLosses { get { return PlayedGames.Count(g => g.HomeTeamID == TeamID && Lost(g)); } }
 		public int AwayWins { get { return PlayedGames.Count(g => g.AwayTeamID == TeamID && Won(g)); } }
@@ -62,7 +63,7 @@ namespace IXDATOR
 		public int DivisionWins { get { return PlayedGames.Count(g => InDivision(g) && Won(g)); } }
 		public int DivisionLosses { get { return PlayedGames.Count(g => InDivision(g) && Lost(g)); } }
 		/// <summary>Wins of past seasons and this one.</summary>
-		public int TotalWins { get { return CareerStats.Wins + Wins; } }
+		public int TotalWins { get { return CareerStats.Wins; } }
 		public int YardsFor { get { return SeasonStats.PassingYards + SeasonStats.RushingYards; } }
 		public int YardsAgainst { get { return SeasonStats.PassingYardsAgainst + SeasonStats.RushingYardsAgainst; } }
 
@@ -95,8 +96,11 @@ namespace IXDATOR
 		{
 			get
 			{
-				int n = GamesPlayed;
-				return n == 0 ? 0 : (double)(PointsFor - PointsAgainst) / n + SOSRating * 10;
+				List<Game> games = PlayedGames;
+				if (games.Count == 0)
+					return 0;
+				int margin = games.Sum(g => g.HomeTeamID == TeamID ? g.HomeScore - g.AwayScore : g.AwayScore - g.HomeScore);
+				return (double)margin / games.Count + SOSRating * 10;
 			}
 		}
 

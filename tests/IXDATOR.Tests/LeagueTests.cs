@@ -16,9 +16,21 @@ public class LeagueTests
 
     static Game Play(League league, Team home, Team away, int homeScore, int awayScore)
     {
-        Game g = new Game(home, away, GameType.RegularSeason, 1) { HomeScore = homeScore, AwayScore = awayScore, HasntBeenPlayed = false };
+        // As the game engine records a result: the score in the schedule, the totals in the season stats.
+        Game g = new Game(home, away, GameType.RegularSeason, 1) { HomeScore = homeScore, AwayScore = awayScore };
         league.Schedule.Games.Add(g);
+        Record(home.SeasonStats, homeScore, awayScore);
+        Record(away.SeasonStats, awayScore, homeScore);
         return g;
+    }
+
+    static void Record(PlayerStats s, int scored, int allowed)
+    {
+        s.Games++;
+        s.Wins += scored > allowed ? 1 : 0;
+        s.Losses += scored < allowed ? 1 : 0;
+        s.PointsFor += scored;
+        s.PointsAgainst += allowed;
     }
 
     static int Count(string html, string part)
