@@ -345,6 +345,7 @@ public class LeagueTests
         Assert.Equal(new[] { b, a }, Team.GetPlayersSortedList("NameDescending", list));
         Assert.Equal(new[] { b, a }, Team.GetPlayersSortedList("Position", list));
         Assert.Equal(new[] { a, b }, Team.GetPlayersSortedList("Player Value", list));
+        Assert.Equal(new[] { b, a }, Team.GetPlayersSortedList("Player Recruit ValueDesc", list));
         Assert.Equal(new[] { b, a }, Team.GetPlayersSortedList("PY", list));
         Assert.Equal(new[] { a, b }, Team.GetPlayersSortedList("PYDesc", list));
         Assert.Equal(new[] { b, a }, Team.GetPlayersSortedList("Game TacklesDesc", list));
