@@ -44,7 +44,9 @@ namespace IXDATOR
 			Name = name;
 			Season = season;
 			int teams = LeagueProvider.CurrentLeague == null ? 1 : System.Math.Max(1, LeagueProvider.CurrentLeague.Teams.Count);
-			int count = teams * RecruitsPerTeam;
+			// A national class: the star bands and the rank floors of low-prestige schools (up to
+			// rank 2700) are drawn for the recruits of some 120 schools, so a smaller league draws as many.
+			int count = System.Math.Max(teams, 120) * RecruitsPerTeam;
 			while (Recruits.Count < count)
 			{
 				foreach (var pc in PositionCounts)

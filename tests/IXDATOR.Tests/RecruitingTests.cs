@@ -15,13 +15,17 @@ public class RecruitingTests
         return league;
     }
 
-    /// <summary>A recruit of the class at a position the team has nobody at, ranked at the end.</summary>
-    static Player LoneRecruit(League league, Team team)
+    /// <summary>A recruit of a small class of the start league, ranked at the end with three stars.</summary>
+    static Player NewRecruit(League league, Position position)
     {
-        Player recruit = league.RecruitingClass.Recruits.First(p => p.Position == Position.QB);
-        team.Players.RemoveAll(p => p.Position == Position.QB);
+        if (league.RecruitingClass == null)
+        {
+            league.RecruitingClass = new RecruitingClass();
+        }
+        Player recruit = PlayerGenerator.GenerateRecruit(position);
         recruit.CurrentRecruitingRank = 5000;
         recruit.StarRating = 3;
+        league.RecruitingClass.Recruits.Add(recruit);
         return recruit;
     }
 
@@ -40,7 +44,8 @@ public class RecruitingTests
         Assert.Equal(Enumerable.Range(1, recruits.Count), recruits.Select(p => p.CurrentRecruitingRank).OrderBy(r => r));
         Assert.All(recruits.Where(p => p.CurrentRecruitingRank < 30), p => Assert.Equal(5, p.StarRating));
         Assert.All(recruits.Where(p => p.CurrentRecruitingRank >= 50 && p.CurrentRecruitingRank < 300), p => Assert.Equal(4, p.StarRating));
-        Assert.All(recruits.Where(p => p.CurrentRecruitingRank >= 300), p => Assert.Equal(3, p.StarRating));
+        Assert.All(recruits.Where(p => p.CurrentRecruitingRank >= 300 && p.CurrentRecruitingRank < 2250), p => Assert.Equal(3, p.StarRating));
+        Assert.All(recruits.Where(p => p.CurrentRecruitingRank >= 3250), p => Assert.Equal(1, p.StarRating));
         Assert.Empty(team.RecruitingCenter.TargetPlayers);
         Assert.Equal(RecruitingCenter.BaseScoutingPoints + team.TeamStaff.GetStaffRctPts(), team.RecruitingCenter.ScoutingPoints);
     }
@@ -48,9 +53,9 @@ public class RecruitingTests
     [Fact]
     public void OfferIsAddedThenUpdatedChargingAndRefundingScoutingPointsByTheChange()
     {
-        League league = NewLeagueWithClass();
+        League league = LeagueFactory.CreateStartLeague(2024);
         Team team = league.Teams[0];
-        Player recruit = league.RecruitingClass.Recruits[0];
+        Player recruit = NewRecruit(league, Position.QB);
         team.RecruitingCenter.ScoutingPoints = 50;
 
         RecruitingService.AddOrUpdateOffer(team, recruit, 10, 5, true);
@@ -83,7 +88,8 @@ public class RecruitingTests
         Team user = league.Teams[0];
         user.AutoScout = true;
         user.RecruitingCenter.ScoutingPoints = 30;
-        Player recruit = LoneRecruit(league, user);
+        user.Players.RemoveAll(p => p.Position == Position.QB);
+        Player recruit = NewRecruit(league, Position.QB);
         RecruitingService.AddOrUpdateOffer(user, recruit, 10, 0, true);
         SchoolOffer offer = recruit.Offers.Single(o => o.TeamID == user.TeamID);
         double before = offer.RctPts;
@@ -109,9 +115,9 @@ public class RecruitingTests
     [Fact]
     public void CommittingAPlayerClosesEveryBoardAndTopTenMakeTheNews()
     {
-        League league = NewLeagueWithClass();
+        League league = LeagueFactory.CreateStartLeague(2024);
         Team winner = league.Teams[0], loser = league.Teams[1];
-        Player recruit = league.RecruitingClass.Recruits[0];
+        Player recruit = NewRecruit(league, Position.QB);
         RecruitingService.AddOrUpdateOffer(winner, recruit, 10, 0, true);
         RecruitingService.AddOrUpdateOffer(loser, recruit, 10, 0, true);
         recruit.CurrentRecruitingRank = 1;
@@ -160,7 +166,7 @@ public class RecruitingTests
     [Fact]
     public void InterviewsAreScheduledAndCancelledForFivePoints()
     {
-        League league = NewLeagueWithClass();
+        League league = LeagueFactory.CreateStartLeague(2024);
         Team team = league.Teams[0];
         team.RecruitingCenter.ScoutingPoints = 20;
         var target = new TargetPlayer();
@@ -177,9 +183,9 @@ public class RecruitingTests
     [Fact]
     public void AutoScoutingNeedsMoreThanFivePointsForAnInterviewAndCapsAReportAtTwenty()
     {
-        League league = NewLeagueWithClass();
+        League league = LeagueFactory.CreateStartLeague(2024);
         Team team = league.Teams[0];
-        Player first = league.RecruitingClass.Recruits[0], second = league.RecruitingClass.Recruits[1];
+        Player first = NewRecruit(league, Position.QB), second = NewRecruit(league, Position.RB);
         RecruitingService.AddOrUpdateOffer(team, first, 5, 0, true);
         RecruitingService.AddOrUpdateOffer(team, second, 5, 0, true);
         TargetPlayer a = team.RecruitingCenter.TargetPlayers[0], b = team.RecruitingCenter.TargetPlayers[1];
@@ -206,12 +212,13 @@ public class RecruitingTests
     [Fact]
     public void OfferInterestRisesWithAScholarshipAndStaysWithinItsBounds()
     {
-        League league = NewLeagueWithClass();
+        League league = LeagueFactory.CreateStartLeague(2024);
         league.PersonalitiesEnabled = false;
         Team team = league.Teams[0];
         team.Prestige = 90;
         league.Conferences.Single(c => c.Name == team.Conference).ConfPrestige = 50;
-        Player recruit = LoneRecruit(league, team);
+        team.Players.RemoveAll(p => p.Position == Position.QB);
+        Player recruit = NewRecruit(league, Position.QB);
         var offer = new SchoolOffer { TeamID = team.TeamID, Modifier = 1.2, LastPts = 10, RctPts = 30, Persistence = 2, ActiveRecruiting = true };
 
         // (9 + 20 + 3 + 3) * market 0.8 * 1.5 for few scholarship offers = 42, then -2 to +2.
@@ -232,10 +239,10 @@ public class RecruitingTests
     [Fact]
     public void PrestigeDecidesStarMultiplierReachAndAppeal()
     {
-        League league = NewLeagueWithClass();
+        League league = LeagueFactory.CreateStartLeague(2024);
         league.PersonalitiesEnabled = false;
         Team team = league.Teams[0];
-        Player recruit = league.RecruitingClass.Recruits[0];
+        Player recruit = NewRecruit(league, Position.QB);
 
         recruit.StarRating = 5;
         team.Prestige = 95;
@@ -266,9 +273,9 @@ public class RecruitingTests
     [Fact]
     public void TeamRankBonusCountsAfterWeekSixExceptForFiveStars()
     {
-        League league = NewLeagueWithClass();
+        League league = LeagueFactory.CreateStartLeague(2024);
         Team team = league.Teams[0];
-        Player recruit = league.RecruitingClass.Recruits[0];
+        Player recruit = NewRecruit(league, Position.QB);
         team.TeamRank = 3;
         recruit.StarRating = 4;
 
@@ -285,10 +292,10 @@ public class RecruitingTests
     [Fact]
     public void DistanceFactorFallsWithMilesFromHome()
     {
-        League league = NewLeagueWithClass();
+        League league = LeagueFactory.CreateStartLeague(2024);
         league.PersonalitiesEnabled = false;
         Team team = league.Teams[0];
-        Player recruit = league.RecruitingClass.Recruits[0];
+        Player recruit = NewRecruit(league, Position.QB);
         recruit.HighSchool.Latitude = team.Latitude;
         recruit.HighSchool.Longitude = team.Longitude;
         Assert.Equal(1.0 + 0.6 * 2.5, RecruitingService.GetDistanceFactor(team, recruit), 6);
@@ -312,11 +319,12 @@ public class RecruitingTests
     [Fact]
     public void DepthFactorFallsWithBetterPlayersAtThePositionAndPlayingTimeWish()
     {
-        League league = NewLeagueWithClass();
+        League league = LeagueFactory.CreateStartLeague(2024);
         league.PersonalitiesEnabled = false;
         Team team = league.Teams[0];
         team.Prestige = 60;
-        Player recruit = LoneRecruit(league, team);
+        team.Players.RemoveAll(p => p.Position == Position.QB);
+        Player recruit = NewRecruit(league, Position.QB);
         Assert.Equal(4.0, RecruitingService.GetPositionDepthFactor(team, recruit));
 
         for (int i = 0; i < 3; i++)
@@ -335,14 +343,14 @@ public class RecruitingTests
     [Fact]
     public void ConferenceMarketFactorRecomputesAZeroPrestige()
     {
-        League league = NewLeagueWithClass();
+        League league = LeagueFactory.CreateStartLeague(2024);
         league.PersonalitiesEnabled = false;
         Team team = league.Teams[0];
         Conference conference = league.Conferences.Single(c => c.Name == team.Conference);
         conference.ConfPrestige = 0;
         int average = (int)league.Teams.Where(t => t.Conference == team.Conference).Average(t => t.Prestige);
 
-        double factor = RecruitingService.GetConferenceMarketFactor(team, league.RecruitingClass.Recruits[0]);
+        double factor = RecruitingService.GetConferenceMarketFactor(team, NewRecruit(league, Position.QB));
 
         Assert.Equal(average, conference.ConfPrestige);
         Assert.Equal(average / 100.0 * 1.6, factor, 6);
@@ -351,9 +359,9 @@ public class RecruitingTests
     [Fact]
     public void PersonalitySecurityRewardsPersistenceOnlyWhenPersonalitiesAreOn()
     {
-        League league = NewLeagueWithClass();
+        League league = LeagueFactory.CreateStartLeague(2024);
         Team team = league.Teams[0];
-        Player recruit = league.RecruitingClass.Recruits[0];
+        Player recruit = NewRecruit(league, Position.QB);
         recruit.Offers.Add(new SchoolOffer { TeamID = team.TeamID, Persistence = 4 });
         recruit.Personality.Security = 80;
 
@@ -365,9 +373,9 @@ public class RecruitingTests
     [Fact]
     public void RecruitingModifierSumsTheFactorsAndAppliesHomeStateAndStaff()
     {
-        League league = NewLeagueWithClass();
+        League league = LeagueFactory.CreateStartLeague(2024);
         Team team = league.Teams[1];
-        Player recruit = league.RecruitingClass.Recruits[0];
+        Player recruit = NewRecruit(league, Position.QB);
         recruit.HighSchool.State = "none";
         double sum = 1.0 + RecruitingService.GetDistanceFactor(team, recruit) + RecruitingService.GetPrestigeAppeal(team, recruit) + RecruitingService.GetPositionDepthFactor(team, recruit) + RecruitingService.GetConferenceMarketFactor(team, recruit) + RecruitingService.GetPersonalitySecurityBonus(team, recruit);
         double expected = sum * RecruitingService.GetPrestigeStarMultiplier(team, recruit) * (RecruitingService.IsPrestigeOutOfReach(team, recruit) ? 0.7 : 1.0) * team.TeamStaff.GetRecruitingMod();
@@ -382,7 +390,7 @@ public class RecruitingTests
     [Fact]
     public void RanksAreDrawnPerExperienceGroupWhenTransfersAreIncluded()
     {
-        League league = NewLeagueWithClass();
+        League league = LeagueFactory.CreateStartLeague(2024);
         var players = league.Teams[0].Players.Where(p => p.Experience < 2).ToList();
 
         RecruitingService.AssignRecruitRanks(players);
