@@ -15,7 +15,7 @@ public class RecruitingTests
         return league;
     }
 
-    /// <summary>A recruit of a small class of the start league, ranked at the end with three stars.</summary>
+    /// <summary>A generated recruit added to the class (a small new one when there is none), ranked last with three stars.</summary>
     static Player NewRecruit(League league, Position position)
     {
         if (league.RecruitingClass == null)
