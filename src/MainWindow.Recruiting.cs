@@ -5,11 +5,12 @@ using IXDATOR;
 
 public partial class MainWindow
 {
+    private ToolStripMenuItem newClassItem;
     private ToolStripMenuItem recruitingWeekItem;
 
     partial void AddRecruitingMenus()
     {
-        AddMenuItem("Recruiting", "New recruiting class", (s, e) => RecruitingService.GenerateNewRecruitingClass());
+        newClassItem = AddMenuItem("Recruiting", "New recruiting class", (s, e) => RecruitingService.GenerateNewRecruitingClass());
         recruitingWeekItem = AddMenuItem("Recruiting", "Run recruiting week", (s, e) => RunRecruitingWeek());
     }
 
@@ -34,9 +35,10 @@ public partial class MainWindow
         worker.RunWorkerCompleted += (s, e) =>
         {
             Text = e.Error == null ? title : title + " - " + e.Error.Message;
-            recruitingWeekItem.Enabled = true;
+            newClassItem.Enabled = recruitingWeekItem.Enabled = true;
         };
-        recruitingWeekItem.Enabled = false;
+        // The run changes the whole league, so neither item starts another job until it ends.
+        newClassItem.Enabled = recruitingWeekItem.Enabled = false;
         worker.RunWorkerAsync();
         return worker;
     }
