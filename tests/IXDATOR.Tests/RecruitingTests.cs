@@ -143,11 +143,13 @@ public class RecruitingTests
         Assert.NotNull(league.RecruitingClass);
         league.CurrentWeek = league.NumberofWeeks;
 
-        var worker = window.RunRecruitingWeek();
+        window.RunRecruitingWeek();
+        // The worker's end re-enables the item once the title is back.
         DateTime until = DateTime.Now.AddMinutes(2);
-        while (worker.IsBusy && DateTime.Now < until)
+        while (!recruiting.DropDownItems[1].Enabled && DateTime.Now < until)
         {
             Application.DoEvents();
+            System.Threading.Thread.Sleep(20);
         }
 
         Assert.Equal(title, window.Text);
