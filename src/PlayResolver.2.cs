@@ -1,7 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using FootballLeague;
+using IXDATOR;
+using Enums = IXDATOR.Enums;
 
 public static partial class PlayResolver
 {
@@ -214,7 +215,7 @@ public static partial class PlayResolver
                         ApplyPlayResult(game, game.GamePlayData.Last());
                         break;
                     case "Pass":
-                        ResolvePassPlay(game, offensivePlay, defensivePlay);
+                        hdc(game, offensivePlay, defensivePlay);
                         ApplyPlayResult(game, game.GamePlayData.Last());
                         break;
                     case "Kickoff":
@@ -305,7 +306,7 @@ public static partial class PlayResolver
                                 ApplyPlayResult(game, game.GamePlayData.Last());
                                 break;
                             case "Pass":
-                                ResolvePassPlay(game, offensivePlay, defensivePlay);
+                                hdc(game, offensivePlay, defensivePlay);
                                 ApplyPlayResult(game, game.GamePlayData.Last());
                                 break;
                             case "Kickoff":
@@ -423,7 +424,7 @@ public static partial class PlayResolver
                                 ApplyPlayResult(game, game.GamePlayData.Last());
                                 break;
                             case "Pass":
-                                ResolvePassPlay(game, offensivePlay, defensivePlay);
+                                hdc(game, offensivePlay, defensivePlay);
                                 ApplyPlayResult(game, game.GamePlayData.Last());
                                 break;
                             case "Kickoff":

@@ -23,7 +23,7 @@ public static partial class PlayResolver
 		{
 			// Only plays where the away team had the ball are flipped. Both units of those plays
 			// are moved, so offense and defense stay in the same frame.
-			bool flag = playData.OffensiveTeamID == comm.AwayTeamID;
+			bool flag = playData.DisplayTeamID == comm.AwayTeamID;
 			if (flag)
 			{
 				foreach (IXDATOR.PlayerCoordinate playerCoordinate in playData.OffensiveTeam)

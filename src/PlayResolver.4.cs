@@ -1,23 +1,23 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FootballLeague;
-using Action = FootballLeague.Action;
-using Enums = FootballLeague.Enums;
-using Libraries = FootballLeague.Libraries;
+using IXDATOR;
+using Action = IXDATOR.Action;
+using Enums = IXDATOR.Enums;
+using Libraries = IXDATOR.Libraries;
 
 public static partial class PlayResolver
 {
     public static void hdc(Game game, Play offensivePlay, Play defensivePlay)
     {
-        // This snapshots the clock before any hcx calls during the play.
+        // This snapshots the clock before any TickClock calls during the play.
         FullClockSeconds = ClockSecondsRemaining;
         ClockResetRequested = false;
         Libraries.GamePlan gamePlan = game.OffensiveTeam.ActiveGamePlan;
         PlayContext context = new PlayContext();
         context.hio = game.OffensiveTeam.ActiveGamePlan;
-        hea(offensivePlay, defensivePlay, game);
-        hdz(game, BenchPlayers, DefensivePlayers);
+        SetupPlay(offensivePlay, defensivePlay, game);
+        LoadPlayers(game, BenchPlayers, DefensivePlayers);
 
         PlayData playData = new PlayData();
         playData.DisplayTeamID = game.OffensiveTeam.TeamID;
@@ -41,15 +41,15 @@ public static partial class PlayResolver
 
         // This can end the play before anyone moves. playData has already been added to
         // GamePlayData, so the record is still kept.
-        if (hdq(game, StringTable.esa(940231998), StringTable.esa(940307131), 0, playData))
+        if (CheckForPenalty(game, StringTable.esa(940231998), StringTable.esa(940307131), 0, playData))
         {
             return;
         }
 
         // Both sides pass the flag derived from the offensive play's Type.
-        heb(BenchPlayers, offensivePlay, game, offensivePlay.Type == StringTable.esa(940307084));
-        heb(DefensivePlayers, defensivePlay, game, offensivePlay.Type == StringTable.esa(940307084));
-        context.hip = hcl(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver, gamePlan);
+        AssignPlayActions(BenchPlayers, offensivePlay, game, offensivePlay.Type == StringTable.esa(940307084));
+        AssignPlayActions(DefensivePlayers, defensivePlay, game, offensivePlay.Type == StringTable.esa(940307084));
+        context.hip = GetStrategyTarget(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver, gamePlan);
         context.hip.HasBall = true;
 
         // For example, Endurance 40 gives jha(0, 10). If jha returns 10, the cost is 8 - 10 = -2,
@@ -120,7 +120,7 @@ public static partial class PlayResolver
                 }
                 else
                 {
-                    defender.TargetPlayer = hee(defender);
+                    defender.TargetPlayer = GetBestTarget(defender);
                 }
             }
         }
@@ -134,11 +134,11 @@ public static partial class PlayResolver
         while (!touchdown && !tackled && !outOfBounds)
         {
             frame++;
-            // hcx(game, 1) runs on every frame divisible by 2 or 3, which is frames 2, 3, 4, 6, 8,
+            // TickClock(game, 1) runs on every frame divisible by 2 or 3, which is frames 2, 3, 4, 6, 8,
             // 9, 10, 12 and so on: four of every six frames.
             if (frame % 2 == 0 || frame % 3 == 0)
             {
-                hcx(game, 1);
+                TickClock(game, 1);
             }
 
             foreach (Player player in BenchPlayers)
@@ -189,9 +189,9 @@ public static partial class PlayResolver
 
                 if (player.HasBall)
                 {
-                    // Cuts are only considered when every queued action satisfies hfp, and
+                    // Cuts are only considered when every queued action satisfies FilterActionFourth, and
                     // PowerRunner carriers never cut.
-                    if (player.Actions.All(hfp) && player.PlayerTraits != Enums.PlayerTraits.PowerRunner)
+                    if (player.Actions.All(FilterActionFourth) && player.PlayerTraits != Enums.PlayerTraits.PowerRunner)
                     {
                         // Example threshold: base 25, Agility plus Speed of 170 gives 20, and
                         // Endurance 85 gives 18. Speed under 70 adds 10. The threshold is compared
@@ -220,7 +220,7 @@ public static partial class PlayResolver
                         {
                             if (player.Y - LineOfScrimmageY > 15f)
                             {
-                                Player nearestDefender = hef(player);
+                                Player nearestDefender = GetCoveringDefender(player);
                                 // A cut is only made while the nearest defender is further
                                 // downfield, and it moves laterally away from that defender's
                                 // side.
@@ -239,7 +239,7 @@ public static partial class PlayResolver
                             {
                                 if (player.X > 105f || player.X < 75f)
                                 {
-                                    Player nearestDefender = hef(player);
+                                    Player nearestDefender = GetCoveringDefender(player);
                                     if (nearestDefender.Y > player.Y)
                                     {
                                         int escapeRoll = AppUtilities.jha(1, 100);
@@ -296,7 +296,7 @@ public static partial class PlayResolver
                         // continue only skips recording.
                         if (frame != 1)
                         {
-                            if (AppUtilities.jfo(player.Velocity.X, 0f) && AppUtilities.jfo(player.Velocity.Y, 0f))
+                            if (AppUtilities.ApproximatelyEqual(player.Velocity.X, 0f) && AppUtilities.ApproximatelyEqual(player.Velocity.Y, 0f))
                             {
                                 continue;
                             }
@@ -353,7 +353,7 @@ public static partial class PlayResolver
                     // The slot comes from the defender's index in the formation, not from
                     // defender.Position, so a non-LB lined up in an LB slot is also checked during
                     // frames 1 to 5.
-                    if (frame <= 5 && hen(DefensivePlayers.IndexOf(defender), defensivePlay.Formation) == Enums.Position.LB)
+                    if (frame <= 5 && GetFormationPosition(DefensivePlayers.IndexOf(defender), defensivePlay.Formation) == Enums.Position.LB)
                     {
                         int lbSkill = defender.GetPositionSkill(Enums.Position.LB);
                         if (lbSkill < 60 && AppUtilities.jha(1, defender.Intelligence) < 15)
@@ -362,9 +362,9 @@ public static partial class PlayResolver
                         }
                     }
 
-                    // Any action matching hfq forces the same CurrentAction as the LB override
+                    // Any action matching MatchActionSecond forces the same CurrentAction as the LB override
                     // above.
-                    if (defender.Actions.Any(hfq))
+                    if (defender.Actions.Any(MatchActionSecond))
                     {
                         defender.CurrentAction = StringTable.esa(940245177);
                     }
@@ -382,12 +382,12 @@ public static partial class PlayResolver
                             else
                             {
                                 // This break leaves only the switch, so a defender already chasing
-                                // the carrier keeps that target instead of taking hee's pick.
+                                // the carrier keeps that target instead of taking GetBestTarget's pick.
                                 if (object.ReferenceEquals(defender.TargetPlayer, context.hip))
                                 {
                                     break;
                                 }
-                                defender.TargetPlayer = hee(defender);
+                                defender.TargetPlayer = GetBestTarget(defender);
                             }
                             break;
                         case "Flush":
@@ -582,7 +582,7 @@ public static partial class PlayResolver
 
                     if (resumeAllOut)
                     {
-                        // previousAction was read before the LB and hfq overrides above, so this
+                        // previousAction was read before the LB and MatchActionSecond overrides above, so this
                         // undoes any change made to CurrentAction this frame for this defender.
                         defender.CurrentAction = previousAction;
                         if (AppUtilities.jha(1, defender.Agility) > 20)
@@ -593,14 +593,14 @@ public static partial class PlayResolver
                         }
                     }
 
-                    hed(defender, frame, offensivePlay);
+                    ChasePlayer(defender, frame, offensivePlay);
                     if (game.HomeTeam.CallPlays || game.AwayTeam.CallPlays || !game.HomeTeam.CPURun || !game.AwayTeam.CPURun || LeagueContext.GameSettings.LeagueType == Enums.LeagueType.RoadToGlory || LeagueContext.GameSettings.LeagueType == Enums.LeagueType.Career || game.GameType == Enums.GameType.BowlGame)
                     {
                         if (!LeagueContext.GameSettings.DisablePlayDisplay)
                         {
                             if (frame != 1)
                             {
-                                if (AppUtilities.jfo(defender.Velocity.X, 0f) && AppUtilities.jfo(defender.Velocity.Y, 0f))
+                                if (AppUtilities.ApproximatelyEqual(defender.Velocity.X, 0f) && AppUtilities.ApproximatelyEqual(defender.Velocity.Y, 0f))
                                 {
                                     continue;
                                 }
@@ -620,14 +620,14 @@ public static partial class PlayResolver
 
                 foreach (Player defender in DefensivePlayers)
                 {
-                    // Only the first defender that collides and passes hdp makes the tackle. The
+                    // Only the first defender that collides and passes TryTackle makes the tackle. The
                     // break also skips the block-release roll for every defender after it in the
                     // list.
-                    if (context.hip.CollidesWith(defender) && hdp(game, defender, context.hip, offensivePlay, defensivePlay))
+                    if (context.hip.CollidesWith(defender) && TryTackle(game, defender, context.hip, offensivePlay, defensivePlay))
                     {
-                        // When hdq returns true the method exits here, before any tackle, fumble
+                        // When CheckForPenalty returns true the method exits here, before any tackle, fumble
                         // or rushing stats are recorded for this play.
-                        if (hdq(game, StringTable.esa(940231899), StringTable.esa(940307131), (int)((context.hip.Y - LineOfScrimmageY) / 3d), playData))
+                        if (CheckForPenalty(game, StringTable.esa(940231899), StringTable.esa(940307131), (int)((context.hip.Y - LineOfScrimmageY) / 3d), playData))
                         {
                             return;
                         }
@@ -644,7 +644,7 @@ public static partial class PlayResolver
                         tackler = defender;
                         // On a fumble, tackled is already true, so the loop still ends. The
                         // recovery is settled after yardage is recorded.
-                        if (hdn(game, defender, context.hip, false))
+                        if (IsFumble(game, defender, context.hip, false))
                         {
                             playData.Fumble = true;
                             if (!OvertimeStarted)
@@ -653,7 +653,7 @@ public static partial class PlayResolver
                                 context.hip.GameStats.Fumbles = context.hip.GameStats.Fumbles + 1;
                             }
                             fumbled = true;
-                            hds(game, context.hip, playData);
+                            RecordBallCarrierEvent(game, context.hip, playData);
                         }
                         break;
                     }
@@ -687,41 +687,41 @@ public static partial class PlayResolver
         {
             if (outOfBounds)
             {
-                hcz(game, String.Format(StringTable.esa(940231883), context.hip.ShortName), true, playData, yards, false);
+                AddPlayText(game, String.Format(StringTable.esa(940231883), context.hip.ShortName), true, playData, yards, false);
             }
             else if (!touchdown)
             {
-                hcz(game, String.Format(StringTable.esa(940231919), context.hip.ShortName, tackler.ShortName), true, playData, yards, false);
+                AddPlayText(game, String.Format(StringTable.esa(940231919), context.hip.ShortName, tackler.ShortName), true, playData, yards, false);
             }
             else
             {
-                hcz(game, String.Format(StringTable.esa(940231883), context.hip.FullName), true, playData, yards, false);
+                AddPlayText(game, String.Format(StringTable.esa(940231883), context.hip.FullName), true, playData, yards, false);
             }
         }
         else
         {
             if (outOfBounds)
             {
-                hcz(game, String.Format(StringTable.esa(940231714), context.hip.ShortName, yards), true, playData, yards, false);
+                AddPlayText(game, String.Format(StringTable.esa(940231714), context.hip.ShortName, yards), true, playData, yards, false);
             }
             else if (!touchdown)
             {
-                hcz(game, String.Format(StringTable.esa(940231773), context.hip.ShortName, yards, tackler.ShortName), true, playData, yards, false);
+                AddPlayText(game, String.Format(StringTable.esa(940231773), context.hip.ShortName, yards, tackler.ShortName), true, playData, yards, false);
             }
             else
             {
-                hcz(game, String.Format(StringTable.esa(940231714), context.hip.FullName, yards), true, playData, yards, false);
+                AddPlayText(game, String.Format(StringTable.esa(940231714), context.hip.FullName, yards), true, playData, yards, false);
             }
         }
 
-        // After a touchdown the line is placed at the goal, and hcv is not called.
+        // After a touchdown the line is placed at the goal, and AdvanceBall is not called.
         if (touchdown)
         {
             LineOfScrimmageY = 300;
         }
         else
         {
-            hcv(yards);
+            AdvanceBall(yards);
         }
 
         if (!LeagueContext.GameSettings.DisablePlayDisplay)
@@ -771,8 +771,8 @@ public static partial class PlayResolver
                 fumble.hhz = context;
                 // Max over nullable ints returns null on an empty sequence, so the ?? 0 covers a
                 // play with no recorded coordinates.
-                fumble.hia = playData.DefensiveTeam.Max(new Func<PlayerCoordinate, int?>(hfs)) ?? 0;
-                fumble.hib = playData.OffensiveTeam.Max(new Func<PlayerCoordinate, int?>(hft)) ?? 0;
+                fumble.hia = playData.DefensiveTeam.Max(new Func<PlayerCoordinate, int?>(SelectCoordinateFifth)) ?? 0;
+                fumble.hib = playData.OffensiveTeam.Max(new Func<PlayerCoordinate, int?>(SelectCoordinateSixth)) ?? 0;
                 foreach (PlayerCoordinate coordinate in playData.DefensiveTeam.Where(fumble.hic))
                 {
                     coordinate.HasBall = (coordinate.PlayerID == recoverer.PlayerID);
@@ -782,27 +782,27 @@ public static partial class PlayResolver
                     coordinate.HasBall = (coordinate.PlayerID == recoverer.PlayerID);
                 }
             }
-            // If the offense recovers, play continues to hda and hdw. If the defense recovers,
-            // FumblesLost and hck apply, hdj runs, and the method returns before hda and hdw.
+            // If the offense recovers, play continues to FinishPlay and RecordPlayResult. If the defense recovers,
+            // FumblesLost and ChangePossession apply, HandleTurnover runs, and the method returns before FinishPlay and RecordPlayResult.
             if (BenchPlayers.Contains(recoverer))
             {
-                hdb(game, String.Format(StringTable.esa(940231791), context.hip.ShortName, recoverer.ShortName), playData);
+                AddPlayNote(game, String.Format(StringTable.esa(940231791), context.hip.ShortName, recoverer.ShortName), playData);
             }
             else
             {
                 if (!OvertimeStarted)
                 {
                     context.hip.GameStats.FumblesLost = context.hip.GameStats.FumblesLost + 1;
-                    hck(game);
+                    ChangePossession(game);
                 }
-                hdj(game, recoverer, StringTable.esa(940231607), playData);
+                HandleTurnover(game, recoverer, StringTable.esa(940231607), playData);
                 return;
             }
         }
 
-        hda(game, playData);
+        FinishPlay(game, playData);
         // On a touchdown LineOfScrimmageY was just set to 300, so the subtracted term is zero and
         // the full yards are passed on.
-        hdw(game, offensivePlay.Type, context.hip, yards - (LineOfScrimmageY - 300), tackler, playData);
+        RecordPlayResult(game, offensivePlay.Type, context.hip, yards - (LineOfScrimmageY - 300), tackler, playData);
     }
 }

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
 using System.Linq;
-using FootballLeague;
-using FootballLeague.Enums;
-using FootballLeague.Libraries;
-using Action = FootballLeague.Action;
+using IXDATOR;
+using IXDATOR.Enums;
+using IXDATOR.Libraries;
+using Action = IXDATOR.Action;
 
 public static partial class PlayResolver
 {

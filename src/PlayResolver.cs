@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using FootballLeague;
-using FootballLeague.Enums;
-using FootballLeague.Libraries;
+using IXDATOR;
+using IXDATOR.Enums;
+using IXDATOR.Libraries;
 
 public static partial class PlayResolver
 {
@@ -220,7 +220,7 @@ public static partial class PlayResolver
 		}
 		LeagueContext.hns = string.Empty;
 		LeagueContext.hnr = string.Empty;
-		LeagueContext.hnt = null;
+		LeagueContext.CalledOffensivePlay = null;
 		game.ClearStats();
 		hdy(game.HomeTeam);
 		hdy(game.AwayTeam);
@@ -341,16 +341,16 @@ public static partial class PlayResolver
 			switch (CurrentQuarter)
 			{
 			case 1:
-				hcz(game, StringTable.esa(940232638), true, playData);
+				AddPlayText(game, StringTable.esa(940232638), true, playData);
 				break;
 			case 2:
-				hcz(game, StringTable.esa(940232666), true, playData);
+				AddPlayText(game, StringTable.esa(940232666), true, playData);
 				break;
 			case 3:
-				hcz(game, StringTable.esa(940232695), true, playData);
+				AddPlayText(game, StringTable.esa(940232695), true, playData);
 				break;
 			case 4:
-				hcz(game, StringTable.esa(940232467), true, playData);
+				AddPlayText(game, StringTable.esa(940232467), true, playData);
 				break;
 			}
 			if (i == 1)
@@ -393,7 +393,7 @@ public static partial class PlayResolver
 					game.OffensiveTeam = game.HomeTeam;
 					game.DefensiveTeam = game.AwayTeam;
 				}
-				hdf(game);
+				SetupKickoff(game);
 			}
 			else if (i == 3)
 			{
@@ -436,70 +436,70 @@ public static partial class PlayResolver
 				// Timeouts are reset only at the start of the third quarter.
 				game.HomeTimeOuts = 3;
 				game.AwayTimeOuts = 3;
-				hdf(game);
+				SetupKickoff(game);
 			}
 			while (ClockSecondsRemaining > 0)
 			{
-				Play offensivePlay = hco(game, StringTable.esa(940297142));
-				Play defensivePlay = hco(game, StringTable.esa(940297092));
+				Play offensivePlay = SelectPlay(game, StringTable.esa(940297142));
+				Play defensivePlay = SelectPlay(game, StringTable.esa(940297092));
 				if (game.OffensiveTeam.CallPlays)
 				{
-					LeagueContext.hnz.amr(game.OffensiveTeam, StringTable.esa(940297142), offensivePlay.Formation);
+					LeagueContext.GameForm.ShowPlayCalling(game.OffensiveTeam, StringTable.esa(940297142), offensivePlay.Formation);
 					// Waits for the UI to return a play. If the team stops calling plays mid-wait,
 					// the generated play stays in use.
-					while (LeagueContext.hnz.amk() == null && game.OffensiveTeam.CallPlays)
+					while (LeagueContext.GameForm.GetSelectedPlay() == null && game.OffensiveTeam.CallPlays)
 					{
 						Application.DoEvents();
 					}
-					if (LeagueContext.hnz.amk() != null)
+					if (LeagueContext.GameForm.GetSelectedPlay() != null)
 					{
-						offensivePlay = LeagueContext.hnz.amk();
-						LeagueContext.hnt = offensivePlay;
+						offensivePlay = LeagueContext.GameForm.GetSelectedPlay();
+						LeagueContext.CalledOffensivePlay = offensivePlay;
 					}
 				}
 				else
 				{
-					heq(game, StringTable.esa(940297142));
+					AutoCallPlay(game, StringTable.esa(940297142));
 				}
 				if (game.DefensiveTeam.CallPlays)
 				{
 					// The defensive call is offered the offensive formation so the defense can
 					// respond to it.
-					LeagueContext.hnz.amr(game.DefensiveTeam, StringTable.esa(940297092), offensivePlay.Formation);
-					while (LeagueContext.hnz.amk() == null && game.DefensiveTeam.CallPlays)
+					LeagueContext.GameForm.ShowPlayCalling(game.DefensiveTeam, StringTable.esa(940297092), offensivePlay.Formation);
+					while (LeagueContext.GameForm.GetSelectedPlay() == null && game.DefensiveTeam.CallPlays)
 					{
 						Application.DoEvents();
 					}
-					if (LeagueContext.hnz.amk() != null)
+					if (LeagueContext.GameForm.GetSelectedPlay() != null)
 					{
-						defensivePlay = LeagueContext.hnz.amk();
+						defensivePlay = LeagueContext.GameForm.GetSelectedPlay();
 					}
 				}
 				else
 				{
-					heq(game, StringTable.esa(940297092));
+					AutoCallPlay(game, StringTable.esa(940297092));
 				}
-				hcw(game);
+				BeforeSnap(game);
 				string playType = offensivePlay.Type;
 				if (playType == StringTable.esa(940307084))
 				{
 					ResolvePlay(game, offensivePlay, defensivePlay);
-					hdr(game, game.GamePlayData.Last());
+					ApplyPlayResult(game, game.GamePlayData.Last());
 				}
 				else if (playType == StringTable.esa(940307131))
 				{
 					hdc(game, offensivePlay, defensivePlay);
-					hdr(game, game.GamePlayData.Last());
+					ApplyPlayResult(game, game.GamePlayData.Last());
 				}
 				else if (playType == StringTable.esa(940257731))
 				{
-					hde(game);
+					ResolveKickoff(game);
 					// These two play types restart the clock on the next snap.
 					ClockResetRequested = true;
 				}
 				else if (playType == StringTable.esa(940257704))
 				{
-					hdk(game);
+					ResolvePunt(game);
 					ClockResetRequested = true;
 				}
 			}
@@ -520,32 +520,32 @@ public static partial class PlayResolver
 					game.Overtime = true;
 					PlayData overtimePlayData = new PlayData();
 					game.GamePlayData.Add(overtimePlayData);
-					hcz(game, StringTable.esa(940232460), true, overtimePlayData);
-					hdf(game);
+					AddPlayText(game, StringTable.esa(940232460), true, overtimePlayData);
+					SetupKickoff(game);
 					while (ClockSecondsRemaining > 0 && game.HomeScore == game.AwayScore)
 					{
-						hcw(game);
-						Play offensivePlay = hco(game, StringTable.esa(940297142));
-						Play defensivePlay = hco(game, StringTable.esa(940297092));
+						BeforeSnap(game);
+						Play offensivePlay = SelectPlay(game, StringTable.esa(940297142));
+						Play defensivePlay = SelectPlay(game, StringTable.esa(940297092));
 						string playType = offensivePlay.Type;
 						if (playType == StringTable.esa(940307084))
 						{
 							ResolvePlay(game, offensivePlay, defensivePlay);
-							hdr(game, game.GamePlayData.Last());
+							ApplyPlayResult(game, game.GamePlayData.Last());
 						}
 						else if (playType == StringTable.esa(940307131))
 						{
 							hdc(game, offensivePlay, defensivePlay);
-							hdr(game, game.GamePlayData.Last());
+							ApplyPlayResult(game, game.GamePlayData.Last());
 						}
 						else if (playType == StringTable.esa(940257731))
 						{
-							hde(game);
+							ResolveKickoff(game);
 							ClockResetRequested = true;
 						}
 						else if (playType == StringTable.esa(940257704))
 						{
-							hdk(game);
+							ResolvePunt(game);
 							ClockResetRequested = true;
 						}
 					}
@@ -567,8 +567,8 @@ public static partial class PlayResolver
 					game.Overtime = true;
 					PlayData overtimePlayData = new PlayData();
 					game.GamePlayData.Add(overtimePlayData);
-					hcz(game, StringTable.esa(940232460), true, overtimePlayData);
-					hdg(game);
+					AddPlayText(game, StringTable.esa(940232460), true, overtimePlayData);
+					SetupOvertimePossession(game);
 					OvertimeDecided = false;
 					OvertimeStartingTeamId = game.OffensiveTeam.TeamID;
 					while (ClockSecondsRemaining > 0 && !OvertimeDecided)
@@ -596,28 +596,28 @@ public static partial class PlayResolver
 							OvertimeFirstPossession = false;
 							OvertimeOpponentHadBall = true;
 						}
-						hcw(game);
-						Play offensivePlay = hco(game, StringTable.esa(940297142));
-						Play defensivePlay = hco(game, StringTable.esa(940297092));
+						BeforeSnap(game);
+						Play offensivePlay = SelectPlay(game, StringTable.esa(940297142));
+						Play defensivePlay = SelectPlay(game, StringTable.esa(940297092));
 						string playType = offensivePlay.Type;
 						if (playType == StringTable.esa(940307084))
 						{
 							ResolvePlay(game, offensivePlay, defensivePlay);
-							hdr(game, game.GamePlayData.Last());
+							ApplyPlayResult(game, game.GamePlayData.Last());
 						}
 						else if (playType == StringTable.esa(940307131))
 						{
 							hdc(game, offensivePlay, defensivePlay);
-							hdr(game, game.GamePlayData.Last());
+							ApplyPlayResult(game, game.GamePlayData.Last());
 						}
 						else if (playType == StringTable.esa(940257731))
 						{
-							hde(game);
+							ResolveKickoff(game);
 							ClockResetRequested = true;
 						}
 						else if (playType == StringTable.esa(940257704))
 						{
-							hdk(game);
+							ResolvePunt(game);
 							ClockResetRequested = true;
 						}
 					}

@@ -1,0 +1,105 @@
+using System;
+using System.Linq;
+
+namespace IXDATOR
+{
+	/// <summary>State of a run play: the offense's plan and the ball carrier.</summary>
+	public class PlayContext
+	{
+		public IXDATOR.Libraries.GamePlan hio;
+		public Player hip;
+
+		/// <summary>The defender who reads the run: the first linebacker.</summary>
+		public bool hiq(Player p)
+		{
+			return p.Position == Enums.Position.LB;
+		}
+
+		/// <summary>Players near enough to the ball carrier to recover his fumble.</summary>
+		public bool hir(Player p)
+		{
+			return PlayState.IsNear(p, hip);
+		}
+	}
+
+	/// <summary>State of a pass play: the ball carrier.</summary>
+	public class PlayState
+	{
+		public Player BallCarrier;
+
+		public bool IsFumbleRecoverer(Player p)
+		{
+			return IsNear(p, BallCarrier);
+		}
+
+		public bool IsCatchFumbleRecoverer(Player p)
+		{
+			return IsNear(p, BallCarrier);
+		}
+
+		internal static bool IsNear(Player p, Player carrier)
+		{
+			float dx = p.X - carrier.X;
+			float dy = p.Y - carrier.Y;
+			return dx * dx + dy * dy <= 144f;
+		}
+	}
+
+	/// <summary>Finds the last replay frame of a run play whose fumble is recovered.</summary>
+	public class FumbleContext
+	{
+		public PlayContext hhz;
+		public int hia;
+		public int hib;
+
+		public bool hic(PlayerCoordinate c)
+		{
+			return c.Frame >= hia;
+		}
+
+		public bool hid(PlayerCoordinate c)
+		{
+			return c.Frame >= hib;
+		}
+	}
+
+	/// <summary>Finds the last replay frame of a pass play that ends in a turnover.</summary>
+	public class PlayFrameContext
+	{
+		public PlayState State;
+		public int MaxDefensiveFrame;
+		public int MaxOffensiveFrame;
+
+		public bool IsAfterDefensiveFrame(PlayerCoordinate c)
+		{
+			return c.Frame >= MaxDefensiveFrame;
+		}
+
+		public bool IsAfterOffensiveFrame(PlayerCoordinate c)
+		{
+			return c.Frame >= MaxOffensiveFrame;
+		}
+	}
+
+	/// <summary>The same frame finder for an interception.</summary>
+	public class FumbleFrameContext : PlayFrameContext
+	{
+	}
+
+	/// <summary>The players of the game picked for the offensive and defensive awards.</summary>
+	public class GameAwards
+	{
+		public int OffensivePlayerID;
+		public int DefensivePlayerID;
+
+		public bool IsOffensivePlayer(Player p)
+		{
+			return p.PlayerID == OffensivePlayerID;
+		}
+
+		public bool IsDefensivePlayer(Player p)
+		{
+			return p.PlayerID == DefensivePlayerID;
+		}
+	}
+}
