@@ -256,7 +256,9 @@ namespace IXDATOR.Enums
 
 	public enum ScenarioType
 	{
-		Normal
+		Normal,
+		ShortYardage,
+		LongYardage
 	}
 }
 
@@ -270,6 +272,20 @@ namespace IXDATOR.Libraries
 		FourThree = 1,
 		[Description("3-4")]
 		ThreeFour = 2,
+	}
+
+	public enum LBRole
+	{
+		NotSet,
+		RunSupport,
+		Coverage
+	}
+
+	public enum DLRole
+	{
+		NotSet,
+		RunSupport,
+		PassRush
 	}
 }
 

@@ -24,12 +24,8 @@ namespace IXDATOR
 		public PlayerStats HomeStats;
 		public PlayerStats AwayStats;
 
-		/// <summary>True once the game has been played.</summary>
-		public bool Simmed
-		{
-			get { return !HasntBeenPlayed; }
-			set { HasntBeenPlayed = !value; }
-		}
+		/// <summary>Set once the engine has played the game and recorded its stats.</summary>
+		public bool Simmed;
 
 		/// <summary>Gives a team without a full staff one.</summary>
 		public void FixMissingStaff()

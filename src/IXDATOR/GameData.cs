@@ -43,10 +43,6 @@ namespace IXDATOR
 	{
 	}
 
-	public partial class GamePlan
-	{
-	}
-
 	public partial class TeamPackageSettings
 	{
 	}

@@ -96,7 +96,7 @@ namespace IXDATOR
 					OffensiveFormations.Add(new Formation(name));
 			if (DefensiveFormations.Count == 0)
 				foreach (string name in new[] { "4-3", "3-4", "Nickel", "Dime", "Goal Line" })
-					DefensiveFormations.Add(new Formation(name));
+					DefensiveFormations.Add(new Formation(name) { Defensive = true });
 			if (SpecialTeamsFormations.Count == 0)
 				foreach (string name in new[] { "Kickoff", "Kick Return", "Punt", "Punt Return", "Field Goal" })
 					SpecialTeamsFormations.Add(new Formation(name));
