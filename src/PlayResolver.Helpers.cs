@@ -519,7 +519,7 @@ public static partial class PlayResolver
 	/// <summary>Tackling and strength against the carrier's agility and strength; a miss is marked.</summary>
 	private static bool TryTackle(Game game, Player defender, Player carrier, Play offensivePlay, Play defensivePlay)
 	{
-		int chance = 65 + (defender.Attributes.Tackling + defender.Attributes.Strength - carrier.Agility - carrier.Attributes.Strength) / 4;
+		int chance = 60 + (defender.Attributes.Tackling + defender.Attributes.Strength - carrier.Agility - carrier.Attributes.Strength) / 4;
 		if (carrier.PlayerTraits == PlayerTraits.PowerRunner)
 		{
 			chance -= 10;
@@ -561,10 +561,11 @@ public static partial class PlayResolver
 		FirstDownY = Math.Min(300, LineOfScrimmageY + 30);
 	}
 
-	/// <summary>Notes who took the ball away.</summary>
+	/// <summary>Notes who took the ball away and rates the players' games.</summary>
 	private static void HandleTurnover(Game game, Player player, string text, PlayData playData)
 	{
 		AddPlayNote(game, string.Format(text, player.ShortName), playData);
+		UpdatePerformance();
 	}
 
 	/// <summary>Everyone on the field tires a little and the ball is put down.</summary>
@@ -578,24 +579,33 @@ public static partial class PlayResolver
 	}
 
 	/// <summary>
-	/// Credits a touchdown: a catch to the receiver and the passer, anything else to the
-	/// carrier. result is the gain plus the distance left to the goal line, so it equals the
-	/// gain on a touchdown.
+	/// Credits a touchdown (a catch to the receiver and the passer, anything else to the
+	/// carrier) and rates the players' games. result is the gain plus the distance left to the
+	/// goal line, so it equals the gain on a touchdown.
 	/// </summary>
 	private static void RecordPlayResult(Game game, string playType, Player carrier, int result, Player tackler, PlayData playData)
 	{
-		if (LineOfScrimmageY < 300 || OvertimeStarted)
+		if (LineOfScrimmageY >= 300 && !OvertimeStarted)
 		{
-			return;
+			if (playType == StringTable.esa(940307084) && carrier != BenchPlayers[0])
+			{
+				carrier.GameStats.ReceivingTouchdowns++;
+				BenchPlayers[0].GameStats.PassingTouchdowns++;
+			}
+			else
+			{
+				carrier.GameStats.RushingTouchdowns++;
+			}
 		}
-		if (playType == StringTable.esa(940307084) && carrier != BenchPlayers[0])
+		UpdatePerformance();
+	}
+
+	/// <summary>Rates the game so far of everyone on the field (see PlayerStats.ComputePerformance).</summary>
+	private static void UpdatePerformance()
+	{
+		foreach (Player player in BenchPlayers.Concat(DefensivePlayers))
 		{
-			carrier.GameStats.ReceivingTouchdowns++;
-			BenchPlayers[0].GameStats.PassingTouchdowns++;
-		}
-		else
-		{
-			carrier.GameStats.RushingTouchdowns++;
+			player.GameStats.PerformanceValue = player.GameStats.ComputePerformance();
 		}
 	}
 

@@ -116,7 +116,7 @@ public static partial class PlayResolver
 			while (awaySource.TeamID == homeSourceId)
 			{
 				awaySource = AppUtilities.jhe(LeagueContext.GameSettings.Teams
-					.Where(team => !teamIds.HomeTeamIds.Contains(team.TeamID))
+					.Where(team => !teamIds.AwayTeamIds.Contains(team.TeamID))
 					.OrderBy(team => Math.Abs(team.HistoricalLosses + team.HistoricalWins)).Take(10).ToList());
 			}
 			game.AwayTeam.TeamStaff = awaySource.TeamStaff;
