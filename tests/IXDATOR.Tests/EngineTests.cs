@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using IXDATOR;
 using IXDATOR.Enums;
 using Xunit;
@@ -43,7 +44,8 @@ public class EngineTests
     public void SimulateWeekPlaysTheWeeksGamesIntoTheStandingsAndMovesOn()
     {
         League league = NewLeague();
-        MainWindow.SimulateWeek();
+        var menu = (ToolStripMenuItem)new MainWindow().MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Game");
+        menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Simulate week").PerformClick();
         List<Game> week = league.Schedule.Games.Where(g => g.WeekNumber == 1).ToList();
         Assert.All(week, g => Assert.True(g.Simmed && g.HomeScore != g.AwayScore));
         Assert.All(week.SelectMany(g => new[] { g.HomeTeam, g.AwayTeam }), t => Assert.Equal(1, t.Wins + t.Losses));
