@@ -328,8 +328,9 @@ public static partial class PlayResolver
 	}
 
 	/// <summary>
-	/// Puts each side's best rested player for every slot of its formation on the field, in
-	/// slot order (the passer first), lined up from the line of scrimmage.
+	/// Puts each side's players on the field for every slot of its formation, in slot order (the
+	/// passer first), lined up from the line of scrimmage: a healthy player of the slot's
+	/// position, the rested ones of the formation's package first, else the best rested.
 	/// </summary>
 	private static void LoadPlayers(Game game, List<Player> offense, List<Player> defense)
 	{
@@ -343,12 +344,14 @@ public static partial class PlayResolver
 
 	private static void LineUp(Team team, Formation formation, List<Player> players, int depth)
 	{
+		Package package = team.PackageSettings == null ? null : team.PackageSettings.Packages.FirstOrDefault(p => p.Formation == formation);
 		for (int i = 0; i < formation.Positions.Count; i++)
 		{
 			Position position = formation.Positions[i];
 			Player player = team.Players.Where(p => !players.Contains(p))
 				.OrderByDescending(p => p.Position == position)
 				.ThenBy(p => p.InjurySeverity > 0)
+				.ThenByDescending(p => p.Energy >= 60 && package != null && package.PlayerIDs.Contains(p.PlayerID))
 				.ThenByDescending(p => p.GetPositionSkill(position) * (p.Energy >= 60 ? 1.0 : 0.6)).First();
 			player.ResetForPlay();
 			player.X = formation.Spots[i].X;
