@@ -10,61 +10,61 @@ using IXDATOR;
 /// </summary>
 public class GameForm : Form
 {
-	private readonly Label prompt = new Label { Dock = DockStyle.Top, Height = 40 };
-	private readonly ListBox plays = new ListBox { Dock = DockStyle.Fill };
-	private readonly Button callButton = new Button { Text = "Call play", Dock = DockStyle.Bottom };
-	private readonly Button stopButton = new Button { Text = "Stop calling plays", Dock = DockStyle.Bottom };
-	private Play selectedPlay;
-	private Team callingTeam;
+    private readonly Label prompt = new Label { Dock = DockStyle.Top, Height = 40 };
+    private readonly ListBox plays = new ListBox { Dock = DockStyle.Fill };
+    private readonly Button callButton = new Button { Text = "Call play", Dock = DockStyle.Bottom };
+    private readonly Button stopButton = new Button { Text = "Stop calling plays", Dock = DockStyle.Bottom };
+    private Play selectedPlay;
+    private Team callingTeam;
 
-	public GameForm()
-	{
-		Text = "Play calling";
-		Width = 420;
-		Height = 500;
-		Controls.Add(plays);
-		Controls.Add(prompt);
-		Controls.Add(callButton);
-		Controls.Add(stopButton);
-		callButton.Click += (s, e) => selectedPlay = plays.SelectedItem as Play;
-		plays.DoubleClick += (s, e) => selectedPlay = plays.SelectedItem as Play;
-		stopButton.Click += (s, e) => StopCalling();
-		FormClosing += (s, e) => StopCalling();
-	}
+    public GameForm()
+    {
+        Text = "Play calling";
+        Width = 420;
+        Height = 500;
+        Controls.Add(plays);
+        Controls.Add(prompt);
+        Controls.Add(callButton);
+        Controls.Add(stopButton);
+        callButton.Click += (s, e) => selectedPlay = plays.SelectedItem as Play;
+        plays.DoubleClick += (s, e) => selectedPlay = plays.SelectedItem as Play;
+        stopButton.Click += (s, e) => StopCalling();
+        FormClosing += (s, e) => StopCalling();
+    }
 
-	/// <summary>Asks the user for the team's next call on one side ("Offense" or "Defense").</summary>
-	public void ShowPlayCalling(Team team, string side, Formation formation)
-	{
-		selectedPlay = null;
-		callingTeam = team;
-		prompt.Text = team.TeamName + " " + side + (formation == null ? string.Empty : " (" + formation.Name + ")");
-		List<Formation> formations = side == "Offense" ? team.OffensiveFormations : team.DefensiveFormations;
-		plays.Items.Clear();
-		foreach (Play play in formations.OrderByDescending(f => f == formation).SelectMany(f => f.Plays))
-		{
-			plays.Items.Add(play);
-		}
-		if (plays.Items.Count > 0)
-		{
-			plays.SelectedIndex = 0;
-		}
-		if (!Visible)
-		{
-			Show();
-		}
-	}
+    /// <summary>Asks the user for the team's next call on one side ("Offense" or "Defense").</summary>
+    public void ShowPlayCalling(Team team, string side, Formation formation)
+    {
+        selectedPlay = null;
+        callingTeam = team;
+        prompt.Text = team.TeamName + " " + side + (formation == null ? string.Empty : " (" + formation.Name + ")");
+        List<Formation> formations = side == "Offense" ? team.OffensiveFormations : team.DefensiveFormations;
+        plays.Items.Clear();
+        foreach (Play play in formations.OrderByDescending(f => f == formation).SelectMany(f => f.Plays))
+        {
+            plays.Items.Add(play);
+        }
+        if (plays.Items.Count > 0)
+        {
+            plays.SelectedIndex = 0;
+        }
+        if (!Visible)
+        {
+            Show();
+        }
+    }
 
-	/// <summary>The play the user called since the last request, or null.</summary>
-	public Play GetSelectedPlay()
-	{
-		return selectedPlay;
-	}
+    /// <summary>The play the user called since the last request, or null.</summary>
+    public Play GetSelectedPlay()
+    {
+        return selectedPlay;
+    }
 
-	private void StopCalling()
-	{
-		if (callingTeam != null)
-		{
-			callingTeam.CallPlays = false;
-		}
-	}
+    private void StopCalling()
+    {
+        if (callingTeam != null)
+        {
+            callingTeam.CallPlays = false;
+        }
+    }
 }

@@ -3,46 +3,46 @@ using IXDATOR;
 
 public partial class MainWindow
 {
-	partial void AddGameMenus()
-	{
-		AddMenuItem("Game", "Simulate week", (s, e) => { SimulateWeek(); RefreshView(); });
-		AddMenuItem("Game", "Play game", (s, e) => { PlayGame(); RefreshView(); });
-	}
+    partial void AddGameMenus()
+    {
+        AddMenuItem("Game", "Simulate week", (s, e) => { SimulateWeek(); RefreshView(); });
+        AddMenuItem("Game", "Play game", (s, e) => { PlayGame(); RefreshView(); });
+    }
 
-	/// <summary>Simulates the current week's unplayed games and moves on to the next week.</summary>
-	public static void SimulateWeek()
-	{
-		League league = LeagueContext.GameSettings;
-		if (league == null)
-		{
-			return;
-		}
-		foreach (Game game in league.Schedule.Games.Where(g => g.WeekNumber == league.CurrentWeek && g.HasntBeenPlayed && g.HomeTeam != null && g.AwayTeam != null).ToList())
-		{
-			PlayResolver.SimulateGame(game);
-		}
-		league.CurrentWeek++;
-	}
+    /// <summary>Simulates the current week's unplayed games and moves on to the next week.</summary>
+    public static void SimulateWeek()
+    {
+        League league = LeagueContext.GameSettings;
+        if (league == null)
+        {
+            return;
+        }
+        foreach (Game game in league.Schedule.Games.Where(g => g.WeekNumber == league.CurrentWeek && g.HasntBeenPlayed && g.HomeTeam != null && g.AwayTeam != null).ToList())
+        {
+            PlayResolver.SimulateGame(game);
+        }
+        league.CurrentWeek++;
+    }
 
-	/// <summary>
-	/// Plays the next unplayed game of the shown team (or the league's next game) on the
-	/// play-calling screen, the user calling the plays of the shown (or home) team.
-	/// </summary>
-	private void PlayGame()
-	{
-		League league = LeagueContext.GameSettings;
-		if (league == null)
-		{
-			return;
-		}
-		Game game = league.Schedule.Games.Where(g => g.HasntBeenPlayed && g.HomeTeam != null && g.AwayTeam != null).OrderBy(g => g.WeekNumber)
-			.FirstOrDefault(g => ShownTeamId == 0 || g.HomeTeamID == ShownTeamId || g.AwayTeamID == ShownTeamId);
-		if (game == null)
-		{
-			return;
-		}
-		(game.AwayTeamID == ShownTeamId ? game.AwayTeam : game.HomeTeam).CallPlays = true;
-		LeagueContext.GameForm = new GameForm();
-		PlayResolver.RunGame(game);
-	}
+    /// <summary>
+    /// Plays the next unplayed game of the shown team (or the league's next game) on the
+    /// play-calling screen, the user calling the plays of the shown (or home) team.
+    /// </summary>
+    private void PlayGame()
+    {
+        League league = LeagueContext.GameSettings;
+        if (league == null)
+        {
+            return;
+        }
+        Game game = league.Schedule.Games.Where(g => g.HasntBeenPlayed && g.HomeTeam != null && g.AwayTeam != null).OrderBy(g => g.WeekNumber)
+            .FirstOrDefault(g => ShownTeamId == 0 || g.HomeTeamID == ShownTeamId || g.AwayTeamID == ShownTeamId);
+        if (game == null)
+        {
+            return;
+        }
+        (game.AwayTeamID == ShownTeamId ? game.AwayTeam : game.HomeTeam).CallPlays = true;
+        LeagueContext.GameForm = new GameForm();
+        PlayResolver.RunGame(game);
+    }
 }

@@ -15,7 +15,7 @@ public static partial class PlayResolver
         ClockResetRequested = false;
         Libraries.GamePlan gamePlan = game.OffensiveTeam.ActiveGamePlan;
         PlayContext context = new PlayContext();
-        context.hio = game.OffensiveTeam.ActiveGamePlan;
+        context.hio = game.DefensiveTeam.ActiveGamePlan;
         SetupPlay(offensivePlay, defensivePlay, game);
         LoadPlayers(game, BenchPlayers, DefensivePlayers);
 

@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace IXDATOR
 {
-	/// <summary>State of a run play: the offense's plan and the ball carrier.</summary>
+	/// <summary>State of a run play: the defense's plan and the ball carrier.</summary>
 	public class PlayContext
 	{
 		public IXDATOR.Libraries.GamePlan hio;
