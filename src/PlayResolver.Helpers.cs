@@ -44,11 +44,13 @@ public static partial class PlayResolver
 		playData.PlayText.Add(withClock ? string.Format("{0}:{1:00} {2}", FullClockSeconds / 60, FullClockSeconds % 60, text) : text);
 	}
 
+	/// <summary>The pass engine's name for AddPlayText.</summary>
 	public static void AddPlayDescription(Game game, string text, bool withClock, PlayData playData, int yards = 0, bool appendToLast = false)
 	{
 		AddPlayText(game, text, withClock, playData, yards, appendToLast);
 	}
 
+	/// <summary>Adds a note to the play's last line.</summary>
 	private static void AddPlayNote(Game game, string text, PlayData playData)
 	{
 		AddPlayText(game, text, false, playData, playData.Yards, true);
@@ -199,7 +201,7 @@ public static partial class PlayResolver
 		KickoffPending = false;
 		Player kicker = BestAt(game.OffensiveTeam, Position.K);
 		int distance = 50 + kicker.Attributes.KickDistance / 6 + AppUtilities.jha(-5, 5);
-		ResolveKick(game, kicker, distance, AppUtilities.jha(10, 20), "kicks off");
+		ResolveKick(game, kicker, distance, AppUtilities.jha(10, 20), false);
 	}
 
 	/// <summary>The punt: a touchback, or a short return that may score or be fumbled.</summary>
@@ -208,7 +210,9 @@ public static partial class PlayResolver
 		Player punter = BestAt(game.OffensiveTeam, Position.P);
 		int distance = 35 + punter.Attributes.KickDistance / 8 + AppUtilities.jha(-5, 5);
 		punter.GameStats.Punts++;
-		ResolveKick(game, punter, distance, AppUtilities.jha(0, 10), "punts");
+		punter.GameStats.PuntYards += distance;
+		punter.GameStats.LongestPunt = Math.Max(punter.GameStats.LongestPunt, distance);
+		ResolveKick(game, punter, distance, AppUtilities.jha(0, 10), true);
 	}
 
 	/// <summary>Clears the team's players' game stats so that each gets a new record.</summary>
@@ -220,8 +224,13 @@ public static partial class PlayResolver
 		}
 	}
 
-	private static void ResolveKick(Game game, Player kicker, int distance, int returnYards, string verb)
+	/// <summary>
+	/// A kick of the given distance by the team on offense; the other team takes the ball where
+	/// it is downed: its 25 after a touchback, else where the return ends.
+	/// </summary>
+	private static void ResolveKick(Game game, Player kicker, int distance, int returnYards, bool punt)
 	{
+		string verb = punt ? "punts" : "kicks off";
 		FullClockSeconds = ClockSecondsRemaining;
 		PlayData playData = new PlayData { DisplayTeamID = game.OffensiveTeam.TeamID, GameID = game.GameID };
 		game.GamePlayData.Add(playData);
@@ -240,13 +249,25 @@ public static partial class PlayResolver
 			// About one return in fifty breaks free.
 			int yards = returnYards + returner.Speed / 10 + (AppUtilities.jha(1, 100) > 98 ? 80 : 0);
 			LineOfScrimmageY = Math.Min(300, 300 - landing + yards * 3);
+			if (punt)
+			{
+				returner.GameStats.PuntReturns++;
+				returner.GameStats.PuntReturnYards += yards;
+			}
+			else
+			{
+				returner.GameStats.KickoffReturns++;
+				returner.GameStats.KickoffReturnYards += yards;
+			}
 			AddPlayText(game, string.Format("{0} {1} {2} yards, {3} returns it {4} yards.", kicker.ShortName, verb, distance, returner.ShortName, yards), true, playData, yards);
 			if (AppUtilities.jha(1, 1000) <= 15)
 			{
 				returner.GameStats.Fumbles++;
 				returner.GameStats.FumblesLost++;
 				ChangePossession(game);
-				HandleTurnover(game, BestAt(game.OffensiveTeam, Position.LB), "Fumble, recovered by {0}.", playData);
+				Player recoverer = BestAt(game.OffensiveTeam, Position.LB);
+				recoverer.GameStats.RecoveredFumbles++;
+				HandleTurnover(game, recoverer, "Fumble, recovered by {0}.", playData);
 			}
 			else if (LineOfScrimmageY >= 300)
 			{
@@ -262,6 +283,7 @@ public static partial class PlayResolver
 		AddPoints(game, game.OffensiveTeam, 6);
 		Player kicker = BestAt(game.OffensiveTeam, Position.K);
 		bool good = AppUtilities.jha(1, 100) <= 80 + kicker.Attributes.KickAccuracy / 5;
+		kicker.GameStats.XPAttempted++;
 		if (good)
 		{
 			AddPoints(game, game.OffensiveTeam, 1);
@@ -361,8 +383,8 @@ public static partial class PlayResolver
 	}
 
 	/// <summary>
-	/// Gives each player his slot's assignment. On offense the passer drops back two yards and the route
-	/// runners get their routes on a pass; on a run the carrier heads for the hole.
+	/// Gives each player his slot's assignment. On a pass the passer drops back two yards and
+	/// the route runners get their routes; on a run the carrier heads for the hole.
 	/// </summary>
 	private static void AssignPlayActions(List<Player> players, Play play, Game game, bool isPass)
 	{
@@ -553,13 +575,16 @@ public static partial class PlayResolver
 		LineOfScrimmageY += yards * 3;
 	}
 
-	/// <summary>Gives the ball to the other team at the same spot, first and ten.</summary>
+	/// <summary>
+	/// Gives the ball to the other team at the same spot, first and ten; a ball taken in its own
+	/// end zone is a touchback at its 20.
+	/// </summary>
 	private static void ChangePossession(Game game)
 	{
 		Team offense = game.OffensiveTeam;
 		game.OffensiveTeam = game.DefensiveTeam;
 		game.DefensiveTeam = offense;
-		LineOfScrimmageY = 300 - LineOfScrimmageY;
+		LineOfScrimmageY = LineOfScrimmageY >= 300 ? 60 : 300 - LineOfScrimmageY;
 		Down = 1;
 		FirstDownY = Math.Min(300, LineOfScrimmageY + 30);
 	}
