@@ -408,7 +408,7 @@ public static partial class PlayResolver
 			}
 			else if (!isPass && i == play.CarrierSlot)
 			{
-				player.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, play.HoleX, LineOfScrimmageY + 3f));
+				player.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, play.HoleX, LineOfScrimmageY + 9f));
 			}
 		}
 	}

@@ -177,20 +177,20 @@ public class EngineTests
         Assert.Equal(0, south.SeasonStats.Games);
     }
 
-    // Snaps many plays from the offense's 50 and returns each play's record.
-    static List<PlayData> Snap(Game game, string type, Action<Game, Play, Play> resolve)
+    // Snaps many plays from midfield; returns each play's record and the seconds it took.
+    static List<Tuple<PlayData, int>> Snap(Game game, string type, Action<Game, Play, Play> resolve)
     {
         List<Play> offense = game.HomeTeam.OffensiveFormations.SelectMany(f => f.Plays).Where(p => p.Type == type).ToList();
         List<Play> defense = game.AwayTeam.DefensiveFormations.SelectMany(f => f.Plays).ToList();
-        var plays = new List<PlayData>();
-        for (int i = 0; i < 600; i++)
+        var plays = new List<Tuple<PlayData, int>>();
+        for (int i = 0; i < 1500; i++)
         {
             game.OffensiveTeam = game.HomeTeam;
             game.DefensiveTeam = game.AwayTeam;
             PlayResolver.LineOfScrimmageY = 150;
             PlayResolver.ClockSecondsRemaining = 900;
             resolve(game, offense[i % offense.Count], defense[i % defense.Count]);
-            plays.Add(game.GamePlayData.Last());
+            plays.Add(Tuple.Create(game.GamePlayData.Last(), 900 - PlayResolver.ClockSecondsRemaining));
         }
         return plays;
     }
@@ -200,16 +200,16 @@ public class EngineTests
     {
         League league = NewLeague();
         Game game = league.Schedule.Games[0];
-        List<PlayData> plays = Snap(game, StringTable.esa(940307131), PlayResolver.hdc);
-        Assert.Equal(600, plays.Count);
+        List<Tuple<PlayData, int>> snaps = Snap(game, StringTable.esa(940307131), PlayResolver.hdc);
+        List<PlayData> plays = snaps.Select(s => s.Item1).ToList();
+        Assert.True(snaps.Where(s => !s.Item1.Penalty).Average(s => s.Item2) >= 1);
         Assert.Contains(plays, p => p.Penalty);
         Assert.Contains(plays, p => p.Fumble);
-        Assert.True(PlayResolver.ClockSecondsRemaining < 900);
-        int carries = game.HomeTeam.Players.Sum(p => p.GameStats.RushingAttempts);
-        Assert.Equal(600 - plays.Count(p => p.Penalty), carries);
-        Assert.True(game.HomeTeam.Players.Sum(p => p.GameStats.RushingYards) > 0);
-        Assert.Equal(plays.Count(p => p.Fumble), game.HomeTeam.Players.Sum(p => p.GameStats.Fumbles));
-        Assert.Equal(game.HomeTeam.Players.Sum(p => p.GameStats.Fumbles), game.AwayTeam.Players.Sum(p => p.GameStats.ForcedFumbles));
+        List<Player> offense = game.HomeTeam.Players;
+        Assert.Equal(plays.Count(p => !p.Penalty), offense.Sum(p => p.GameStats.RushingAttempts));
+        Assert.True(offense.Sum(p => p.GameStats.RushingYards) > 0);
+        Assert.Equal(plays.Count(p => p.Fumble), offense.Sum(p => p.GameStats.Fumbles));
+        Assert.Equal(offense.Sum(p => p.GameStats.Fumbles), game.AwayTeam.Players.Sum(p => p.GameStats.ForcedFumbles));
     }
 
     [Fact]
@@ -217,17 +217,18 @@ public class EngineTests
     {
         League league = NewLeague();
         Game game = league.Schedule.Games[0];
-        List<PlayData> plays = Snap(game, StringTable.esa(940307084), PlayResolver.ResolvePlay);
+        List<Tuple<PlayData, int>> snaps = Snap(game, StringTable.esa(940307084), PlayResolver.ResolvePlay);
+        List<PlayData> plays = snaps.Select(s => s.Item1).ToList();
+        Assert.All(snaps.Where(s => !s.Item1.Penalty), s => Assert.True(s.Item2 > 0));
         Assert.Contains(plays, p => p.Incompletion);
         Assert.Contains(plays, p => p.Interception);
         Assert.Contains(plays, p => p.Sack);
         Assert.Contains(plays, p => p.Penalty);
         List<Player> offense = game.HomeTeam.Players;
-        int attempts = offense.Sum(p => p.GameStats.PassingAttempts);
-        Assert.Equal(offense.Sum(p => p.GameStats.Catches), offense.Sum(p => p.GameStats.PassingCompletions));
-        Assert.True(offense.Sum(p => p.GameStats.PassingCompletions) > 0 && attempts > offense.Sum(p => p.GameStats.PassingCompletions));
+        int completions = offense.Sum(p => p.GameStats.PassingCompletions);
+        Assert.Equal(offense.Sum(p => p.GameStats.Catches), completions);
+        Assert.True(completions > 0 && offense.Sum(p => p.GameStats.PassingAttempts) > completions);
         Assert.Equal(plays.Count(p => p.Interception), offense.Sum(p => p.GameStats.PassingInterceptions));
         Assert.Equal(offense.Sum(p => p.GameStats.PassingInterceptions), game.AwayTeam.Players.Sum(p => p.GameStats.Interceptions));
-        Assert.True(PlayResolver.ClockSecondsRemaining < 900);
     }
 }
