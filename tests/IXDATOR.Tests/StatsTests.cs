@@ -15,6 +15,17 @@ public class StatsTests
         return LeagueFactory.CreateStartLeague(2024);
     }
 
+    static League shared;
+
+    /// <summary>One league for the sort theories, which only give stats the same values again; made current on each use.</summary>
+    static League SharedLeague()
+    {
+        if (shared == null)
+            shared = NewLeague();
+        LeagueContext.GameSettings = shared;
+        return shared;
+    }
+
     /// <summary>Gives every int stat of each player's season and game stats a value of its own.</summary>
     static void Fill(IEnumerable<Player> players)
     {
@@ -80,7 +91,7 @@ public class StatsTests
     [InlineData("Carry", false, "Season.PassingTouchdowns")]
     public void ConferencePlayersSortByEachKeyHighestFirst(string key, bool season, string path)
     {
-        League league = NewLeague();
+        League league = SharedLeague();
         Conference conf = league.Conferences[1];
         List<Player> players = InConference(league, conf);
         Fill(players);
@@ -176,7 +187,7 @@ public class StatsTests
     [InlineData("SeasonInterceptions", "Season.Interceptions")]
     public void ListPlayersSortByEachKeyAscendingOrDescending(string key, string path)
     {
-        League league = NewLeague();
+        League league = SharedLeague();
         List<Player> players = league.Teams[2].Players;
         Fill(players);
         List<Player> before = players.ToList();
@@ -225,7 +236,7 @@ public class StatsTests
     [InlineData(940240517, "Season.PointsFor")]
     public void TeamsSortByEachKeyOfTheTableWithAndWithoutAConference(int id, string path)
     {
-        League league = NewLeague();
+        League league = SharedLeague();
         var props = typeof(PlayerStats).GetProperties().Where(a => a.PropertyType == typeof(int) && a.CanWrite).ToList();
         foreach (Team t in league.Teams)
             foreach (var prop in props)
