@@ -106,7 +106,7 @@ public sealed partial class PlayerCardForm
     /// </summary>
     private Team GetUserTeam()
     {
-        Team team = LeagueContext.GameSettings.Teams.FirstOrDefault(this.IsTeamSignedIn);
+        Team team = LeagueContext.GameSettings.Teams.FirstOrDefault(IsTeamSignedIn);
         if (LeagueContext.GameSettings.LeagueType == LeagueType.Standard)
             team = LeagueContext.GetNcaaTeam();
         return team;
