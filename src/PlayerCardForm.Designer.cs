@@ -87,8 +87,8 @@ public sealed partial class PlayerCardForm
 	}
 
 	/// <summary>
-	/// Creates the controls that RefreshPlayerCard fills, in one scrolling panel in the left part
-	/// of the view area, in front of the rating boxes and behind the view panels and pickers.
+	/// Creates the controls that RefreshPlayerCard fills, in one scrolling panel in a strip below
+	/// BuildLayout's 1100x600 card, where no view covers them.
 	/// </summary>
 	private void BuildCardControls()
 	{
@@ -232,11 +232,7 @@ public sealed partial class PlayerCardForm
 		this.btnHomeDefense = new Button();
 		this.cmdSetPlayerIDs = new Button();
 		this.lstAwards = new ListBox { Size = new Size(200, 60) };
-		this.pnlLogo.Controls.AddRange(new Control[] { this.imgLogo, this.pbPlayerImage,
-			this.lblPlayerName, this.lblName, this.lblYear, this.lblStatus, this.lblAgeContent,
-			this.lblHeightContent, this.lblWeightContent, this.lblRankingContent, this.lblStarRating,
-			this.lblPlayerTraitContent, this.lblOverallRatingContent, this.progOverallRating,
-			this.pbPlayerPersonality, this.pbWatch, this.pbRemove, this.cmdSetPlayerIDs });
+		this.pnlLogo.Controls.Add(this.imgLogo);
 		this.pnlTeamContent.Controls.AddRange(new Control[] { this.lblStat2, this.lblStat3, this.lblStat4,
 			this.lblStat5, this.lblStat6 });
 		this.pnlFFVContent.Controls.AddRange(new Control[] { this.lblPlayerOfGame, this.lblPlayerOfWeek,
@@ -248,8 +244,12 @@ public sealed partial class PlayerCardForm
 			this.lblRecruitBlockingValue, this.lblRecruitHittingValue, this.lblRecruitDefenseValue,
 			this.progReportCertainty, this.progReportInterest });
 		this.panel1.Controls.AddRange(new Control[] { this.lblOtherSchools });
-		this.cardPanel.Controls.AddRange(new Control[] { this.pnlLogo, this.pnlTeamContent,
-			this.pnlFFVContent, this.pnlRecruitOverview, this.panel1, this.lblRatingQB, this.progRatingQB,
+		this.cardPanel.Controls.AddRange(new Control[] { this.pnlLogo, this.pbPlayerImage,
+			this.lblPlayerName, this.lblName, this.lblYear, this.lblStatus, this.lblAgeContent,
+			this.lblHeightContent, this.lblWeightContent, this.lblRankingContent, this.lblStarRating,
+			this.lblPlayerTraitContent, this.lblOverallRatingContent, this.progOverallRating,
+			this.pbPlayerPersonality, this.pbWatch, this.pbRemove, this.cmdSetPlayerIDs,
+			this.pnlTeamContent, this.pnlFFVContent, this.pnlRecruitOverview, this.panel1, this.lblRatingQB, this.progRatingQB,
 			this.lblRatingRB, this.progRatingRB, this.lblRatingFB, this.progRatingFB, this.lblRatingWR,
 			this.progRatingWR, this.lblRatingTE, this.progRatingTE, this.lblRatingG, this.progRatingG,
 			this.lblRatingT, this.progRatingT, this.lblRatingC, this.progRatingC, this.lblRatingP,
@@ -274,17 +274,17 @@ public sealed partial class PlayerCardForm
 			this.progLocationContent, this.lblPrestigeContent, this.progPrestigeContent,
 			this.lblMoraleContent, this.progPlayerMorale });
 		this.cardPanel.AutoScroll = true;
-		this.cardPanel.BackColor = Color.WhiteSmoke;
-		this.cardPanel.Location = new Point(0, 181);
-		this.cardPanel.Size = new Size(720, 394);
-		this.pnlLogo.ForeColor = Color.White;
+		this.cardPanel.BackColor = Color.FromArgb(51, 51, 51);
+		this.cardPanel.ForeColor = Color.White;
+		this.cardPanel.Location = new Point(0, 600);
+		this.cardPanel.Size = new Size(1100, 300);
 		this.Controls.Add(this.cardPanel);
-		this.Controls.SetChildIndex(this.cardPanel, this.Controls.GetChildIndex(this.pictureBox6) + 1);
+		this.ClientSize = new Size(1100, 900);
 	}
 
 	private static FlowLayoutPanel NewGroup()
 	{
-		return new FlowLayoutPanel { AutoSize = true, MaximumSize = new Size(690, 0) };
+		return new FlowLayoutPanel { AutoSize = true, MaximumSize = new Size(1070, 0) };
 	}
 
 	private static Label NewLabel()
