@@ -3,8 +3,7 @@ using IXDATOR.Enums;
 
 namespace IXDATOR
 {
-	// The reports the player card reads. The recruiting part writes the same members; whichever
-	// reaches main second drops its copy.
+	// The reports the player card reads; the recruiting part adds UpdateScoutReport.
 	public partial class ScoutReport
 	{
 		/// <summary>Points that make a full report. Each point short widens every evaluation's error by one.</summary>
