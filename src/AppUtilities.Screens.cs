@@ -1,23 +1,65 @@
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Globalization;
-using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
+using System.Reflection;
+using System.Runtime.Serialization;
 
 public static partial class AppUtilities
 {
-    /// <summary>A deep copy of the object (a snapshot that later changes to the original leave alone).</summary>
+    /// <summary>
+    /// A deep copy of the object (a snapshot that later changes to the original leave alone).
+    /// The program's own objects, arrays and generic collections are copied field by field;
+    /// framework objects (strings, images, fonts) are shared.
+    /// </summary>
     public static T jgb<T>(T source)
     {
-        using (var stream = new MemoryStream())
+        return (T)DeepCopy(source, new ObjectIDGenerator(), new Dictionary<long, object>());
+    }
+
+    private static object DeepCopy(object source, ObjectIDGenerator ids, Dictionary<long, object> copies)
+    {
+        if (source == null)
         {
-            var formatter = new BinaryFormatter();
-            formatter.Serialize(stream, source);
-            stream.Position = 0;
-            return (T)formatter.Deserialize(stream);
+            return null;
         }
+        Type type = source.GetType();
+        if (type.IsPrimitive || type.IsEnum || !(type.IsArray || type.Assembly == typeof(AppUtilities).Assembly || type.Namespace == "System.Collections.Generic"))
+        {
+            return source;
+        }
+        long id = ids.GetId(source, out bool first);
+        if (!first)
+        {
+            return copies[id];
+        }
+        if (source is Array array)
+        {
+            Array copyArray = (Array)array.Clone();
+            copies[id] = copyArray;
+            if (array.Rank == 1 && !type.GetElementType().IsPrimitive)
+            {
+                for (int i = 0; i < array.Length; i++)
+                {
+                    copyArray.SetValue(DeepCopy(array.GetValue(i), ids, copies), i);
+                }
+            }
+            return copyArray;
+        }
+        object copy = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(source, null);
+        copies[id] = copy;
+        for (Type t = type; t != null; t = t.BaseType)
+        {
+            foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            {
+                if (!field.FieldType.IsPrimitive)
+                {
+                    field.SetValue(copy, DeepCopy(field.GetValue(source), ids, copies));
+                }
+            }
+        }
+        return copy;
     }
 
     /// <summary>A row of five stars for the 72x22 rating panels, filled up to the rating (0 to 5, halves shown).</summary>
@@ -53,13 +95,5 @@ public static partial class AppUtilities
     public static string jgt(double amount)
     {
         return amount.ToString("C0", CultureInfo.CurrentCulture);
-    }
-
-    /// <summary>The enum value's [Description] text, or its name when it has none.</summary>
-    public static string GetEnumValueDescription(Enum value)
-    {
-        var field = value.GetType().GetField(value.ToString());
-        var attributes = field == null ? new DescriptionAttribute[0] : (DescriptionAttribute[])field.GetCustomAttributes(typeof(DescriptionAttribute), false);
-        return attributes.Length > 0 ? attributes[0].Description : value.ToString();
     }
 }

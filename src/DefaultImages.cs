@@ -1,20 +1,22 @@
 using System.Drawing;
 
 /// <summary>
-/// Placeholder pictures. The art is not part of the project, so each is a blank image of the
-/// size its callers draw it at.
+/// Placeholder pictures for players and coaches with none of their own.
 /// </summary>
-public static class DefaultImages
+public static partial class DefaultImages
 {
-    /// <summary>The photo shown for a coach who has none (65x90).</summary>
-    public static Image bla()
-    {
-        return new Bitmap(65, 90);
-    }
+	/// <summary>A blank 65x90 picture.</summary>
+	public static Image PlayerSilhouette()
+	{
+		Bitmap bmp = new Bitmap(65, 90);
+		using (Graphics g = Graphics.FromImage(bmp))
+			g.Clear(Color.LightGray);
+		return bmp;
+	}
 
-    /// <summary>The photo shown for a player who has none (65x90).</summary>
-    public static Image PlayerSilhouette()
-    {
-        return new Bitmap(65, 90);
-    }
+	/// <summary>The blank 65x90 photo of a coach who has none.</summary>
+	public static Image bla()
+	{
+		return PlayerSilhouette();
+	}
 }
