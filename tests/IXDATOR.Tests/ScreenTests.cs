@@ -36,7 +36,7 @@ public class ScreenTests
     /// Runs the action and answers every modal dialog it opens (message box or ShowDialog) with
     /// the given result; returns the dialogs seen.
     /// </summary>
-    static List<Form> Answer(DialogResult answer, Action action)
+    static List<Form> Answer(DialogResult answer, System.Action action)
     {
         var before = Application.OpenForms.Cast<Form>().ToList();
         var seen = new List<Form>();
