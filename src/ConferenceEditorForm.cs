@@ -85,9 +85,9 @@ public sealed partial class ConferenceEditorForm : BaseForm
                     if (System.IO.File.Exists(str))
                     {
                         System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(str);
-                        // The bitmap goes through jfe at 100 by 100 and is stored as the override,
+                        // The bitmap goes through ResizeImage at 100 by 100 and is stored as the override,
                         // which RestoreOriginal can revert.
-                        this.selectedConference.OverrideConferenceLogo = AppUtilities.jfe(bmp, 100, 100);
+                        this.selectedConference.OverrideConferenceLogo = AppUtilities.ResizeImage(bmp, 100, 100);
                         this.logo.Image = this.selectedConference.OverrideConferenceLogo;
                     }
                 }

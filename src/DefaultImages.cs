@@ -13,4 +13,10 @@ public static partial class DefaultImages
 			g.Clear(Color.LightGray);
 		return bmp;
 	}
+
+	/// <summary>The blank 65x90 photo of a coach who has none.</summary>
+	public static Image bla()
+	{
+		return PlayerSilhouette();
+	}
 }
