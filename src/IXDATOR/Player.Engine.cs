@@ -59,40 +59,10 @@ namespace IXDATOR
 			step = new Vector2F();
 		}
 
-		/// <summary>How well the player plays a position, from the ratings it needs.</summary>
+		/// <summary>How well the player plays a position: his skill there, worked out from his attributes.</summary>
 		public int GetPositionSkill(Position position)
 		{
-			PlayerAttributes a = Attributes;
-			switch (position)
-			{
-				case Position.QB:
-					return (a.Accuracy + a.Arm + a.Intelligence) / 3;
-				case Position.RB:
-					return (a.Speed + a.Agility + a.Strength) / 3;
-				case Position.FB:
-				case Position.TE:
-					return (a.Hands + a.RunBlocking + a.Strength) / 3;
-				case Position.WR:
-					return (a.Speed + a.Hands + a.Agility) / 3;
-				case Position.C:
-				case Position.G:
-				case Position.T:
-					return (a.RunBlocking + a.PassBlocking + a.Strength) / 3;
-				case Position.DE:
-				case Position.DT:
-					return (a.Strength + a.Tackling + a.Speed) / 3;
-				case Position.LB:
-					return (a.Tackling + a.Speed + a.Intelligence) / 3;
-				case Position.CB:
-				case Position.FS:
-				case Position.SS:
-					return (a.Speed + a.Agility + a.Tackling) / 3;
-				case Position.K:
-				case Position.P:
-					return (a.KickAccuracy + a.KickDistance) / 2;
-				default:
-					return 0;
-			}
+			return Skills.Get(position);
 		}
 
 		/// <summary>True when the two players are within 4 units of each other.</summary>
