@@ -14,5 +14,13 @@ public partial class MainWindow
             card.Owner = this;
             card.Show();
         });
+        AddMenuItem("Players", "Recruit card", (s, e) =>
+        {
+            // The recruiting class's first recruit; previous and next walk the class.
+            var recruits = LeagueContext.GameSettings.RecruitingClass.Recruits;
+            PlayerCardForm card = new PlayerCardForm(recruits[0], recruits.Select(p => p.PlayerID).ToList());
+            card.Owner = this;
+            card.Show();
+        });
     }
 }

@@ -43,14 +43,14 @@ public partial class MainWindow
         return worker;
     }
 
-    /// <summary>Puts every signed recruit and transfer on his team's roster, once.</summary>
+    /// <summary>Puts every signed recruit and transfer on his team's roster, once, unless the team's roster cuts released him.</summary>
     private static void JoinSignedRecruits()
     {
         League league = LeagueContext.GameSettings;
         foreach (Player player in league.RecruitingClass.Recruits.Concat(league.Transfers).Where(p => p.TeamID != 0))
         {
             Team team = league.GetTeamByID(player.TeamID);
-            if (!team.Players.Contains(player))
+            if (!team.Players.Contains(player) && !team.ReleasedPlayers.Contains(player))
             {
                 team.Players.Add(player);
             }

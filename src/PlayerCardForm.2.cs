@@ -2590,6 +2590,7 @@ public sealed partial class PlayerCardForm : BaseForm
 			// showLoader is called before the position editor is built, so the loader appears
 			// while the editor is being created.
 			this.showLoader();
+			this.positionHostPanel.Controls.Clear();
 			// QB gets the PositionEditor and returns early. A QB therefore never receives a
 			// PositionPanel, even if Position.QB is also in AppUtilities.PanelPositions.
 			if (this.currentPlayer.Position == Position.QB)

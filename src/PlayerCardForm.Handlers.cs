@@ -130,13 +130,17 @@ public sealed partial class PlayerCardForm
         this.RefreshPlayerCard();
     }
 
-    // Offer: turns the user's team's scholarship offer to this recruiting target on or off.
+    // Offer: turns the user's team's scholarship offer to this recruiting target on or off; a
+    // recruit or transfer not yet targeted gets a scholarship offer with the week's points, as the
+    // computer's teams offer.
     private void OnThirdOptionClick(object sender, EventArgs e)
     {
         Team team = this.GetUserTeam();
         TargetPlayer target = team == null ? null : team.RecruitingCenter.TargetPlayers.FirstOrDefault(this.IsCurrentTarget);
         if (target != null)
             target.ScholarshipOffer = !target.ScholarshipOffer;
+        else if (team != null && LeagueContext.GameSettings.GetRecruitOrTransferByID(this.currentPlayer.PlayerID) != null)
+            RecruitingService.AddOrUpdateOffer(team, this.currentPlayer, Math.Min(RecruitingService.GetWeeklyRecruitingBudget(team), 10), 0, true);
         this.RefreshPlayerCard();
     }
 

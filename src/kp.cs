@@ -7,9 +7,10 @@ using IXDATOR.Enums;
 /// </summary>
 public static class kp
 {
-	/// <summary>Tells a team by mail that its scouts have finished the report on a target.</summary>
+	/// <summary>Tells a team by mail that its scouts have finished the report on a target; nothing while the report is short of full.</summary>
 	public static void hzf(Team team, TargetPlayer targetPlayer)
 	{
+		if (targetPlayer.ScoutReport.PointsUsed < ScoutReport.FullReportPoints) return;
 		team.Messages.Add(new Message
 		{
 			From = Constants.ScoutingFrom,

@@ -101,6 +101,7 @@ namespace IXDATOR
 			}
 			// The user runs the first team; the computer runs the others.
 			league.Teams[0].CPURun = false;
+			league.Teams[0].LoggedIn = true;
 			foreach (Conference conf in league.Conferences)
 				conf.ConfPrestige = (int)conf.Divisions.SelectMany(d => d.Teams).Average(t => t.Prestige);
 

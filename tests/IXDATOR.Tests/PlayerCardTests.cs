@@ -333,6 +333,7 @@ public class PlayerCardTests
     public void WithoutASignedInTeamNoWatchButtonsShow()
     {
         League league = NewLeague();
+        league.Teams[0].LoggedIn = false;
         using (PlayerCardForm card = Open(league.Teams[4].Players[0]))
             Assert.False(Shown(card, "pbWatch") || Shown(card, "pbRemove"));
     }
