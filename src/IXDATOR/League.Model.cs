@@ -64,7 +64,7 @@ namespace IXDATOR
 
 		public Team GetTeamByID(int id)
 		{
-			return Teams.FirstOrDefault(a => a.TeamID == id);
+			return Teams.FirstOrDefault(a => a.TeamID == id) ?? new[] { _NFCProBowlTeam, _AFCProBowlTeam }.FirstOrDefault(a => a != null && a.TeamID == id);
 		}
 	}
 }

@@ -117,9 +117,10 @@ namespace IXDATOR
 		}
 
 		/// <summary>
-		/// A season's schedule: each team plays a round-robin week against another team, then
-		/// the four highest-ranked teams meet in two semifinal bowls, whose winners meet in the
-		/// national championship (its teams open until the semifinals are played).
+		/// A season's schedule: each team plays a round-robin week against another team, home and
+		/// away in turn, then the four highest-ranked teams meet in two semifinal bowls (their teams
+		/// open until the regular season ends), whose winners meet in the national championship
+		/// (its teams open until the semifinals are played).
 		/// </summary>
 		public static Schedule CreateSchedule(League league, int season)
 		{
@@ -133,7 +134,7 @@ namespace IXDATOR
 				{
 					Team a = teams[i];
 					Team b = teams[n - 1 - i];
-					bool swap = (week + i) % 2 == 0;
+					bool swap = week % 2 == 0;
 					Game g = new Game(swap ? b : a, swap ? a : b, GameType.RegularSeason, week);
 					g.GameID = league.NextGameID();
 					schedule.Games.Add(g);
@@ -143,9 +144,8 @@ namespace IXDATOR
 				teams.Insert(1, last);
 			}
 
-			List<Team> top = league.Teams.OrderBy(a => a.TeamRank).Take(4).ToList();
-			schedule.Games.Add(Bowl(league, top[0], top[3], BowlType.SemiFinal, "Semifinal 1", RegularSeasonWeeks + 1));
-			schedule.Games.Add(Bowl(league, top[1], top[2], BowlType.SemiFinal, "Semifinal 2", RegularSeasonWeeks + 1));
+			schedule.Games.Add(Bowl(league, null, null, BowlType.SemiFinal, "Semifinal 1", RegularSeasonWeeks + 1));
+			schedule.Games.Add(Bowl(league, null, null, BowlType.SemiFinal, "Semifinal 2", RegularSeasonWeeks + 1));
 			schedule.Games.Add(Bowl(league, null, null, BowlType.NationalChampionship, "National Championship", RegularSeasonWeeks + 2));
 			return schedule;
 		}
@@ -159,7 +159,10 @@ namespace IXDATOR
 			return g;
 		}
 
-		/// <summary>Gives the team a full roster: each position's least count, in all four classes.</summary>
+		/// <summary>
+		/// Gives the team a full roster: each position's least count, in the four classes in turn
+		/// from a class that moves with the team, so each position has seniors in the league.
+		/// </summary>
 		public static void FillRoster(Team t)
 		{
 			foreach (Position pos in AppUtilities.BasePositions)
@@ -167,7 +170,7 @@ namespace IXDATOR
 				int count = RecruitingClass.GetMinPositionCount(pos);
 				for (int i = 0; i < count; i++)
 				{
-					Player p = PlayerGenerator.Generate(pos, (PlayerClass)(i % 4));
+					Player p = PlayerGenerator.Generate(pos, (PlayerClass)((i + t.TeamID) % 4));
 					p.TeamID = t.TeamID;
 					t.Players.Add(p);
 				}

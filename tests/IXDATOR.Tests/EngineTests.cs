@@ -92,6 +92,7 @@ public class EngineTests
     public void SemifinalWinnersMeetInTheFinalWhoseWinnerIsChampion()
     {
         League league = NewLeague();
+        league.StartBowlGames();
         List<Game> semis = league.Schedule.Games.Where(g => g.BowlGameType == BowlType.SemiFinal).ToList();
         Game final = league.Schedule.Games.Single(g => g.BowlGameType == BowlType.Championship);
         semis.ForEach(PlayResolver.SimulateGame);
