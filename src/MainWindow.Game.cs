@@ -9,7 +9,11 @@ public partial class MainWindow
         AddMenuItem("Game", "Play game", (s, e) => { PlayGame(); RefreshView(); });
     }
 
-    /// <summary>Simulates the current week's unplayed games and moves on to the next week.</summary>
+    /// <summary>
+    /// Simulates the current week's unplayed games and ranks the teams; once the week's games are
+    /// all played it moves on to the next week, up to the schedule's last (after the regular
+    /// season's last week the bowl games start).
+    /// </summary>
     public static void SimulateWeek()
     {
         League league = LeagueContext.GameSettings;
@@ -20,6 +24,15 @@ public partial class MainWindow
         foreach (Game game in league.Schedule.Games.Where(g => g.WeekNumber == league.CurrentWeek && g.HasntBeenPlayed && g.HomeTeam != null && g.AwayTeam != null).ToList())
         {
             PlayResolver.SimulateGame(game);
+        }
+        league.UpdateRankings();
+        if (league.Schedule.Games.Any(g => g.WeekNumber == league.CurrentWeek && g.HasntBeenPlayed) || league.CurrentWeek == league.Schedule.Games.Max(g => g.WeekNumber))
+        {
+            return;
+        }
+        if (league.CurrentWeek == league.NumberofWeeks)
+        {
+            league.StartBowlGames();
         }
         league.CurrentWeek++;
     }

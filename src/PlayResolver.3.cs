@@ -1287,10 +1287,10 @@ public static partial class PlayResolver
 		{
 			BowlScheduler.ProcessSemiFinal(comm);
 		}
-		// A bowl game whose BowlGameType is Undefined starts year-end processing. Rankings are
-		// refreshed before the year-end reports are produced, and the state moves to
-		// EndOfYearAwards last.
-		bool flag76 = comm.GameType == GameType.BowlGame && comm.BowlGameType == BowlType.Undefined;
+		// A bowl game whose BowlGameType is Undefined, or the league's final (NationalChampionship),
+		// starts year-end processing. Rankings are refreshed before the year-end reports are
+		// produced, and the state moves to EndOfYearAwards last.
+		bool flag76 = comm.GameType == GameType.BowlGame && (comm.BowlGameType == BowlType.Undefined || comm.BowlGameType == BowlType.NationalChampionship);
 		if (flag76)
 		{
 			LeagueContext.GameSettings.UpdateRankings();

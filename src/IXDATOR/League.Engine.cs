@@ -22,13 +22,13 @@ namespace IXDATOR
 			}
 		}
 
-		/// <summary>Ranks the teams by winning percentage, then by points margin.</summary>
+		/// <summary>Ranks the teams by winning percentage, then by points margin; the power ranking follows.</summary>
 		public void UpdateRankings()
 		{
 			int rank = 1;
 			foreach (Team team in Teams.OrderByDescending(t => t.WinPct).ThenByDescending(t => t.PointsFor - t.PointsAgainst).ToList())
 			{
-				team.TeamRank = rank++;
+				team.PowerRanking = team.TeamRank = rank++;
 			}
 		}
 	}
