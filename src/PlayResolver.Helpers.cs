@@ -212,6 +212,7 @@ public static partial class PlayResolver
 		punter.GameStats.Punts++;
 		punter.GameStats.PuntYards += distance;
 		punter.GameStats.LongestPunt = Math.Max(punter.GameStats.LongestPunt, distance);
+		punter.GameStats.PerformanceValue = punter.GameStats.ComputePerformance();
 		ResolveKick(game, punter, distance, AppUtilities.jha(0, 10), true);
 	}
 
@@ -289,6 +290,7 @@ public static partial class PlayResolver
 			AddPoints(game, game.OffensiveTeam, 1);
 			kicker.GameStats.XPMade++;
 		}
+		kicker.GameStats.PerformanceValue = kicker.GameStats.ComputePerformance();
 		AddPlayNote(game, good ? "Touchdown, extra point good." : "Touchdown, extra point missed.", playData);
 		SetupKickoff(game);
 	}

@@ -37,7 +37,8 @@ namespace IXDATOR
 		{
 			return PassingYards / 25 + PassingTouchdowns * 4 - PassingInterceptions * 2 + (RushingYards + ReceivingYards) / 10
 				+ (RushingTouchdowns + ReceivingTouchdowns) * 6 + Catches / 2 - FumblesLost * 2 + Tackles + TacklesForLoss
-				+ Sacks * 3 + Interceptions * 4 + ForcedFumbles * 3 + RecoveredFumbles * 2 + PassesDefensed;
+				+ Sacks * 3 + Interceptions * 4 + ForcedFumbles * 3 + RecoveredFumbles * 2 + PassesDefensed
+				+ FGMade * 3 + XPMade + PuntYards / 40 + PuntsInside20;
 		}
 
 		/// <summary>The player's line of the game for a message.</summary>
