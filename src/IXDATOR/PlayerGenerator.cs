@@ -145,6 +145,7 @@ namespace IXDATOR
 			c.Age = AppUtilities.RandomNext(32, 68);
 			c.Experience = AppUtilities.RandomNext(1, c.Age - 30);
 			c.ContractYears = AppUtilities.RandomNext(1, 5);
+			c.WantsNewContract = c.ContractYears == 1;
 			c.Reputation = AppUtilities.RandomNext(20, 95);
 			c.Attitude = AppUtilities.RandomNext(1, 10);
 			c.Style = AppUtilities.RandomNext(1, 10);
