@@ -29,6 +29,9 @@ public partial class MainWindow
         AddMenuItem("League", "Season Awards", (s, e) => ShowPage("Season Awards", League.AwardsHTML(HtmlFormat.standard, false)));
         AddMenuItem("League", "Record Season Awards", (s, e) => ShowPage("Season Awards", League.AwardsHTML(HtmlFormat.standard, true)));
         AddMenuItem("League", "All-Star Rosters", (s, e) => ShowPage("All-Star Rosters", League.ProBowlHTML(HtmlFormat.standard)));
+        // The off-season steps, from the year's awards to the next season's first week.
+        ToolStripMenuItem next = AddMenuItem("League", "Next stage", (s, e) => League.NextStage());
+        ((ToolStripMenuItem)next.OwnerItem).DropDownOpening += (s, e) => next.Enabled = League.State != LeagueState.RegularSeason && League.State != LeagueState.BowlGames;
     }
 
     private static League League

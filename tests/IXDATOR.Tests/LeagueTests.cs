@@ -66,9 +66,9 @@ public class LeagueTests
         MainWindow window = new MainWindow();
         window.Show();
         ToolStripMenuItem menu = window.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(a => a.Text == "League");
-        foreach (ToolStripItem item in menu.DropDownItems)
+        foreach (ToolStripItem item in menu.DropDownItems.Cast<ToolStripItem>().Where(a => a.Text != "Next stage"))
             item.PerformClick();
-        Assert.Equal(menu.DropDownItems.Count, window.OwnedForms.Length);
+        Assert.Equal(menu.DropDownItems.Count - 1, window.OwnedForms.Length);
         Assert.All(window.OwnedForms, f => Assert.IsType<HtmlViewer>(f.Controls[0]));
         window.Close();
     }
