@@ -160,8 +160,8 @@ public static partial class PlayResolver
             {
                 // The automatic choices are the fallback. If a coach stops calling plays while the
                 // screen is waiting, these plays are kept.
-                offensivePlay = SelectPlay(game, "Offense");
-                defensivePlay = SelectPlay(game, "Defense");
+                offensivePlay = SelectPlay(game, StringTable.esa(940297142));
+                defensivePlay = SelectPlay(game, StringTable.esa(940297092));
                 if (game.OffensiveTeam.CallPlays)
                 {
                     // The automatic formation is passed as the default shown on the calling
@@ -182,7 +182,7 @@ public static partial class PlayResolver
                 }
                 else
                 {
-                    AutoCallPlay(game, "Offense");
+                    AutoCallPlay(game, StringTable.esa(940297142));
                 }
 
                 if (game.DefensiveTeam.CallPlays)
@@ -202,29 +202,29 @@ public static partial class PlayResolver
                 }
                 else
                 {
-                    AutoCallPlay(game, "Defense");
+                    AutoCallPlay(game, StringTable.esa(940297092));
                 }
 
                 BeforeSnap(game);
                 switch (offensivePlay.Type)
                 {
-                    case "Run":
+                    case var t when t == StringTable.esa(940307084):
                         ResolvePlay(game, offensivePlay, defensivePlay);
                         // The result applied is whatever entry is last in GamePlayData after the
                         // play is resolved.
                         ApplyPlayResult(game, game.GamePlayData.Last());
                         break;
-                    case "Pass":
+                    case var t when t == StringTable.esa(940307131):
                         hdc(game, offensivePlay, defensivePlay);
                         ApplyPlayResult(game, game.GamePlayData.Last());
                         break;
-                    case "Kickoff":
+                    case var t when t == StringTable.esa(940257731):
                         ResolveKickoff(game);
                         // Kickoffs and punts skip ApplyPlayResult and only request a clock reset
                         // for the next possession.
                         ClockResetRequested = true;
                         break;
-                    case "Punt":
+                    case var t when t == StringTable.esa(940257704):
                         ResolvePunt(game);
                         ClockResetRequested = true;
                         break;
@@ -259,8 +259,8 @@ public static partial class PlayResolver
                     {
                         Play offensivePlay = default;
                         Play defensivePlay = default;
-                        offensivePlay = SelectPlay(game, "Offense");
-                        defensivePlay = SelectPlay(game, "Defense");
+                        offensivePlay = SelectPlay(game, StringTable.esa(940297142));
+                        defensivePlay = SelectPlay(game, StringTable.esa(940297092));
                         if (game.OffensiveTeam.CallPlays)
                         {
                             LeagueContext.GameForm.ShowPlayCalling(game.OffensiveTeam, "Offense", offensivePlay.Formation);
@@ -277,7 +277,7 @@ public static partial class PlayResolver
                         }
                         else
                         {
-                            AutoCallPlay(game, "Offense");
+                            AutoCallPlay(game, StringTable.esa(940297142));
                         }
 
                         if (game.DefensiveTeam.CallPlays)
@@ -295,25 +295,25 @@ public static partial class PlayResolver
                         }
                         else
                         {
-                            AutoCallPlay(game, "Defense");
+                            AutoCallPlay(game, StringTable.esa(940297092));
                         }
 
                         BeforeSnap(game);
                         switch (offensivePlay.Type)
                         {
-                            case "Run":
+                            case var t when t == StringTable.esa(940307084):
                                 ResolvePlay(game, offensivePlay, defensivePlay);
                                 ApplyPlayResult(game, game.GamePlayData.Last());
                                 break;
-                            case "Pass":
+                            case var t when t == StringTable.esa(940307131):
                                 hdc(game, offensivePlay, defensivePlay);
                                 ApplyPlayResult(game, game.GamePlayData.Last());
                                 break;
-                            case "Kickoff":
+                            case var t when t == StringTable.esa(940257731):
                                 ResolveKickoff(game);
                                 ClockResetRequested = true;
                                 break;
-                            case "Punt":
+                            case var t when t == StringTable.esa(940257704):
                                 ResolvePunt(game);
                                 ClockResetRequested = true;
                                 break;
@@ -377,8 +377,8 @@ public static partial class PlayResolver
 
                         Play offensivePlay = default;
                         Play defensivePlay = default;
-                        offensivePlay = SelectPlay(game, "Offense");
-                        defensivePlay = SelectPlay(game, "Defense");
+                        offensivePlay = SelectPlay(game, StringTable.esa(940297142));
+                        defensivePlay = SelectPlay(game, StringTable.esa(940297092));
                         if (game.OffensiveTeam.CallPlays)
                         {
                             LeagueContext.GameForm.ShowPlayCalling(game.OffensiveTeam, "Offense", offensivePlay.Formation);
@@ -395,7 +395,7 @@ public static partial class PlayResolver
                         }
                         else
                         {
-                            AutoCallPlay(game, "Offense");
+                            AutoCallPlay(game, StringTable.esa(940297142));
                         }
 
                         if (game.DefensiveTeam.CallPlays)
@@ -413,25 +413,25 @@ public static partial class PlayResolver
                         }
                         else
                         {
-                            AutoCallPlay(game, "Defense");
+                            AutoCallPlay(game, StringTable.esa(940297092));
                         }
 
                         BeforeSnap(game);
                         switch (offensivePlay.Type)
                         {
-                            case "Run":
+                            case var t when t == StringTable.esa(940307084):
                                 ResolvePlay(game, offensivePlay, defensivePlay);
                                 ApplyPlayResult(game, game.GamePlayData.Last());
                                 break;
-                            case "Pass":
+                            case var t when t == StringTable.esa(940307131):
                                 hdc(game, offensivePlay, defensivePlay);
                                 ApplyPlayResult(game, game.GamePlayData.Last());
                                 break;
-                            case "Kickoff":
+                            case var t when t == StringTable.esa(940257731):
                                 ResolveKickoff(game);
                                 ClockResetRequested = true;
                                 break;
-                            case "Punt":
+                            case var t when t == StringTable.esa(940257704):
                                 ResolvePunt(game);
                                 ClockResetRequested = true;
                                 break;
