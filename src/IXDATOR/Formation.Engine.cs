@@ -81,6 +81,7 @@ namespace IXDATOR
 					break;
 				case "Kick Return":
 				case "Punt Return":
+					Slots(Position.DE, 66, 3, Position.DT, 84, 3, Position.DT, 96, 3, Position.DE, 114, 3, Position.LB, 70, 15, Position.LB, 110, 15, Position.CB, 20, 12, Position.CB, 160, 12, Position.SS, 75, 40, Position.FS, 105, 40, Position.CB, 90, 120);
 					plays.Add(new Play { Name = Name, Formation = this });
 					break;
 			}
