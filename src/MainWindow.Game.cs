@@ -25,8 +25,8 @@ public partial class MainWindow
     }
 
     /// <summary>
-    /// Plays the next unplayed game of the shown team (or the league's next game) on the
-    /// play-calling screen, the user calling the plays of the shown (or home) team.
+    /// Plays the next unplayed game of the shown team (or the user's team, the one the computer
+    /// does not run) on the play-calling screen, the user calling that team's plays.
     /// </summary>
     private void PlayGame()
     {
@@ -35,13 +35,14 @@ public partial class MainWindow
         {
             return;
         }
+        int teamId = ShownTeamId != 0 ? ShownTeamId : league.Teams.First(t => !t.CPURun).TeamID;
         Game game = league.Schedule.Games.Where(g => g.HasntBeenPlayed && g.HomeTeam != null && g.AwayTeam != null).OrderBy(g => g.WeekNumber)
-            .FirstOrDefault(g => ShownTeamId == 0 || g.HomeTeamID == ShownTeamId || g.AwayTeamID == ShownTeamId);
+            .FirstOrDefault(g => g.HomeTeamID == teamId || g.AwayTeamID == teamId);
         if (game == null)
         {
             return;
         }
-        (game.AwayTeamID == ShownTeamId ? game.AwayTeam : game.HomeTeam).CallPlays = true;
+        (game.AwayTeamID == teamId ? game.AwayTeam : game.HomeTeam).CallPlays = true;
         LeagueContext.GameForm = new GameForm();
         PlayResolver.RunGame(game);
     }
