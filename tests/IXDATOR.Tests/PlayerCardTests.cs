@@ -39,12 +39,12 @@ public class PlayerCardTests
         return Get<Control>(card, control).Visible;
     }
 
-    static void Click(PlayerCardForm card, string control)
+    internal static void Click(PlayerCardForm card, string control)
     {
         typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(card, control), new object[] { EventArgs.Empty });
     }
 
-    static Player Recruit(League league)
+    internal static Player Recruit(League league)
     {
         league.RecruitingClass = new RecruitingClass();
         Player recruit = PlayerGenerator.GenerateRecruit(Position.RB);

@@ -20,20 +20,6 @@ public class UserTeamTests
         return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
     }
 
-    static void Click(PlayerCardForm card, string control)
-    {
-        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(card, control), new object[] { EventArgs.Empty });
-    }
-
-    /// <summary>A class of one generated recruit, enough for a quick recruiting week.</summary>
-    static Player OneRecruitClass(League league)
-    {
-        league.RecruitingClass = new RecruitingClass();
-        Player recruit = PlayerGenerator.GenerateRecruit(Position.RB);
-        league.RecruitingClass.Recruits.Add(recruit);
-        return recruit;
-    }
-
     [Fact]
     public void StaffViewOfTheUsersTeamShowsReSignForACoachWhoWantsANewContract()
     {
@@ -60,7 +46,7 @@ public class UserTeamTests
         Player recruit = league.RecruitingClass.Recruits[0];
         Assert.Same(recruit, Get<Player>(card, "currentPlayer"));
 
-        Click(card, "pictureBox6");
+        PlayerCardTests.Click(card, "pictureBox6");
         Assert.True(user.RecruitingCenter.TargetPlayers.Single(t => t.PlayerID == recruit.PlayerID).ScholarshipOffer);
         SchoolOffer offer = recruit.Offers.Single(o => o.TeamID == user.TeamID);
         Assert.True(offer.ScholarshipOffer && offer.ActiveRecruiting);
@@ -69,7 +55,7 @@ public class UserTeamTests
         Assert.True(offer.RctPts > before);
         Assert.Equal(1, offer.Persistence);
 
-        Click(card, "pictureBox17");
+        PlayerCardTests.Click(card, "pictureBox17");
         Assert.Same(league.RecruitingClass.Recruits[1], Get<Player>(card, "currentPlayer"));
         window.Close();
     }
@@ -79,7 +65,7 @@ public class UserTeamTests
     {
         League league = LeagueFactory.CreateStartLeague(2024);
         Team user = league.Teams[0];
-        Player recruit = OneRecruitClass(league);
+        Player recruit = PlayerCardTests.Recruit(league);
         recruit.TeamID = user.TeamID;
         user.ReleasedPlayers.Add(recruit);
         league.CurrentWeek = league.NumberofWeeks;
@@ -104,7 +90,7 @@ public class UserTeamTests
     {
         League league = LeagueFactory.CreateStartLeague(2024);
         Team user = league.Teams[0];
-        Player recruit = OneRecruitClass(league);
+        Player recruit = PlayerCardTests.Recruit(league);
         RecruitingService.AddOrUpdateOffer(user, recruit, 5, 10, true);
         TargetPlayer target = user.RecruitingCenter.TargetPlayers.Single();
         string subject = string.Format(Constants.ScoutingReportSubject, target.NameAndPosition);
@@ -128,10 +114,10 @@ public class UserTeamTests
         using (PlayerCardForm card = new PlayerCardForm(qb, new[] { qb.PlayerID, cb.PlayerID }.ToList()))
         {
             card.Show();
-            Click(card, "pictureBox32");
-            Click(card, "pictureBox17");
-            Click(card, "historyLabel");
-            Click(card, "pictureBox32");
+            PlayerCardTests.Click(card, "pictureBox32");
+            PlayerCardTests.Click(card, "pictureBox17");
+            PlayerCardTests.Click(card, "historyLabel");
+            PlayerCardTests.Click(card, "pictureBox32");
             Panel host = Get<Panel>(card, "positionHostPanel");
             PositionPanel panel = Assert.IsType<PositionPanel>(Assert.Single(host.Controls.Cast<Control>()));
             Assert.Equal(cb.Position + " " + cb.PlayerRating, panel.Controls.OfType<ListBox>().Single().Items[0]);
