@@ -19,14 +19,14 @@ public class SeasonTests : IClassFixture<SeasonTests.Season>
         public Season()
         {
             while (League.CurrentWeek < League.NumberofWeeks)
-                Click(Window, "Game", "Simulate week");
+                UserTeamTests.Item(Window, "Game", "Simulate week").PerformClick();
             SemisOpenBeforeLastWeek = Semis(League).All(g => g.HomeTeamID == 0 && g.AwayTeamID == 0);
-            Click(Window, "Game", "Simulate week");
+            UserTeamTests.Item(Window, "Game", "Simulate week").PerformClick();
             TopFourAfterRegularSeason = League.Teams.OrderBy(t => t.TeamRank).Take(4).Select(t => t.TeamID).ToList();
             StateAfterRegularSeason = League.State;
             // The bowl week, the final, and one more click after the schedule's last game.
             for (int i = 0; i < 3; i++)
-                Click(Window, "Game", "Simulate week");
+                UserTeamTests.Item(Window, "Game", "Simulate week").PerformClick();
         }
     }
 
@@ -39,12 +39,6 @@ public class SeasonTests : IClassFixture<SeasonTests.Season>
         league = LeagueContext.GameSettings = season.League;
     }
 
-    static void Click(MainWindow window, string menu, string item)
-    {
-        var top = (ToolStripMenuItem)window.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == menu);
-        top.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
-    }
-
     static List<Game> Semis(League league)
     {
         return league.Schedule.Games.Where(g => g.BowlGameType == BowlType.SemiFinal).ToList();
@@ -54,7 +48,7 @@ public class SeasonTests : IClassFixture<SeasonTests.Season>
     public void RanksFollowTheWeeksResults()
     {
         League fresh = LeagueFactory.CreateStartLeague(2024);
-        Click(new MainWindow(), "Game", "Simulate week");
+        UserTeamTests.Item(new MainWindow(), "Game", "Simulate week").PerformClick();
         Assert.All(fresh.Teams, t => Assert.Equal(t.Wins == 1, t.TeamRank <= fresh.Teams.Count / 2));
         Assert.All(fresh.Teams, t => Assert.Equal(t.TeamRank, t.PowerRanking));
     }
@@ -97,7 +91,9 @@ public class SeasonTests : IClassFixture<SeasonTests.Season>
     {
         Assert.False(league.Schedule.Games.Single(g => g.BowlGameType == BowlType.NationalChampionship).HasntBeenPlayed);
         Assert.Equal(LeagueState.EndOfYearAwards, league.State);
-        Click(season.Window, "League", "Record Season Awards");
+        // Recording needs a player in every category, and one category takes freshman QBs who played.
+        league.AllActivePlayers.First(p => p.Position == Position.QB && p.SeasonStats.PerformanceValue > 0).Class = PlayerClass.Freshman;
+        UserTeamTests.Item(season.Window, "League", "Record Season Awards").PerformClick();
         Assert.Equal(Position.K, league.AllActivePlayers.Single(p => p.Awards.Contains("2024 Kicker_of_the_Year")).Position);
     }
 
@@ -113,7 +109,7 @@ public class SeasonTests : IClassFixture<SeasonTests.Season>
         Timer closer = new Timer { Interval = 50 };
         closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
         closer.Start();
-        Click(new MainWindow(), "Game", "Simulate week");
+        UserTeamTests.Item(new MainWindow(), "Game", "Simulate week").PerformClick();
         closer.Stop();
         Assert.Equal(1, fresh.CurrentWeek);
         Assert.All(fresh.Schedule.Games.Where(g => g.WeekNumber == 1), g => Assert.True(g.HasntBeenPlayed));

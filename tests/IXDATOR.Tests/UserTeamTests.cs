@@ -9,7 +9,7 @@ using Xunit;
 /// <summary>The user's team as the start signs it in: its staff, its recruits and the player card.</summary>
 public class UserTeamTests
 {
-    static ToolStripItem Item(MainWindow window, string menu, string text)
+    internal static ToolStripItem Item(MainWindow window, string menu, string text)
     {
         var top = window.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == menu);
         return top.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == text);
@@ -38,6 +38,8 @@ public class UserTeamTests
     {
         League league = LeagueFactory.CreateStartLeague(2024);
         Team user = league.Teams[0];
+        // A school this prestigious has a recruiting modifier for recruits of any star rating.
+        user.Prestige = 95;
         var window = new MainWindow();
         window.Show();
         Item(window, "Recruiting", "New recruiting class").PerformClick();
