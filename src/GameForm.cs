@@ -38,8 +38,13 @@ public class GameForm : Form
         selectedPlay = null;
         callingTeam = team;
         prompt.Text = team.TeamName + " " + side + (formation == null ? string.Empty : " (" + formation.Name + ")");
-        // The kickoff or punt unit the engine suggests comes first; the side's formations follow.
-        IEnumerable<Formation> formations = team.SpecialTeamsFormations.Where(f => f == formation).Concat(side == "Offense" ? team.OffensiveFormations : team.DefensiveFormations);
+        // The kickoff or punt unit the engine suggests comes first; the side's formations follow,
+        // except at a kickoff, where only the kickoff unit is listed.
+        IEnumerable<Formation> formations = team.SpecialTeamsFormations.Where(f => f == formation);
+        if (!formations.Any(f => f.Name == "Kickoff"))
+        {
+            formations = formations.Concat(side == "Offense" ? team.OffensiveFormations : team.DefensiveFormations);
+        }
         plays.Items.Clear();
         foreach (Play play in formations.OrderByDescending(f => f == formation).SelectMany(f => f.Plays))
         {

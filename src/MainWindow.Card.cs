@@ -16,7 +16,11 @@ public partial class MainWindow
         });
         AddMenuItem("Players", "Recruit card", (s, e) =>
         {
-            // The recruiting class's first recruit; previous and next walk the class.
+            // The recruiting class's first recruit, once a class exists; previous and next walk the class.
+            if (LeagueContext.GameSettings.RecruitingClass == null)
+            {
+                return;
+            }
             var recruits = LeagueContext.GameSettings.RecruitingClass.Recruits;
             PlayerCardForm card = new PlayerCardForm(recruits[0], recruits.Select(p => p.PlayerID).ToList());
             card.Owner = this;

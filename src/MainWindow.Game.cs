@@ -1,12 +1,16 @@
 using System.Linq;
+using System.Windows.Forms;
 using IXDATOR;
 
 public partial class MainWindow
 {
+    private ToolStripMenuItem simulateWeekItem;
+    private ToolStripMenuItem playGameItem;
+
     partial void AddGameMenus()
     {
-        AddMenuItem("Game", "Simulate week", (s, e) => { SimulateWeek(); RefreshView(); });
-        AddMenuItem("Game", "Play game", (s, e) => { PlayGame(); RefreshView(); });
+        simulateWeekItem = AddMenuItem("Game", "Simulate week", (s, e) => { SimulateWeek(); RefreshView(); });
+        playGameItem = AddMenuItem("Game", "Play game", (s, e) => { PlayGame(); RefreshView(); });
     }
 
     /// <summary>
@@ -57,6 +61,16 @@ public partial class MainWindow
         }
         (game.AwayTeamID == teamId ? game.AwayTeam : game.HomeTeam).CallPlays = true;
         LeagueContext.GameForm = new GameForm();
-        PlayResolver.RunGame(game);
+        // The engine's wait for a call keeps this window live, so neither item starts a game
+        // until this one ends.
+        simulateWeekItem.Enabled = playGameItem.Enabled = false;
+        try
+        {
+            PlayResolver.RunGame(game);
+        }
+        finally
+        {
+            simulateWeekItem.Enabled = playGameItem.Enabled = true;
+        }
     }
 }

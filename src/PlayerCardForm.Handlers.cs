@@ -25,6 +25,10 @@ public sealed partial class PlayerCardForm
     {
         this.BuildLayout();
         this.BuildCardControls();
+        // The option buttons sit above the view panels that the layout adds before them.
+        this.pictureBox9.BringToFront();
+        this.pictureBox4.BringToFront();
+        this.pictureBox6.BringToFront();
         this.currentPlayer = player;
         this.ids = ids;
     }

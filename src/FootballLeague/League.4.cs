@@ -37,7 +37,7 @@ namespace IXDATOR
             // AppUtilities.offenseplayers.
             var offplayerspos = allplayers.Take(awardcount).ToList();
             var allplayerspos = allplayers.Where(a => AppUtilities.offenseplayers.Contains(a.Position)).Take(awardcount).ToList();
-            // These queries are deferred. Each First() and ToList() below runs the filter again
+            // These queries are deferred. Each FirstOrDefault() and ToList() below runs the filter again
             // over allplayers, which this method never alters, so recording and display see the
             // same players in the same order.
             var offplayers = allplayers.Where(a => AppUtilities.offensivepos.Contains(a.Position)).Take(awardcount);
@@ -53,24 +53,24 @@ namespace IXDATOR
             var kplayers = (from a in allplayers where a.Position == Enums.Position.K select a).Take(awardcount);
             var pplayers = (from a in allplayers where a.Position == Enums.Position.P select a).Take(awardcount);
 
-            // Each category needs at least one eligible player here, because First() throws
-            // InvalidOperationException on an empty sequence.
+            // A category with no eligible player is left out: FirstOrDefault() gives null, which
+            // AddAward skips.
             if (RecordAwards)
             {
-                AddAward(StringResolver.GetValue("Overall_Offensive_Player_of_the_Year"), offplayerspos.First());
-                AddAward(StringResolver.GetValue("Overall_Player_of_the_Year"), allplayerspos.First());
-                AddAward(StringResolver.GetValue("Offensive_Player_of_the_Year"), offplayers.First());
-                AddAward(StringResolver.GetValue("Defensive_Player_of_the_Year"), defplayers.First());
-                AddAward(StringResolver.GetValue("Special_Teams_Player_of_the_Year"), speplayers.First());
-                AddAward(StringResolver.GetValue("Running_Back_of_the_Year"), rbplayers.First());
-                AddAward(StringResolver.GetValue("Wide_Receiver_of_the_Year"), wrplayers.First());
-                AddAward(StringResolver.GetValue("Tight_End_of_the_Year"), teplayers.First());
-                AddAward(StringResolver.GetValue("OLine_Player_of_the_Year"), oglayers.First());
-                AddAward(StringResolver.GetValue("DLine_Player_of_the_Year"), dlplayers.First());
-                AddAward(StringResolver.GetValue("Linebacker_Player_of_the_Year"), lbplayers.First());
-                AddAward(StringResolver.GetValue("DBack_Player_of_the_Year"), dbplayers.First());
-                AddAward(StringResolver.GetValue("Kicker_of_the_Year"), kplayers.First());
-                AddAward(StringResolver.GetValue("Punter_of_the_Year"), pplayers.First());
+                AddAward(StringResolver.GetValue("Overall_Offensive_Player_of_the_Year"), offplayerspos.FirstOrDefault());
+                AddAward(StringResolver.GetValue("Overall_Player_of_the_Year"), allplayerspos.FirstOrDefault());
+                AddAward(StringResolver.GetValue("Offensive_Player_of_the_Year"), offplayers.FirstOrDefault());
+                AddAward(StringResolver.GetValue("Defensive_Player_of_the_Year"), defplayers.FirstOrDefault());
+                AddAward(StringResolver.GetValue("Special_Teams_Player_of_the_Year"), speplayers.FirstOrDefault());
+                AddAward(StringResolver.GetValue("Running_Back_of_the_Year"), rbplayers.FirstOrDefault());
+                AddAward(StringResolver.GetValue("Wide_Receiver_of_the_Year"), wrplayers.FirstOrDefault());
+                AddAward(StringResolver.GetValue("Tight_End_of_the_Year"), teplayers.FirstOrDefault());
+                AddAward(StringResolver.GetValue("OLine_Player_of_the_Year"), oglayers.FirstOrDefault());
+                AddAward(StringResolver.GetValue("DLine_Player_of_the_Year"), dlplayers.FirstOrDefault());
+                AddAward(StringResolver.GetValue("Linebacker_Player_of_the_Year"), lbplayers.FirstOrDefault());
+                AddAward(StringResolver.GetValue("DBack_Player_of_the_Year"), dbplayers.FirstOrDefault());
+                AddAward(StringResolver.GetValue("Kicker_of_the_Year"), kplayers.FirstOrDefault());
+                AddAward(StringResolver.GetValue("Punter_of_the_Year"), pplayers.FirstOrDefault());
                 
 
                 // With None, awards are still recorded, but every team's prestige stays as it is.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using IXDATOR.Enums;
 
@@ -23,11 +24,13 @@ namespace IXDATOR
 		}
 
 		/// <summary>
-		/// The players the recruiting budget counts as leaving retire, the others move up a year;
-		/// coaches' contracts count down or take their re-signed terms.
+		/// The players the recruiting budget counts as leaving retire, the others move up a year,
+		/// except this season's signed recruits, who start as freshmen; coaches' contracts count
+		/// down or take their re-signed terms, and a coach whose contract has run out leaves.
 		/// </summary>
 		void EndSeason()
 		{
+			HashSet<Player> recruits = new HashSet<Player>(RecruitingClass != null && RecruitingClass.Season == CurrentSeason ? RecruitingClass.Recruits : new List<Player>());
 			foreach (Team t in Teams)
 			{
 				foreach (Player p in t.Players.Where(a => a.Experience == 4 || (a.Experience == 3 && !a.Redshirt)).ToList())
@@ -37,7 +40,7 @@ namespace IXDATOR
 					p.IsActive = false;
 					RetiredPlayers.Add(p);
 				}
-				foreach (Player p in t.Players)
+				foreach (Player p in t.Players.Where(a => !recruits.Contains(a)))
 				{
 					p.Experience++;
 					p.Class = (PlayerClass)Math.Min(p.Experience, 3);
@@ -52,6 +55,8 @@ namespace IXDATOR
 						c.Resigned = false;
 					}
 					c.WantsNewContract = c.ContractYears == 1;
+					if (c.ContractYears <= 0)
+						t.TeamStaff.FireStaff(c == t.TeamStaff.HeadCoach ? StaffRole.HeadCoach : c == t.TeamStaff.OffensiveCoordinator ? StaffRole.OffensiveCoordinator : StaffRole.DefensiveCoordinator);
 				}
 			}
 		}

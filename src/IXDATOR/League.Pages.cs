@@ -72,10 +72,11 @@ namespace IXDATOR
 			return seeds;
 		}
 
-		/// <summary>Gives a player a season award: it joins his awards, with the season.</summary>
+		/// <summary>Gives a player a season award: it joins his awards, with the season; a null player gets none.</summary>
 		private void AddAward(string award, Player p)
 		{
-			p.Awards.Add(CurrentSeason + " " + award);
+			if (p != null)
+				p.Awards.Add(CurrentSeason + " " + award);
 		}
 
 		/// <summary>Appends one award's table: its title, then a row per finisher.</summary>

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using IXDATOR;
@@ -60,6 +61,50 @@ public class OffseasonTests
         Assert.Equal(new[] { false, true, false }, new[] { hc.WantsNewContract, oc.WantsNewContract, dc.WantsNewContract });
         Assert.Equal(1.75, dc.Salary);
         Assert.False(dc.Resigned);
+        window.Close();
+    }
+
+    [Fact]
+    public void IntoEndOfSeasonTheSeasonsSignedRecruitsStayFreshmenOnTheirRosters()
+    {
+        League league = LeagueFactory.CreateStartLeague(2024);
+        MainWindow window = new MainWindow();
+        window.Show();
+        UserTeamTests.Item(window, "Recruiting", "New recruiting class").PerformClick();
+        league.CurrentWeek = league.NumberofWeeks;
+        BackgroundWorker worker = window.RunRecruitingWeek();
+        while (worker.IsBusy)
+            Application.DoEvents();
+        List<Player> signed = league.RecruitingClass.Recruits.Where(a => a.TeamID != 0).ToList();
+        Assert.NotEmpty(signed);
+        league.State = LeagueState.EndOfYearAwards;
+
+        Next(window, 2);
+
+        Assert.Equal(LeagueState.EndOfSeason, league.State);
+        Assert.All(signed, a => Assert.Contains(a, league.GetTeamByID(a.TeamID).Players));
+        Assert.All(signed, a => Assert.Equal(new[] { 0, (int)PlayerClass.Freshman }, new[] { a.Experience, (int)a.Class }));
+        window.Close();
+    }
+
+    [Fact]
+    public void ACoachWhoseContractRunsOutLeavesAtEndOfSeasonAndTheNextGameFillsHisJob()
+    {
+        League league = AtAwards();
+        Team t = league.Teams[3];
+        Coach leaving = t.TeamStaff.HeadCoach;
+        leaving.ContractYears = 1;
+        leaving.Resigned = false;
+        MainWindow window = new MainWindow();
+        window.Show();
+
+        Next(window, 2);
+        Assert.Null(t.TeamStaff.HeadCoach);
+        Next(window, 4);
+        UserTeamTests.Item(window, "Game", "Simulate week").PerformClick();
+
+        Assert.NotNull(t.TeamStaff.HeadCoach);
+        Assert.NotSame(leaving, t.TeamStaff.HeadCoach);
         window.Close();
     }
 

@@ -87,14 +87,16 @@ public class SeasonTests : IClassFixture<SeasonTests.Season>
     }
 
     [Fact]
-    public void FinalEndsTheYearAndRecordSeasonAwardsNamesAKicker()
+    public void FinalEndsTheYearAndRecordSeasonAwardsNamesAKickerAndLeavesOutACategoryWithNoPlayer()
     {
         Assert.False(league.Schedule.Games.Single(g => g.BowlGameType == BowlType.NationalChampionship).HasntBeenPlayed);
         Assert.Equal(LeagueState.EndOfYearAwards, league.State);
-        // Recording needs a player in every category, and one category takes freshman QBs who played.
-        league.AllActivePlayers.First(p => p.Position == Position.QB && p.SeasonStats.PerformanceValue > 0).Class = PlayerClass.Freshman;
+        // One category takes freshman QBs; none is left to play in it.
+        foreach (Player qb in league.AllActivePlayers.Where(p => p.Position == Position.QB && p.Class == PlayerClass.Freshman))
+            qb.Class = PlayerClass.Sophomore;
         UserTeamTests.Item(season.Window, "League", "Record Season Awards").PerformClick();
         Assert.Equal(Position.K, league.AllActivePlayers.Single(p => p.Awards.Contains("2024 Kicker_of_the_Year")).Position);
+        Assert.DoesNotContain(league.AllActivePlayers, p => p.Awards.Contains("2024 Running_Back_of_the_Year"));
     }
 
     [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -42,12 +43,18 @@ public class UserTeamTests
         user.Prestige = 95;
         var window = new MainWindow();
         window.Show();
+        // Before any recruiting class the item opens nothing.
+        Item(window, "Players", "Recruit card").PerformClick();
+        Assert.Empty(window.OwnedForms.OfType<PlayerCardForm>());
         Item(window, "Recruiting", "New recruiting class").PerformClick();
         Item(window, "Players", "Recruit card").PerformClick();
         PlayerCardForm card = window.OwnedForms.OfType<PlayerCardForm>().Single();
         Player recruit = league.RecruitingClass.Recruits[0];
         Assert.Same(recruit, Get<Player>(card, "currentPlayer"));
 
+        // A click at the Offer button's centre lands on it, not on the view panel below it.
+        Control offerButton = Get<Control>(card, "pictureBox6");
+        Assert.Same(offerButton, card.GetChildAtPoint(new Point(offerButton.Left + offerButton.Width / 2, offerButton.Top + offerButton.Height / 2)));
         PlayerCardTests.Click(card, "pictureBox6");
         Assert.True(user.RecruitingCenter.TargetPlayers.Single(t => t.PlayerID == recruit.PlayerID).ScholarshipOffer);
         SchoolOffer offer = recruit.Offers.Single(o => o.TeamID == user.TeamID);
