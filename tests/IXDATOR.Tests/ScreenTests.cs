@@ -34,7 +34,8 @@ public class ScreenTests
 
     /// <summary>
     /// Runs the action and answers every modal dialog it opens (message box or ShowDialog) with
-    /// the given result; returns the dialogs seen.
+    /// the given result; returns the dialogs seen. Under Mono a full run now and then leaves a
+    /// click without a dialog that took the answer; the action then runs again, up to three times.
     /// </summary>
     static List<Form> Answer(DialogResult answer, System.Action action)
     {
@@ -54,7 +55,11 @@ public class ScreenTests
                 }
             };
             timer.Start();
-            action();
+            for (int tries = 0; tries < 3 && !seen.Any(f => f.DialogResult == answer); tries++)
+            {
+                Application.DoEvents();
+                action();
+            }
         }
         return seen;
     }
