@@ -76,6 +76,8 @@ partial class ConferenceEditorForm
             this.btnOk.UseVisualStyleBackColor = false;
             this.btnOk.Click += new System.EventHandler((s, e) =>
             {
+                // With no conference picked there is nothing to write back.
+                if (this.selectedConference == null) { this.Close(); return; }
                 // Full Update
                 this.selectedConference.Name = this.txtName.Text;
                 this.selectedConference.Divisions[0].Name = this.txtDiv1.Text;

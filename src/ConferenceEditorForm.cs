@@ -80,7 +80,7 @@ public sealed partial class ConferenceEditorForm : BaseForm
                     if (!d.FileName.EndsWith(StringTable.esa(940301226), StringComparison.InvariantCultureIgnoreCase) &&
                         !d.FileName.EndsWith(StringTable.esa(940301265), StringComparison.InvariantCultureIgnoreCase) &&
                         !d.FileName.EndsWith(StringTable.esa(940301276), StringComparison.InvariantCultureIgnoreCase))
-                        return;
+                    { d.Dispose(); return; }
                     string str = d.FileName;
                     if (System.IO.File.Exists(str))
                     {
@@ -88,6 +88,7 @@ public sealed partial class ConferenceEditorForm : BaseForm
                         // The bitmap goes through ResizeImage at 100 by 100 and is stored as the override,
                         // which RestoreOriginal can revert.
                         this.selectedConference.OverrideConferenceLogo = AppUtilities.ResizeImage(bmp, 100, 100);
+                        bmp.Dispose();
                         this.logo.Image = this.selectedConference.OverrideConferenceLogo;
                     }
                 }

@@ -22,7 +22,7 @@ public sealed class LinkColorColumn : System.Windows.Forms.DataGridViewLinkColum
 
     public void SetLinkColor(System.Drawing.Color color)
     {
-        LinkColor = AppUtilities.jia(StringTable.esa(940270137), System.Drawing.ColorTranslator.FromHtml(StringTable.esa(940270121)));
+        LinkColor = color;
     }
 
     public bool IsTrackingVisited()

@@ -1718,9 +1718,9 @@ public sealed partial class PlayerCardForm : BaseForm
 		this.pictureBox17.Click += delegate(object sender, EventArgs e)
 		{
 			// FindIndex returns -1 when the current PlayerID is not in ids. In that case num
-			// becomes 0 and the card jumps to ids[0].
+			// becomes 0 and the card jumps to ids[0]; after the last id it wraps to ids[0] too.
 			int ind = this.ids.FindIndex((int i) => i.Equals(this.currentPlayer.PlayerID));
-			int num = ind + 1;
+			int num = (ind + 1) % this.ids.Count;
 			// The player is switched before the refresh, so RefreshPlayerCard draws the newly
 			// selected player rather than the old one.
 			this.changePlayer(this.ids[num]);

@@ -46,7 +46,8 @@ public sealed partial class PlayerCardForm
     private void OnPreviousPlayerClick(object sender, EventArgs e)
     {
         int ind = this.ids.FindIndex(this.IsPlayerId);
-        int num = ind - 1;
+        // Before the first id (or when the player is not in ids) it wraps to the last id.
+        int num = (ind <= 0 ? this.ids.Count : ind) - 1;
         this.changePlayer(this.ids[num]);
         this.RefreshPlayerCard();
     }

@@ -36,7 +36,7 @@ public sealed partial class PlayerCardForm : BaseForm
             pnlLogo.BackColor = Color.Black;
             imgLogo.Visible = false;
             lblName.Text = currentPlayer.HighSchool.Name + " HS - " +
-                currentPlayer.HomeTown + ")";
+                currentPlayer.HomeTown;
             // isRecruit also decides the year, the status, the watch buttons and the whole
             // scouting section further down.
             isRecruit = true;
@@ -66,6 +66,9 @@ public sealed partial class PlayerCardForm : BaseForm
             // isReserve marks a retired player. It drives the year and status text below.
             isReserve = true;
         }
+
+        // Only a recruit's card hides the FFV panel; the next player shown gets it back.
+        pnlFFVContent.Visible = !isRecruit;
 
         // This runs after the chain above and overrides its styling, but only when the player has
         // no team. A transfer who still has a TeamID keeps the team colours and logo.
@@ -299,6 +302,12 @@ public sealed partial class PlayerCardForm : BaseForm
                 progLocationContent.SetProgress(currentPlayer.Personality.CloseToHome);
                 progPrestigeContent.SetProgress(currentPlayer.Personality.Prestige);
                 progPlayerMorale.SetProgress(currentPlayer.Personality.Morale);
+                // Shown again here, as an earlier uninterviewed recruit may have hidden them.
+                progLeadershipContent.Visible = progWorkEthicContent.Visible = progCompetitivnessContent.Visible =
+                    progTeamPlayerContent.Visible = progSportsmanshipContent.Visible = progSocialContent.Visible =
+                    progMarketContent.Visible = progSecurityContent.Visible = progLoyaltyContent.Visible =
+                    progWinningContent.Visible = progPlayingTimeContent.Visible = progLocationContent.Visible =
+                    progPrestigeContent.Visible = progPlayerMorale.Visible = true;
 
                 this.SetPosition(progLeadershipContent, true);
                 this.SetPosition(progWorkEthicContent, true);

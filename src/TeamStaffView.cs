@@ -102,7 +102,7 @@ dcStyleLabel.Text=GetTeam().TeamStaff.DefensiveCoordinator.Style.ToString();
 dcWantsContractLabel.Visible=GetTeam().TeamStaff.DefensiveCoordinator.WantsNewContract;
 // The fire button stays in the layout but can only be pressed during the two staff signing weeks.
 dcFireButton.Enabled=LeagueContext.GameSettings.State==IXDATOR.Enums.LeagueState.StaffSigningWeek1||LeagueContext.GameSettings.State==IXDATOR.Enums.LeagueState.StaffSigningWeek2;
-dcResignButton.Visible=GetTeam().TeamStaff.DefensiveCoordinator.WantsNewContract;
+if(!GetTeam().TeamStaff.DefensiveCoordinator.WantsNewContract)dcResignButton.Visible=false;
 dcInfoButton.Visible=true;
 }else{dcFireButton.Visible=dcResignButton.Visible=dcInfoButton.Visible=false;
 }if(GetTeam().TeamStaff.OffensiveCoordinator!=null){ocSalaryLabel.Text=GetTeam().TeamStaff.OffensiveCoordinator.Salary.ToString(StringTable.esa(940266890))+StringTable.esa(940307190);
@@ -123,7 +123,7 @@ ocChampionshipsLabel.Text=GetTeam().TeamStaff.OffensiveCoordinator.CareerBowlSta
 ocStyleLabel.Text=GetTeam().TeamStaff.OffensiveCoordinator.Style.ToString();
 ocWantsContractLabel.Visible=GetTeam().TeamStaff.OffensiveCoordinator.WantsNewContract;
 ocFireButton.Enabled=LeagueContext.GameSettings.State==IXDATOR.Enums.LeagueState.StaffSigningWeek1||LeagueContext.GameSettings.State==IXDATOR.Enums.LeagueState.StaffSigningWeek2;
-ocResignButton.Visible=GetTeam().TeamStaff.OffensiveCoordinator.WantsNewContract;
+if(!GetTeam().TeamStaff.OffensiveCoordinator.WantsNewContract)ocResignButton.Visible=false;
 ocInfoButton.Visible=true;
 }else{ocFireButton.Visible=ocResignButton.Visible=ocInfoButton.Visible=false;
 }if(GetTeam().TeamStaff.HeadCoach!=null){hcNameLabel.Text=string.Format(StringTable.esa(940265844),GetTeam().TeamStaff.HeadCoach.FullName,GetTeam().TeamStaff.HeadCoach.CareerStats.Wins,GetTeam().TeamStaff.HeadCoach.CareerStats.Losses);
@@ -146,7 +146,7 @@ hcWantsContractLabel.Visible=GetTeam().TeamStaff.HeadCoach.WantsNewContract;
 // For the head coach the signing-week test sets visibility instead of Enabled, so outside those
 // weeks the button is hidden rather than greyed.
 hcFireButton.Visible=LeagueContext.GameSettings.State==IXDATOR.Enums.LeagueState.StaffSigningWeek1||LeagueContext.GameSettings.State==IXDATOR.Enums.LeagueState.StaffSigningWeek2;
-hcResignButton.Visible=GetTeam().TeamStaff.HeadCoach.WantsNewContract;
+if(!GetTeam().TeamStaff.HeadCoach.WantsNewContract)hcResignButton.Visible=false;
 hcInfoButton.Visible=true;
 }else{hcFireButton.Visible=hcResignButton.Visible=hcInfoButton.Visible=false;
 }if(LeagueContext.GameSettings.LeagueType!=default(IXDATOR.Enums.LeagueType)&&!GetTeam().LoggedIn){hcResignButton.Visible=hcFireButton.Visible=ocFireButton.Visible=ocResignButton.Visible=dcFireButton.Visible=dcResignButton.Visible=false;

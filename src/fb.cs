@@ -29,8 +29,8 @@ public sealed partial class fb : PanelBase
         {
             var label1 = (Label)Controls[StringTable.esa(940281610) + (i + 1)];
             var pb1 = (PictureBox)Controls[StringTable.esa(940293814) + (i + 1)];
-            // Declared inside the loop, so each click handler captures its own row's team rather
-            // than the last one.
+            // Each row's team ID sits in its controls' Tag. The click handlers are added once, on
+            // the first refresh, and read the Tag, so a later refresh changes the team they open.
             var cCurrentTeam = teams[i];
             pb1.Image = cCurrentTeam.TeamLogo_Small;
             label1.Text = cCurrentTeam.TeamNameWithRecord;
@@ -44,8 +44,12 @@ public sealed partial class fb : PanelBase
             }
             pb1.Cursor = Cursors.Hand;
             label1.Cursor = Cursors.Hand;
-            pb1.Click += (object s, EventArgs f) => ChangeLeagues(s, f, cCurrentTeam.TeamID);
-            label1.Click += (object s, EventArgs f) => ChangeLeagues(s, f, cCurrentTeam.TeamID);
+            if (pb1.Tag == null)
+            {
+                pb1.Click += (object s, EventArgs f) => ChangeLeagues(s, f, (int)pb1.Tag);
+                label1.Click += (object s, EventArgs f) => ChangeLeagues(s, f, (int)label1.Tag);
+            }
+            pb1.Tag = label1.Tag = cCurrentTeam.TeamID;
         }
         ResumeLayout();
     }

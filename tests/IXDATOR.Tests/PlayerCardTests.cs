@@ -94,7 +94,7 @@ public class PlayerCardTests
         recruit.Offers.Add(new SchoolOffer { PlayerID = recruit.PlayerID, TeamID = league.Teams[5].TeamID, ActiveRecruiting = true, Interest = 80 });
         using (PlayerCardForm card = Open(recruit))
         {
-            Assert.Equal((recruit.HighSchool.Name + " HS - " + recruit.HomeTown + ")").ToUpper(), Text(card, "lblName"));
+            Assert.Equal((recruit.HighSchool.Name + " HS - " + recruit.HomeTown).ToUpper(), Text(card, "lblName"));
             Assert.Equal(Constants.HighSchoolSenior, Text(card, "lblYear"));
             Assert.Equal(Constants.HighSchoolSenior, Text(card, "lblStatus"));
             Assert.True(Shown(card, "pnlRecruitOverview") && Shown(card, "panel1"));
@@ -169,6 +169,11 @@ public class PlayerCardTests
             Assert.Contains(three[2].FullName.ToUpper(), Text(card, "lblPlayerName"));
             Click(card, "pictureBox15");
             Click(card, "pictureBox15");
+            Assert.Same(three[0], Get<Player>(card, "currentPlayer"));
+            // Past either end the arrows wrap round the list.
+            Click(card, "pictureBox15");
+            Assert.Same(three[2], Get<Player>(card, "currentPlayer"));
+            Click(card, "pictureBox17");
             Assert.Same(three[0], Get<Player>(card, "currentPlayer"));
         }
     }

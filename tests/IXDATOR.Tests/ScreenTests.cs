@@ -225,6 +225,7 @@ public class ScreenTests
             league.State = LeagueState.StaffSigningWeek2;
             view.RefreshStaffView();
             Assert.True(Get<Button>(view, "hcFireButton").Visible);
+            Assert.False(Get<Button>(view, "hcResignButton").Visible);
             Assert.True(Get<Button>(view, "teamOverviewButton").Visible);
 
             // A career coach cannot re-sign himself.
@@ -339,6 +340,28 @@ public class ScreenTests
         var panel = new fb();
         typeof(fb).GetMethod("ChangeLeagues", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty, 9 });
         Assert.Equal(9, LeagueContext.hoa.ShownTeamId);
+
+        // With rows under the names the lookup builds, a second refresh leaves one click per row.
+        for (int i = 1; i <= 25; i++)
+        {
+            panel.Controls.Add(new Label { Name = StringTable.esa(940281610) + i });
+            panel.Controls.Add(new PictureBox { Name = StringTable.esa(940293814) + i });
+        }
+        panel.RefreshTeamList();
+        Team first = league.Teams.First(t => t.TeamRank == 1), second = league.Teams.First(t => t.TeamRank == 2);
+        first.TeamRank = 2;
+        second.TeamRank = 1;
+        panel.RefreshTeamList();
+        int refreshes = 0;
+        LeagueContext.hnu = new Button();
+        LeagueContext.hnu.Click += (s, e) => refreshes++;
+        using (Host(LeagueContext.hnu))
+        {
+            MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            click.Invoke(panel.Controls[StringTable.esa(940281610) + 1], new object[] { EventArgs.Empty });
+        }
+        Assert.Equal(1, refreshes);
+        Assert.Equal(second.TeamID, LeagueContext.hoa.ShownTeamId);
     }
 
     // DESIGN.md section 4: the rows are looked up by names built from hidden strings, which the
