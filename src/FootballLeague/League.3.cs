@@ -241,9 +241,9 @@ namespace IXDATOR
 
             PlayerStats tcs = t.CareerStats;
             PlayerStats bcs = t.CareerBowlStats;
-            StringBuilder sb = new StringBuilder("<tr>");
+            StringBuilder sb = new StringBuilder();
 
-            if (t.CPURun) sb.Append("<tr>"); else sb.Append("<tr><tr>");
+            if (t.CPURun) sb.Append("<tr>"); else sb.Append("<tr>");
             sb.AppendFormat("<td>{0}</td>", t.TeamLogo_Small_HTML_Internal);
             sb.Append(@"<td><a href=""" + LeagueProvider.CurrentLeague.GetRoot() + "pgID=" + t.TeamID + @""">");
             sb.Append(t.TeamName);
@@ -492,13 +492,14 @@ namespace IXDATOR
             if (tm == 0)
             {
                 strBuilder.Append("<table class=\"table table-striped\"><tbody>");
-                strBuilder.Append("<tr><th width=400 align=\"left\">TEAM</th></th><th width=100 align=\"right\">Rank</th>");
+                strBuilder.Append("<tr><th width=100 align=\"right\">Rank</th><th width=400 align=\"left\">TEAM</th>");
                 strBuilder.Append("<th width=100 align=\"right\">TOTAL</th>");
                 strBuilder.Append("<th width=100 align=\"right\">INT'L</th>");
                 strBuilder.Append("<th width=100 align=\"right\">TRANSFERS</th>");
                 strBuilder.Append("<th width=100 align=\"right\">WALKONS</th>");
                 strBuilder.Append("<th width=300 align=\"right\">QUALITY</th>");
-                strBuilder.Append("<th width=250 align=\"right\">DEAD PERIOD</th></tr>");
+                strBuilder.Append("<th width=250 align=\"right\">DEAD PERIOD</th>");
+                strBuilder.Append("<th width=100 align=\"right\">SKILL</th></tr>");
 
                 foreach (Team t in Teams)
                 {

@@ -33,17 +33,17 @@ namespace IXDATOR
                 awardcount = 1;
             }
 
-            // This takes the best players of any position. The next line restricts to
-            // AppUtilities.offenseplayers.
-            var offplayerspos = allplayers.Take(awardcount).ToList();
-            var allplayerspos = allplayers.Where(a => AppUtilities.offenseplayers.Contains(a.Position)).Take(awardcount).ToList();
+            // This takes the best players at AppUtilities.offenseplayers. The next line takes the
+            // best players of any position.
+            var offplayerspos = allplayers.Where(a => AppUtilities.offenseplayers.Contains(a.Position)).Take(awardcount).ToList();
+            var allplayerspos = allplayers.Take(awardcount).ToList();
             // These queries are deferred. Each FirstOrDefault() and ToList() below runs the filter again
             // over allplayers, which this method never alters, so recording and display see the
             // same players in the same order.
             var offplayers = allplayers.Where(a => AppUtilities.offensivepos.Contains(a.Position)).Take(awardcount);
             var defplayers = allplayers.Where(a => AppUtilities.defensivepos.Contains(a.Position)).Take(awardcount);
             var speplayers = (from a in allplayers where a.Position == Enums.Position.RB || a.Position == Enums.Position.QB || a.Position == Enums.Position.WR || a.Position == Enums.Position.TE select a).Take(awardcount);
-            var rbplayers = allplayers.Where(a => a.Position == Enums.Position.QB && a.DisplayYear.Contains(StringResolver.GetValue(940221051))).Take(awardcount);
+            var rbplayers = allplayers.Where(a => a.Position == Enums.Position.RB && a.DisplayYear.Contains(StringResolver.GetValue(940221051))).Take(awardcount);
             var wrplayers = (from a in allplayers where AppUtilities.wrpositions.Contains(a.Position) select a).Take(awardcount);
             var teplayers = (from a in allplayers where a.Position == Enums.Position.TE select a).Take(awardcount);
             var oglayers = allplayers.Where(a => AppUtilities.ogpositions.Contains(a.Position)).Take(awardcount);
@@ -229,9 +229,9 @@ namespace IXDATOR
                         }
 
                         // Only played games count. Winning at home or away against a team of
-                        // higher prestige adds 2. An away loss to a host of lower prestige costs
-                        // 1, plus 1 more for each gap beyond 5 and beyond 10, so up to 3. A tied
-                        // game meets none of these conditions.
+                        // higher prestige adds 2. A loss, home or away, to a team of lower
+                        // prestige costs 1, plus 1 more for each gap beyond 5 and beyond 10, so up
+                        // to 3. A tied game meets none of these conditions.
                         var gamestheyveplayed = (from a in LeagueProvider.CurrentLeague.Schedule.Games where !a.HasntBeenPlayed && (a.AwayTeamID == t.TeamID || a.HomeTeamID == t.TeamID) select a).ToList();
                         foreach (Game g in gamestheyveplayed)
                         {
@@ -250,7 +250,7 @@ namespace IXDATOR
                                 change -= 1;
                             }
 
-                            if (g.HomeTeamID == t.TeamID && g.HomeScore < g.AwayScore && t.Prestige < g.AwayTeam.Prestige)
+                            if (g.HomeTeamID == t.TeamID && g.HomeScore < g.AwayScore && t.Prestige > g.AwayTeam.Prestige)
                             {
                                 change -= 1;
                             }
@@ -259,7 +259,7 @@ namespace IXDATOR
                                 change -= 1;
                             }
 
-                            if (g.HomeTeamID == t.TeamID && g.HomeScore < g.AwayScore && t.Prestige < g.AwayTeam.Prestige + 5)
+                            if (g.HomeTeamID == t.TeamID && g.HomeScore < g.AwayScore && t.Prestige > g.AwayTeam.Prestige + 5)
                             {
                                 change -= 1;
                             }
@@ -268,7 +268,7 @@ namespace IXDATOR
                                 change -= 1;
                             }
 
-                            if (g.HomeTeamID == t.TeamID && g.HomeScore < g.AwayScore && t.Prestige < g.AwayTeam.Prestige + 10)
+                            if (g.HomeTeamID == t.TeamID && g.HomeScore < g.AwayScore && t.Prestige > g.AwayTeam.Prestige + 10)
                             {
                                 change -= 1;
                             }
@@ -568,7 +568,7 @@ namespace IXDATOR
                                     amounttosubtract -= losing;
                                 }
                             }
-                            else if (t.Prestige > 74)
+                            else if (t.Prestige > 79)
                             {
                                 int randomhigh = AppUtilities.RandomNext(1, 100);
                                 if (randomhigh < change * 2.5)
@@ -578,7 +578,7 @@ namespace IXDATOR
                                     amounttosubtract -= losing;
                                 }
                             }
-                            else if (t.Prestige > 79)
+                            else if (t.Prestige > 74)
                             {
                                 int random1 = AppUtilities.RandomNext(1, 100);
                                 if (random1 < change * 2.0)

@@ -13,10 +13,10 @@ namespace IXDATOR
         /// </summary>
         public List<Player> GetPlayersSortedList(string SortBy, List<Player> Players)
         {
-            // A key ending in "Rev" is extended, e.g. "NameRev" becomes "NameReverse".
+            // A key ending in "Rev" sorts descending, e.g. "NameRev" becomes "NameDescending".
             if (SortBy.EndsWith("Rev"))
             {
-                SortBy += "erse";
+                SortBy = SortBy.Substring(0, SortBy.Length - 3) + "Descending";
             }
             // Starts empty and is the fallback result for empty input, an unknown key or any
             // exception.

@@ -253,6 +253,7 @@ namespace IXDATOR
 				{
 					Bitmap overrideTeamLogo = new Bitmap(baseTeamLogo);
 					this.OverrideTeamLogo = AppUtilities.ResizeImage(overrideTeamLogo, 100, 100);
+					overrideTeamLogo.Dispose();
 					string overrideTeamLogoFile = Path.Combine(LeagueProvider.CurrentLeague.LogoPath, this.TeamID + ".png");
 					this.OverrideTeamLogo.Save(overrideTeamLogoFile, System.Drawing.Imaging.ImageFormat.Png);
 
@@ -275,6 +276,7 @@ namespace IXDATOR
 					Bitmap overrideTeamLogoSmall = new Bitmap(baseTeamLogoSmall);
 					// The small logo is 25x25 and the main logo is 100x100.
 					this.OverrideTeamLogoSmall = AppUtilities.ResizeImage(overrideTeamLogoSmall, 25, 25);
+					overrideTeamLogoSmall.Dispose();
 					string overrideTeamLogoSmallFile = Path.Combine(LeagueProvider.CurrentLeague.LogoPath, this.TeamID + "_small.png");
 					this.OverrideTeamLogoSmall.Save(overrideTeamLogoSmallFile, System.Drawing.Imaging.ImageFormat.Png);
 
@@ -294,6 +296,7 @@ namespace IXDATOR
                 {
                     Bitmap overrideTeamLogoLarge = new Bitmap(baseTeamLogoLarge);
                     this.OverrideTeamLogoLarge = AppUtilities.ResizeImage(overrideTeamLogoLarge, 300, 300);
+                    overrideTeamLogoLarge.Dispose();
                     string overrideTeamLogoLargeFile = Path.Combine(LeagueProvider.CurrentLeague.LogoPath, this.TeamID + "_large.png");
                     this.OverrideTeamLogoLarge.Save(overrideTeamLogoLargeFile, System.Drawing.Imaging.ImageFormat.Png);
 
@@ -315,6 +318,7 @@ namespace IXDATOR
                     // The custom field image (1200x540) is made from the uniform-tagged library
                     // file, not a field-tagged one.
                     this.OverrideTeamCustomField = AppUtilities.ResizeImage(overrideTeamCustomField, 1200, 540);
+                    overrideTeamCustomField.Dispose();
                     string overrideTeamLogoMidfieldFile = Path.Combine(LeagueProvider.CurrentLeague.LogoPath, this.TeamID + "_customField.png");
                     this.OverrideTeamCustomField.Save(overrideTeamLogoMidfieldFile, System.Drawing.Imaging.ImageFormat.Png);
 
@@ -336,6 +340,7 @@ namespace IXDATOR
                     // The endzone image is a tall 92x540 strip that matches the 540 height of the
                     // field image.
                     this.OverrideTeamLogoEndzone = AppUtilities.ResizeImage(overrideTeamLogoEndzone, 92, 540);
+                    overrideTeamLogoEndzone.Dispose();
                     string overrideTeamLogoEndzoneFile = Path.Combine(LeagueProvider.CurrentLeague.LogoPath, this.TeamID + "_endzone.png");
                     this.OverrideTeamLogoEndzone.Save(overrideTeamLogoEndzoneFile, System.Drawing.Imaging.ImageFormat.Png);
 
@@ -355,6 +360,7 @@ namespace IXDATOR
                 {
                     Bitmap overrideTeamLogoMidfield = new Bitmap(baseTeamMidfield);
                     this.OverrideTeamLogoMidfield = AppUtilities.ResizeImage(overrideTeamLogoMidfield, 100, 100);
+                    overrideTeamLogoMidfield.Dispose();
                     string overrideTeamLogoMidfieldFile = Path.Combine(LeagueProvider.CurrentLeague.LogoPath, this.TeamID + "_midfield.png");
                     this.OverrideTeamLogoMidfield.Save(overrideTeamLogoMidfieldFile, System.Drawing.Imaging.ImageFormat.Png);
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using IXDATOR;
 using IXDATOR.Enums;
@@ -141,6 +142,7 @@ public class LeagueTests
 
         Assert.True(html.IndexOf("pgID=" + best.TeamID + "\"") < html.IndexOf("pgID=" + c.Divisions[1].Teams[0].TeamID + "\""));
         Assert.Contains("<td>10</td><td>2</td><td>0</td><td>.833</td>", html);
+        Assert.DoesNotContain("<tr><tr>", html);
         Assert.Contains("NC WINS", html);
         league.LeagueFormat = LeagueFormat.Open;
         Assert.DoesNotContain("NC WINS", league.HistoricalStandingsHTML(HtmlFormat.standard, c));
@@ -208,13 +210,17 @@ public class LeagueTests
         string one = league.RecruitingResultsHTML(HtmlFormat.standard, false, t.TeamID);
 
         Assert.Equal(league.Teams.Count, Count(all, "</tr>") - 1);
+        // Rank, then the team, then seven counts: one heading a cell.
+        string heading = all.Substring(0, all.IndexOf("</tr>"));
+        Assert.True(heading.IndexOf(">Rank<") < heading.IndexOf(">TEAM<"));
+        Assert.Equal(9, Count(heading, "<th "));
         Assert.Contains("pgID=" + t.TeamID + "\">" + t.TeamName + "</a></td><td>" + incoming + "</td><td>0</td><td>1</td><td>0</td><td>" + t.Players.Count(a => a.Experience == 0 && a.StarRating >= 4) + "</td>", all);
         Assert.Equal(incoming, Count(one, "</tr>") - 1);
         Assert.Contains("<td>Z. Star</td><td>QB</td><td>" + star.HomeTown + "</td><td>" + star.PlayerRating + "</td><td>*****</td>", one);
         Assert.Contains("<a href='" + from.TeamName + "'>Transfer</a>", one);
     }
 
-    /// <summary>Gives one player of each position (and a freshman QB) a season to be judged on.</summary>
+    /// <summary>Gives one player of each position (and a freshman RB) a season to be judged on.</summary>
     static List<Player> Candidates(League league)
     {
         List<Player> list = new List<Player>();
@@ -226,7 +232,7 @@ public class LeagueTests
             p.Class = PlayerClass.Senior;
             list.Add(p);
         }
-        Player freshman = league.Teams[3].Players.First(a => a.Position == Position.QB);
+        Player freshman = league.Teams[3].Players.First(a => a.Position == Position.RB);
         freshman.Class = PlayerClass.Freshman;
         freshman.SeasonStats.PerformanceValue = 1;
         list.Add(freshman);
@@ -255,9 +261,14 @@ public class LeagueTests
         List<Player> candidates = Candidates(league);
         foreach (Team t in league.Teams)
             t.Prestige = 95;
+        // The season's best player is a linebacker: the overall award is his, the overall offensive one a QB's.
+        Player linebacker = candidates.First(p => p.Position == Position.LB);
+        linebacker.SeasonStats.PerformanceValue = 500;
 
         league.AwardsHTML(HtmlFormat.standard, true);
 
+        Assert.Contains("2024 Overall_Player_of_the_Year", linebacker.Awards);
+        Assert.Contains("2024 Overall_Offensive_Player_of_the_Year", candidates[0].Awards);
         Assert.Contains("2024 Kicker_of_the_Year", league.Teams[1].Players.First(a => a.Position == Position.K).Awards);
         Assert.Contains("2024 Running_Back_of_the_Year", candidates.Last().Awards);
         Assert.All(league.Teams, t => Assert.Equal(92, t.Prestige));
@@ -267,6 +278,43 @@ public class LeagueTests
         NewsMessage news = league.NewsMessages.Single();
         Assert.Equal(Constants.NewsPrestigalChange, news.ArticleHeader);
         Assert.Contains(Constants.ProgressionTranslation5 + "3" + Constants.ProgressionTranslation + league.Teams[0].TeamName, news.ArticleText);
+    }
+
+    /// <summary>Draws the lowest value every time, so the prestige rolls can be worked out.</summary>
+    class LowestRandom : Random
+    {
+        public override int Next(int minValue, int maxValue) { return minValue; }
+        public override double NextDouble() { return 0; }
+    }
+
+    [Fact]
+    public void AHomeLossCostsPrestigeAgainstAWeakerVisitorAndNotAgainstAStrongerOne()
+    {
+        League league = NewLeague();
+        Candidates(league);
+        Team lostToStronger = league.Teams[20], lostToWeaker = league.Teams[21];
+        lostToStronger.Prestige = lostToWeaker.Prestige = 85;
+        lostToStronger.PowerRanking = lostToWeaker.PowerRanking = 1;
+        league.Teams[22].Prestige = 99;
+        league.Teams[23].Prestige = 50;
+        Play(league, lostToStronger, league.Teams[22], 0, 60);
+        Play(league, lostToWeaker, league.Teams[23], 0, 60);
+        FieldInfo random = typeof(AppUtilities).GetField("random", BindingFlags.Static | BindingFlags.NonPublic);
+        object drawn = random.GetValue(null);
+        random.SetValue(null, new LowestRandom());
+        try
+        {
+            league.AwardsHTML(HtmlFormat.standard, true);
+        }
+        finally
+        {
+            random.SetValue(null, drawn);
+        }
+
+        // A winless 0-60 season at 85 costs 13, doubled to 26: one step plus the roll. The loss
+        // to a visitor 35 below costs 3 more, 32 in all: a second step.
+        Assert.Equal(83, lostToStronger.Prestige);
+        Assert.Equal(82, lostToWeaker.Prestige);
     }
 
     [Fact]
@@ -331,7 +379,7 @@ public class LeagueTests
     [Fact]
     public void PlayersSortByEachKeyFamilyBothWays()
     {
-        NewLeague();
+        League league = NewLeague();
         Player a = new Player { FirstName = "Al", LastName = "Bee", Position = Position.WR };
         Player b = new Player { FirstName = "Cy", LastName = "Dee", Position = Position.QB };
         a.SeasonStats.PassingYards = 50;
@@ -349,6 +397,7 @@ public class LeagueTests
         Assert.Equal(new[] { b, a }, Team.GetPlayersSortedList("PY", list));
         Assert.Equal(new[] { a, b }, Team.GetPlayersSortedList("PYDesc", list));
         Assert.Equal(new[] { b, a }, Team.GetPlayersSortedList("Game TacklesDesc", list));
+        Assert.Equal(new[] { b, a }, league.GetPlayersSortedList("NameRev", list));
         Assert.Equal(new[] { a, b }, list);
     }
 

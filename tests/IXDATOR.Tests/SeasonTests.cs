@@ -91,9 +91,9 @@ public class SeasonTests : IClassFixture<SeasonTests.Season>
     {
         Assert.False(league.Schedule.Games.Single(g => g.BowlGameType == BowlType.NationalChampionship).HasntBeenPlayed);
         Assert.Equal(LeagueState.EndOfYearAwards, league.State);
-        // One category takes freshman QBs; none is left to play in it.
-        foreach (Player qb in league.AllActivePlayers.Where(p => p.Position == Position.QB && p.Class == PlayerClass.Freshman))
-            qb.Class = PlayerClass.Sophomore;
+        // One category takes freshman RBs; none is left to play in it.
+        foreach (Player rb in league.AllActivePlayers.Where(p => p.Position == Position.RB && p.Class == PlayerClass.Freshman))
+            rb.Class = PlayerClass.Sophomore;
         UserTeamTests.Item(season.Window, "League", "Record Season Awards").PerformClick();
         Assert.Equal(Position.K, league.AllActivePlayers.Single(p => p.Awards.Contains("2024 Kicker_of_the_Year")).Position);
         Assert.DoesNotContain(league.AllActivePlayers, p => p.Awards.Contains("2024 Running_Back_of_the_Year"));
