@@ -113,7 +113,7 @@ public static partial class PlayResolver
                     player.Energy = Math.Min(100, 100 - player.InjurySeverity);
                 }
 
-                // For Kick and Receive, the second half swaps the first-half kicking side.
+                // For every choice, the second half swaps the first-half kicking side.
                 if (CoinTossWinner == Enums.PossessionSide.Home && CoinTossChoice == Enums.CoinTossChoice.Kick)
                 {
                     game.OffensiveTeam = game.AwayTeam;
@@ -128,8 +128,8 @@ public static partial class PlayResolver
 
                 if (CoinTossWinner == Enums.PossessionSide.Home && CoinTossChoice == Enums.CoinTossChoice.Defer)
                 {
-                    game.OffensiveTeam = game.HomeTeam;
-                    game.DefensiveTeam = game.AwayTeam;
+                    game.OffensiveTeam = game.AwayTeam;
+                    game.DefensiveTeam = game.HomeTeam;
                 }
 
                 if (CoinTossWinner == Enums.PossessionSide.Away && CoinTossChoice == Enums.CoinTossChoice.Kick)
@@ -146,8 +146,8 @@ public static partial class PlayResolver
 
                 if (CoinTossWinner == Enums.PossessionSide.Away && CoinTossChoice == Enums.CoinTossChoice.Defer)
                 {
-                    game.OffensiveTeam = game.AwayTeam;
-                    game.DefensiveTeam = game.HomeTeam;
+                    game.OffensiveTeam = game.HomeTeam;
+                    game.DefensiveTeam = game.AwayTeam;
                 }
 
                 // Each side gets 3 timeouts again at halftime. No reset happens before overtime.

@@ -286,8 +286,8 @@ public static partial class PlayResolver
 				}
 			}
 			// Strict comparisons are used, so a level score enters neither the home-win nor the
-			// away-win branch.
-			bool flag20 = comm.HomeScore > comm.AwayScore;
+			// away-win branch. A bowl game's winner and loser are left to the bowl-only block.
+			bool flag20 = comm.HomeScore > comm.AwayScore && comm.GameType != GameType.BowlGame;
 			if (flag20)
 			{
 				using (List<IXDATOR.Player>.Enumerator enumerator3 = comm.HomeTeam.Players.GetEnumerator())
@@ -393,7 +393,7 @@ public static partial class PlayResolver
 					}
 				}
 			}
-			bool flag29 = comm.HomeScore < comm.AwayScore;
+			bool flag29 = comm.HomeScore < comm.AwayScore && comm.GameType != GameType.BowlGame;
 			if (flag29)
 			{
 				using (IEnumerator<IXDATOR.Player> enumerator5 = comm.AwayTeam.Players.GetEnumerator())
@@ -893,8 +893,8 @@ public static partial class PlayResolver
 					player12.PlayoffStats.MadeBowlGame = comm.AwayTeam.SeasonStats.MadeBowlGame;
 				}
 			}
-			// Bowl games run the same competitiveness-banded morale and GameStats win/loss update
-			// again inside this bowl-only block.
+			// Bowl games get the same competitiveness-banded morale and GameStats win/loss update
+			// here, once, as the season block above leaves them out.
 			bool flag46 = comm.HomeScore > comm.AwayScore;
 			if (flag46)
 			{

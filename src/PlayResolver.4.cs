@@ -261,7 +261,7 @@ public static partial class PlayResolver
                                             }
                                             else
                                             {
-                                                int lateral = AppUtilities.jha(-12, 3);
+                                                int lateral = AppUtilities.jha(-12, -3);
                                                 int forward = AppUtilities.jha(1, 5);
                                                 player.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, player.X + lateral, player.Y + forward));
                                             }

@@ -99,12 +99,40 @@ public class EngineTests
         Func<Game, int> winner = g => g.HomeScore > g.AwayScore ? g.HomeTeamID : g.AwayTeamID;
         Assert.Equal(semis.Select(winner), new[] { final.HomeTeamID, final.AwayTeamID });
         Assert.All(semis.SelectMany(g => new[] { g.HomeTeam, g.AwayTeam }), t => Assert.Equal(1, t.SeasonStats.MadePlayoffs));
+        // A bowl game counts once in each player's record.
+        Assert.All(semis.SelectMany(g => g.HomeTeam.Players.Concat(g.AwayTeam.Players)), p => Assert.Equal(1, p.SeasonStats.Wins + p.SeasonStats.Losses));
 
         PlayResolver.SimulateGame(final);
         Team champion = league.GetTeamByID(winner(final));
         Assert.Equal(champion.TeamID, league.Schedule.ChampionshipWinner);
         Assert.Equal(1, champion.BowlStats.Championships);
         Assert.All(champion.AllPlayers, p => Assert.Equal("2024", p.CareerStats.Championships_Years));
+    }
+
+    [Theory]
+    [InlineData(PossessionSide.Home)]
+    [InlineData(PossessionSide.Away)]
+    public void ATossWinnerWhoDefersKicksOffAndReceivesTheSecondHalfKickoff(PossessionSide winner)
+    {
+        League league = NewLeague();
+        Game game = league.Schedule.Games.First(g => g.HomeTeam.CPURun && g.AwayTeam.CPURun);
+        LeagueContext.GameForm = new GameForm();
+        PlayResolver.CoinTossWinner = winner;
+        PlayResolver.CoinTossChoice = CoinTossChoice.Defer;
+        try
+        {
+            PlayResolver.RunGame(game);
+        }
+        finally
+        {
+            PlayResolver.CoinTossWinner = PossessionSide.None;
+            PlayResolver.CoinTossChoice = CoinTossChoice.None;
+        }
+        int secondHalf = game.GamePlayData.FindIndex(p => p.PlayText.Any(l => l.Contains("3rd Quarter")));
+        Func<int, int> kicker = from => game.GamePlayData.Skip(from).First(p => p.PlayText.Any(l => l.Contains("kicks off"))).DisplayTeamID;
+        int deferring = winner == PossessionSide.Home ? game.HomeTeamID : game.AwayTeamID;
+        Assert.Equal(deferring, kicker(0));
+        Assert.NotEqual(deferring, kicker(secondHalf));
     }
 
     [Fact]
