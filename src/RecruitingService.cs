@@ -594,8 +594,8 @@ public sealed class RecruitingService
 		bool flag = false;
 		// Offers are tried from highest points down, with each floored at 1.0. The prospect
 		// commits to the first offer whose points exceed AppUtilities.jhb(0.0, num), where num is
-		// the total taken before the floor was applied.
-		while (!flag)
+		// the total taken before the floor was applied. With no offer left he stays unsigned.
+		while (!flag && list.Count > 0)
 		{
 			List<SchoolOffer> enumerable = (from s in list
 			orderby s.RctPts descending

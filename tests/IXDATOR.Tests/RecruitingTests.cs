@@ -163,6 +163,19 @@ public class RecruitingTests
         Assert.Contains(offered[0].ShortName, league.RecruitingResultsHTML(HtmlFormat.standard, false, offered[0].TeamID));
     }
 
+    [Fact]
+    public void ATransferWhoseOnlyOfferIsHisOldTeamsHasNoOfferToSignAndStaysUnsigned()
+    {
+        League league = LeagueFactory.CreateStartLeague(2024);
+        Player transfer = NewRecruit(league, Position.RB);
+        transfer.Transfer = true;
+        transfer.PreviousTeamID = league.Teams[3].TeamID;
+        transfer.Offers.Add(new SchoolOffer { PlayerID = transfer.PlayerID, TeamID = transfer.PreviousTeamID, ScholarshipOffer = true, RctPts = 50 });
+        var signing = System.Threading.Tasks.Task.Run(() => RecruitingService.UpdateOfferPoints(transfer));
+        Assert.True(signing.Wait(TimeSpan.FromSeconds(10)));
+        Assert.Equal(0, transfer.TeamID);
+    }
+
     // Scouting and interviews
 
     [Fact]
