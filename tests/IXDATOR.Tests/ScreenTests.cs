@@ -276,7 +276,15 @@ public class ScreenTests
     {
         League league = NewLeague();
         Conference conf = league.Conferences[0];
+        // OK before a conference is picked closes the editor and changes nothing.
         var editor = new ConferenceEditorForm { ShowInTaskbar = false };
+        editor.Show();
+        string name = conf.Name;
+        Get<Button>(editor, "btnOk").PerformClick();
+        Assert.True(editor.IsDisposed);
+        Assert.Equal(name, conf.Name);
+
+        editor = new ConferenceEditorForm { ShowInTaskbar = false };
         editor.Show();
         Get<ComboBox>(editor, "cbDivisionSelect").SelectedIndex = 0;
         Get<TextBox>(editor, "txtName").Text = "Lake Conference";
