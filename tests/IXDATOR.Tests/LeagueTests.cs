@@ -379,7 +379,7 @@ public class LeagueTests
     [Fact]
     public void PlayersSortByEachKeyFamilyBothWays()
     {
-        League league = NewLeague();
+        NewLeague();
         Player a = new Player { FirstName = "Al", LastName = "Bee", Position = Position.WR };
         Player b = new Player { FirstName = "Cy", LastName = "Dee", Position = Position.QB };
         a.SeasonStats.PassingYards = 50;
@@ -397,7 +397,6 @@ public class LeagueTests
         Assert.Equal(new[] { b, a }, Team.GetPlayersSortedList("PY", list));
         Assert.Equal(new[] { a, b }, Team.GetPlayersSortedList("PYDesc", list));
         Assert.Equal(new[] { b, a }, Team.GetPlayersSortedList("Game TacklesDesc", list));
-        Assert.Equal(new[] { b, a }, league.GetPlayersSortedList("NameRev", list));
         Assert.Equal(new[] { a, b }, list);
     }
 

@@ -203,12 +203,12 @@ public class StatsTests
     }
 
     [Fact]
-    public void ListPlayersGiveAnEmptyListForRevUnknownKeysMissingStatsOrNoPlayers()
+    public void ListPlayersSortDescendingForRevAndGiveAnEmptyListForUnknownKeysMissingStatsOrNoPlayers()
     {
         League league = NewLeague();
         List<Player> players = league.Teams[0].Players;
-        // "NameRev" becomes "NameReverse", which no key matches.
-        Assert.Empty(league.GetPlayersSortedList("NameRev", players));
+        // "NameRev" becomes "NameDescending".
+        Assert.Equal(players.OrderByDescending(p => p.FullName), league.GetPlayersSortedList("NameRev", players));
         Assert.Empty(league.GetPlayersSortedList("Nothing", players));
         Assert.Empty(league.GetPlayersSortedList("NothingDescending", players));
         Assert.Empty(league.GetPlayersSortedList("Name", new List<Player>()));
