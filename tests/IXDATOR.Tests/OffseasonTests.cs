@@ -19,7 +19,10 @@ public class OffseasonTests
     static ToolStripMenuItem Item(MainWindow window, string text)
     {
         ToolStripMenuItem menu = window.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(a => a.Text == "League");
+        // Opening the menu sets the item's state; it is closed again so that no drop-down is left
+        // open on a closed window (under Mono its next paint throws and ends the message loop).
         menu.ShowDropDown();
+        menu.HideDropDown();
         return menu.DropDownItems.Cast<ToolStripMenuItem>().First(a => a.Text == text);
     }
 
