@@ -74,7 +74,7 @@ public sealed class RecruitingService
 							}
 							if (flag2 && !current2.CPURun)
 							{
-								kp.hzf(current2, targetPlayer);
+								RecruitingUpdates.SendScoutReportMail(current2, targetPlayer);
 							}
 						}
 						// Cleared after use so the same points are not applied again next week.
@@ -193,7 +193,7 @@ public sealed class RecruitingService
 			team.RecruitingCenter.GetNewScoutPoints(team);
 			team.RecruitingCenter.UpdateRctPts(team);
 		}
-		kp.hzz();
+		RecruitingUpdates.RankClasses();
 	}
 	/// <summary>
 	/// A null player does nothing. Scouting points are charged or refunded by the change only.

@@ -5,10 +5,10 @@ using IXDATOR.Enums;
 /// <summary>
 /// The recruiting notices and the weekly class ranking.
 /// </summary>
-public static class kp
+public static class RecruitingUpdates
 {
 	/// <summary>Tells a team by mail that its scouts have finished the report on a target; nothing while the report is short of full.</summary>
-	public static void hzf(Team team, TargetPlayer targetPlayer)
+	public static void SendScoutReportMail(Team team, TargetPlayer targetPlayer)
 	{
 		if (targetPlayer.ScoutReport.PointsUsed < ScoutReport.FullReportPoints) return;
 		team.Messages.Add(new Message
@@ -25,7 +25,7 @@ public static class kp
 	/// <summary>
 	/// Ranks every team's class by its composite, best first; equal composites share a rank.
 	/// </summary>
-	public static void hzz()
+	public static void RankClasses()
 	{
 		foreach (Team team in LeagueContext.GameSettings.Teams)
 		{
