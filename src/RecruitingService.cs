@@ -64,7 +64,7 @@ public sealed class RecruitingService
 							// The report counts as full when 20 points are spent this week, or
 							// when this week's points plus PointsUsed exceed 19. Example: 12 used
 							// plus 8 new gives a full report.
-							if (targetPlayer.SctPts == 20)
+							if (targetPlayer.SctPts == ScoutReport.FullReportPoints)
 							{
 								flag2 = true;
 							}
@@ -1478,11 +1478,11 @@ public sealed class RecruitingService
 			{
 				ScoutReport.UpdateScoutReport(current2);
 			}
-			if (team.RecruitingCenter.ScoutingPoints > 0 && current2.ScoutReport.PointsUsed < 20)
+			if (team.RecruitingCenter.ScoutingPoints > 0 && current2.ScoutReport.PointsUsed < ScoutReport.FullReportPoints)
 			{
 				// The report is capped at 20 points. Example: 14 used and 30 available assigns 6.
 				// SctPts is overwritten, not added to.
-				int num = Math.Min(team.RecruitingCenter.ScoutingPoints, 20 - current2.ScoutReport.PointsUsed);
+				int num = Math.Min(team.RecruitingCenter.ScoutingPoints, ScoutReport.FullReportPoints - current2.ScoutReport.PointsUsed);
 				current2.SctPts = num;
 				team.RecruitingCenter.ScoutingPoints -= num;
 			}
@@ -1899,11 +1899,11 @@ public sealed class RecruitingService
 		num += team.Players.Count((Player i) => i.Experience == 3 && !i.Redshirt);
 		if (LeagueContext.GameSettings.State == LeagueState.BeginningOfSeason || LeagueContext.GameSettings.State == LeagueState.SigningDay)
 		{
-			num = 85 - team.Players.Count;
+			num = Team.ScholarshipLimit - team.Players.Count;
 		}
 		else
 		{
-			num += 85 - team.Players.Count;
+			num += Team.ScholarshipLimit - team.Players.Count;
 		}
 		int num2 = team.Players.Count((Player l) => l.Experience > 2);
 		double num3 = num2 * 7 + team.Prestige / 6;
