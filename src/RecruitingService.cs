@@ -117,7 +117,7 @@ public sealed class RecruitingService
 						// Early weeks divide the points: weeks 1-4 by 3, 5-8 by 2, later by 1.
 						// Example: 10 points at modifier 1.2 add 4.0 in week 3 and 12.0 in week
 						// 10.
-						schoolOffer2.RctPts += targetPlayer.RctPts * (schoolOffer2.Modifier / (double)num2);
+						schoolOffer2.RctPts += targetPlayer.RctPts * (schoolOffer2.Modifier / num2);
 						// Teams above 70 prestige get a second share after week 7 while
 						// Persistence is under 5, divided by Persistence. Example: Persistence 2,
 						// 10 points, modifier 1.2 add another 6.0.
@@ -125,7 +125,7 @@ public sealed class RecruitingService
 						{
 							// A Persistence of 0 is treated as 1 because dividing a double by zero
 							// would add infinity.
-							double num3 = (schoolOffer2.Persistence == 0) ? 1.0 : ((double)schoolOffer2.Persistence);
+							double num3 = (schoolOffer2.Persistence == 0) ? 1.0 : schoolOffer2.Persistence;
 							schoolOffer2.RctPts += targetPlayer.RctPts * (schoolOffer2.Modifier / num3);
 						}
 						schoolOffer2.Interest = RecruitingService.CalculateOfferInterest(schoolOffer2, targetPlayer.Player);
@@ -157,7 +157,7 @@ public sealed class RecruitingService
 						{
 							num2 = 2;
 						}
-						schoolOffer2.RctPts += targetPlayer.RctPts * (schoolOffer2.Modifier / (double)num2);
+						schoolOffer2.RctPts += targetPlayer.RctPts * (schoolOffer2.Modifier / num2);
 						if (schoolOffer2.ActiveRecruiting && targetPlayer.RctPts > 0)
 						{
 							schoolOffer2.Persistence++;
@@ -168,7 +168,7 @@ public sealed class RecruitingService
 						}
 						if (current2.Prestige > 70 && LeagueContext.GameSettings.CurrentWeek > 7 && schoolOffer2.Persistence < 5)
 						{
-							double num3 = (schoolOffer2.Persistence == 0) ? 1.0 : ((double)schoolOffer2.Persistence);
+							double num3 = (schoolOffer2.Persistence == 0) ? 1.0 : schoolOffer2.Persistence;
 							schoolOffer2.RctPts += targetPlayer.RctPts * (schoolOffer2.Modifier / num3);
 						}
 						schoolOffer2.ScholarshipOffer = targetPlayer.ScholarshipOffer;
@@ -223,7 +223,7 @@ public sealed class RecruitingService
 				{
 					// The offer's points are replaced, not added, with half the modifier applied.
 					// The Modifier stored earlier is reused.
-					schoolOffer.RctPts = (double)targetPlayer.RctPts * (schoolOffer.Modifier / 2.0);
+					schoolOffer.RctPts = targetPlayer.RctPts * (schoolOffer.Modifier / 2.0);
 					schoolOffer.LastPts = targetPlayer.RctPts;
 					if (targetPlayer.RctPts > 0)
 					{
@@ -244,7 +244,7 @@ public sealed class RecruitingService
 					schoolOffer.TeamID = recruitingTeam.TeamID;
 					schoolOffer.Modifier = RecruitingService.CalculateRecruitingModifier(recruitingTeam, offeredPlayer);
 					schoolOffer.LastPts = targetPlayer.RctPts;
-					schoolOffer.RctPts = (double)targetPlayer.RctPts * (schoolOffer.Modifier / 2.0);
+					schoolOffer.RctPts = targetPlayer.RctPts * (schoolOffer.Modifier / 2.0);
 					if (targetPlayer.RctPts > 0)
 					{
 						schoolOffer.ActiveRecruiting = true;
@@ -279,7 +279,7 @@ public sealed class RecruitingService
 				schoolOffer.TeamID = recruitingTeam.TeamID;
 				schoolOffer.Modifier = RecruitingService.CalculateRecruitingModifier(recruitingTeam, offeredPlayer);
 				schoolOffer.LastPts = targetPlayer.RctPts;
-				schoolOffer.RctPts = (double)targetPlayer.RctPts * (schoolOffer.Modifier / 2.0);
+				schoolOffer.RctPts = targetPlayer.RctPts * (schoolOffer.Modifier / 2.0);
 				if (targetPlayer.RctPts > 0)
 				{
 					schoolOffer.ActiveRecruiting = true;
@@ -410,7 +410,7 @@ public sealed class RecruitingService
 			num2++;
 			if (worker != null)
 			{
-				worker.ReportProgress((int)((double)num2 * (100.0 / (double)list2.Count)), StringTable.esa(940079000));
+				worker.ReportProgress((int)(num2 * (100.0 / list2.Count)), StringTable.esa(940079000));
 			}
 		}
 		if (list.Count > 0)
@@ -523,7 +523,7 @@ public sealed class RecruitingService
 					}
 					if (list3.Any((Player m) => m.TeamID != current4.TeamID))
 					{
-						text7 += string.Format(StringTable.esa(940078224) + System.Environment.NewLine, new object[0]);
+						text7 += string.Format(StringTable.esa(940078224) + System.Environment.NewLine);
 						foreach (Player current6 in list3)
 						{
 							if (current6.TeamID != current4.TeamID)
@@ -748,7 +748,7 @@ public sealed class RecruitingService
 		}
 		double num2 = offer.Modifier * (offer.LastPts * 0.75);
 		num2 += num + offer.RctPts / 10.0;
-		num2 += (double)offer.Persistence * 1.5;
+		num2 += offer.Persistence * 1.5;
 		double num3 = RecruitingService.GetConferenceMarketFactor(team, player);
 		num2 *= num3;
 		if (!offer.ActiveRecruiting)
@@ -801,11 +801,11 @@ public sealed class RecruitingService
 				}
 			}
 		}
-		num2 = num2 - 2.0 + (double)AppUtilities.jha(0, 4);
+		num2 = num2 - 2.0 + AppUtilities.jha(0, 4);
 		int num4 = player.Offers.Count((SchoolOffer m) => m.ScholarshipOffer);
 		if (num4 > 1)
 		{
-			num2 -= (double)(num4 - 1);
+			num2 -= num4 - 1;
 		}
 		if (num2 < 1.0)
 		{
@@ -814,7 +814,7 @@ public sealed class RecruitingService
 		// Values above 95 are reset to 94 plus AppUtilities.jha(0, 4), not to a fixed cap.
 		if (num2 > 95.0)
 		{
-			num2 = 94.0 + (double)AppUtilities.jha(0, 4);
+			num2 = 94.0 + AppUtilities.jha(0, 4);
 		}
 		return (int)num2;
 	}
@@ -1036,7 +1036,7 @@ public sealed class RecruitingService
 		if (schoolOffer != null && schoolOffer.Persistence > 0)
 		{
 			// Example: Persistence 4 and Security 80 give 2 * 0.8 = 1.6.
-			double num2 = (double)schoolOffer.Persistence / 2.0;
+			double num2 = schoolOffer.Persistence / 2.0;
 			result += num2 * recruit.Personality.Security / 100.0;
 		}
 		return result;
@@ -1135,7 +1135,7 @@ public sealed class RecruitingService
 		}
 		if (num0 > 2)
 		{
-			result -= (double)(num0 - 2) * num4;
+			result -= (num0 - 2) * num4;
 		}
 		if (offeringTeam.RecruitingCenter.TargetPlayers != null)
 		{
@@ -1156,7 +1156,7 @@ public sealed class RecruitingService
 		}
 		if (LeagueContext.GameSettings.PersonalitiesEnabled)
 		{
-			result *= (double)recruit.Personality.PlayingTime / 100.0;
+			result *= recruit.Personality.PlayingTime / 100.0;
 		}
 		if (recruit.StarRating == 5)
 		{
@@ -1214,51 +1214,51 @@ public sealed class RecruitingService
 		// Every band edge up to 1600 is pushed out by the team's prestige. Only the last three
 		// bands use fixed distances. Example: close-to-home 0.6 at distance 150 and prestige 80
 		// falls under 180 and gives 2.5.
-		if (num < (double)(100 + offeringTeam.Prestige))
+		if (num < 100 + offeringTeam.Prestige)
 		{
 			result += num2 * 2.5;
 		}
-		else if (num < (double)(200 + offeringTeam.Prestige))
+		else if (num < 200 + offeringTeam.Prestige)
 		{
 			result += num2 * 1.5;
 		}
-		else if (num < (double)(300 + offeringTeam.Prestige))
+		else if (num < 300 + offeringTeam.Prestige)
 		{
 			result += num2 * 1.3;
 		}
-		else if (num < (double)(400 + offeringTeam.Prestige))
+		else if (num < 400 + offeringTeam.Prestige)
 		{
 			result += num2 * 1.2;
 		}
-		else if (num < (double)(500 + offeringTeam.Prestige))
+		else if (num < 500 + offeringTeam.Prestige)
 		{
 			result += num2 * 1.1;
 		}
-		else if (num < (double)(600 + offeringTeam.Prestige))
+		else if (num < 600 + offeringTeam.Prestige)
 		{
 			result += num2 * 1.05;
 		}
-		else if (num < (double)(700 + offeringTeam.Prestige))
+		else if (num < 700 + offeringTeam.Prestige)
 		{
 			result += num2;
 		}
-		else if (num < (double)(800 + offeringTeam.Prestige))
+		else if (num < 800 + offeringTeam.Prestige)
 		{
 			result += num2 * 0.7;
 		}
-		else if (num < (double)(1000 + offeringTeam.Prestige))
+		else if (num < 1000 + offeringTeam.Prestige)
 		{
 			result += num2 * 0.5;
 		}
-		else if (num < (double)(1200 + offeringTeam.Prestige))
+		else if (num < 1200 + offeringTeam.Prestige)
 		{
 			result += num2 * 0.4;
 		}
-		else if (num < (double)(1400 + offeringTeam.Prestige))
+		else if (num < 1400 + offeringTeam.Prestige)
 		{
 			result += num2 * 0.2;
 		}
-		else if (num < (double)(1600 + offeringTeam.Prestige))
+		else if (num < 1600 + offeringTeam.Prestige)
 		{
 			result += num2 * 0.1;
 		}
@@ -1282,12 +1282,12 @@ public sealed class RecruitingService
 	}
 	public static double GetConferenceMarketFactor(Team offeringTeam, Player recruit)
 	{
-		double num = (double)LeagueContext.GameSettings.Conferences.FirstOrDefault((Conference m) => m.Name == offeringTeam.Conference).ConfPrestige / 100.0;
+		double num = LeagueContext.GameSettings.Conferences.FirstOrDefault((Conference m) => m.Name == offeringTeam.Conference).ConfPrestige / 100.0;
 		// A zero prestige makes all conferences recompute once before reading again.
 		if (num == 0.0)
 		{
 			Conference.UpdateConfPrestige();
-			num = (double)LeagueContext.GameSettings.Conferences.FirstOrDefault((Conference m) => m.Name == offeringTeam.Conference).ConfPrestige / 100.0;
+			num = LeagueContext.GameSettings.Conferences.FirstOrDefault((Conference m) => m.Name == offeringTeam.Conference).ConfPrestige / 100.0;
 		}
 		// Example: ConfPrestige 70 with MarketSize 60 gives 0.7 * 1.6 = 1.12.
 		num *= 1.0 + (LeagueContext.GameSettings.PersonalitiesEnabled ? recruit.Personality.MarketSize : 60) / 100.0;
@@ -1628,8 +1628,8 @@ public sealed class RecruitingService
 		// only the first 2000 are kept. Example: a rank-500 transfer at a position with multiplier
 		// 0.9 sorts as 360.
 		List<Player> list2 = (from m in allPlayers
-		where jy.hks(m.HighSchool.Longitude, m.HighSchool.Latitude, team.Longitude, team.Latitude) < (double)num2 && m.CurrentRecruitingRank > num && m.TeamID == 0
-		orderby (double)m.CurrentRecruitingRank * (m.Transfer ? 0.8 : 1.0) * RecruitingService.GetPositionNeedMultiplier(team, m.Position)
+		where jy.hks(m.HighSchool.Longitude, m.HighSchool.Latitude, team.Longitude, team.Latitude) < num2 && m.CurrentRecruitingRank > num && m.TeamID == 0
+		orderby m.CurrentRecruitingRank * (m.Transfer ? 0.8 : 1.0) * RecruitingService.GetPositionNeedMultiplier(team, m.Position)
 		select m).Take(2000).ToList<Player>();
 		bool flag = false;
 		while (team.FreeScholarShips > 0 && !flag)
