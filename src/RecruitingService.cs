@@ -16,8 +16,7 @@ public sealed class RecruitingService
 	public static void RunWeeklyRecruiting(BackgroundWorker backgroundWorker)
 	{
 		int num = 1;
-		List<Team> teams = LeagueContext.GameSettings.Teams;
-		int count = teams.Count;
+		int count = LeagueContext.GameSettings.Teams.Count;
 		foreach (Team current in LeagueContext.GameSettings.Teams)
 		{
 			if (current.CPURun || current.AutoRecruit)
@@ -749,8 +748,7 @@ public sealed class RecruitingService
 		double num2 = offer.Modifier * (offer.LastPts * 0.75);
 		num2 += num + offer.RctPts / 10.0;
 		num2 += offer.Persistence * 1.5;
-		double num3 = RecruitingService.GetConferenceMarketFactor(team, player);
-		num2 *= num3;
+		num2 *= RecruitingService.GetConferenceMarketFactor(team, player);
 		if (!offer.ActiveRecruiting)
 		{
 			num2 *= 0.8;
@@ -1709,12 +1707,11 @@ public sealed class RecruitingService
 			}
 			if (list6.Count > 0)
 			{
-				foreach (Position current6 in list6)
+				foreach (Position position in list6)
 				{
-					Position buffer = current6;
-					if (buffer != Position.None)
+					if (position != Position.None)
 					{
-						Player player4 = list2.FirstOrDefault((Player sf) => sf.Position == buffer && sf.HighSchool.State == team.State && !team.RecruitingCenter.TargetPlayers.Exists((TargetPlayer f) => f.PlayerID == sf.PlayerID));
+						Player player4 = list2.FirstOrDefault((Player p) => p.Position == position && p.HighSchool.State == team.State && !team.RecruitingCenter.TargetPlayers.Exists((TargetPlayer f) => f.PlayerID == p.PlayerID));
 						if (player4 != null)
 						{
 							int num8 = 0;
@@ -1729,7 +1726,7 @@ public sealed class RecruitingService
 						else
 						{
 							List<Player> list7 = (from sp in list2
-							where sp.Position == buffer && !team.RecruitingCenter.TargetPlayers.Exists((TargetPlayer f) => f.PlayerID == sp.PlayerID)
+							where sp.Position == position && !team.RecruitingCenter.TargetPlayers.Exists((TargetPlayer f) => f.PlayerID == sp.PlayerID)
 							select sp).Take(10).ToList<Player>();
 							if (list7.Count > 0)
 							{
