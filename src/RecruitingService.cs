@@ -472,7 +472,7 @@ public sealed class RecruitingService
 			// stays empty and the count stays 0.
 			foreach (Conference current3 in LeagueContext.GameSettings.Conferences)
 			{
-				int num4 = list.Count((Player wi) => LeagueContext.GameSettings.GetTeamByID(wi.TeamID).Conference == current3.Name);
+				int num4 = list.Count((Player p) => LeagueContext.GameSettings.GetTeamByID(p.TeamID).Conference == current3.Name);
 				if (num4 > num3)
 				{
 					num3 = num4;
@@ -556,16 +556,16 @@ public sealed class RecruitingService
 			newsMessage.ArticleText += System.Environment.NewLine;
 			newsMessage.ArticleText += System.Environment.NewLine;
 			// This looks only at high-school recruits, not transfers.
-			Player player2 = (from age in LeagueContext.GameSettings.RecruitingClass.Recruits
-			orderby age.CurrentRecruitingRank
-			select age).FirstOrDefault((Player agi) => agi.TeamID == 0);
+			Player player2 = (from p in LeagueContext.GameSettings.RecruitingClass.Recruits
+			orderby p.CurrentRecruitingRank
+			select p).FirstOrDefault((Player p) => p.TeamID == 0);
 			newsMessage.ArticleText += string.Format(StringTable.esa(940078002), player2.FullNameWithPosition, player2.CurrentRecruitingRank);
 			newsMessage.ArticleText += System.Environment.NewLine;
 			newsMessage.ArticleText += System.Environment.NewLine;
 			IEnumerable<Player> source5 = LeagueContext.GameSettings.RecruitingClass.Recruits.Concat(LeagueContext.GameSettings.Transfers);
 			// This is the running total of signed players across recruits and transfers, not just
 			// this week's.
-			newsMessage.ArticleText += string.Format(StringTable.esa(940078075), source5.Count((Player pry) => pry.TeamID != 0));
+			newsMessage.ArticleText += string.Format(StringTable.esa(940078075), source5.Count((Player p) => p.TeamID != 0));
 			LeagueContext.GameSettings.NewsMessages.Add(newsMessage);
 		}
 	}
@@ -1643,7 +1643,7 @@ public sealed class RecruitingService
 			{
 				List<Player> list3 = (from m in allPlayers
 				where m.CurrentRecruitingRank < 101 && m.TeamID == 0 && m.HighSchool.State == team.State
-				select m).OrderBy((Player krt) => krt.CurrentRecruitingRank).ToList<Player>();
+				select m).OrderBy((Player p) => p.CurrentRecruitingRank).ToList<Player>();
 				List<Player> list4 = (from m in allPlayers
 				where jy.hks(m.HighSchool.Longitude, m.HighSchool.Latitude, team.Longitude, team.Latitude) < 500.0 && m.CurrentRecruitingRank < 101 && m.TeamID == 0
 				orderby m.CurrentRecruitingRank
@@ -1725,9 +1725,9 @@ public sealed class RecruitingService
 						}
 						else
 						{
-							List<Player> list7 = (from sp in list2
-							where sp.Position == position && !team.RecruitingCenter.TargetPlayers.Exists((TargetPlayer f) => f.PlayerID == sp.PlayerID)
-							select sp).Take(10).ToList<Player>();
+							List<Player> list7 = (from p in list2
+							where p.Position == position && !team.RecruitingCenter.TargetPlayers.Exists((TargetPlayer f) => f.PlayerID == p.PlayerID)
+							select p).Take(10).ToList<Player>();
 							if (list7.Count > 0)
 							{
 								player4 = list7[AppUtilities.jha(0, list7.Count - 1)];
@@ -1780,7 +1780,7 @@ public sealed class RecruitingService
 			{
 				// This takes the first match in class order, not by rank, and uses a fixed 10
 				// points.
-				Player player5 = allPlayers.FirstOrDefault((Player prl) => prl.TeamID == 0 && prl.StarRating > 3 && prl.Offers.Count((SchoolOffer c) => c.ScholarshipOffer) < 2);
+				Player player5 = allPlayers.FirstOrDefault((Player p) => p.TeamID == 0 && p.StarRating > 3 && p.Offers.Count((SchoolOffer c) => c.ScholarshipOffer) < 2);
 				if (player5 != null)
 				{
 					int num12 = 0;
@@ -1797,9 +1797,9 @@ public sealed class RecruitingService
 			{
 				if (team.FreeScholarShips > 0)
 				{
-					List<Player> list8 = (from pry in list2
-					orderby pry.CurrentRecruitingRank
-					select pry).Take(150).ToList<Player>();
+					List<Player> list8 = (from p in list2
+					orderby p.CurrentRecruitingRank
+					select p).Take(150).ToList<Player>();
 					Player player6 = list8[AppUtilities.jha(0, list8.Count - 1)];
 					int num13 = 0;
 					TargetPlayer targetPlayer7 = team.RecruitingCenter.TargetPlayers.FirstOrDefault((TargetPlayer m) => m.PlayerID == player6.PlayerID);
@@ -1816,7 +1816,7 @@ public sealed class RecruitingService
 			}
 			else if (team.FreeScholarShips > 0)
 			{
-				Player player7 = allPlayers.FirstOrDefault((Player ptl) => ptl.CurrentRecruitingRank > num && ptl.Position != Position.K && ptl.Position != Position.P && ptl.Position != Position.FB && ptl.Position != Position.TE && jy.hks(ptl.HighSchool.Longitude, ptl.HighSchool.Latitude, team.Longitude, team.Latitude) < 2000.0 && ptl.TeamID == 0 && !team.RecruitingCenter.TargetPlayers.Any((TargetPlayer f) => f.PlayerID == ptl.PlayerID && f.ScholarshipOffer));
+				Player player7 = allPlayers.FirstOrDefault((Player p) => p.CurrentRecruitingRank > num && p.Position != Position.K && p.Position != Position.P && p.Position != Position.FB && p.Position != Position.TE && jy.hks(p.HighSchool.Longitude, p.HighSchool.Latitude, team.Longitude, team.Latitude) < 2000.0 && p.TeamID == 0 && !team.RecruitingCenter.TargetPlayers.Any((TargetPlayer f) => f.PlayerID == p.PlayerID && f.ScholarshipOffer));
 				if (player7 != null)
 				{
 					int num14 = 0;
