@@ -59,19 +59,19 @@ public sealed class RecruitingService
 						if (targetPlayer.SctPts > 0)
 						{
 							ScoutReport.UpdateScoutReport(targetPlayer);
-							bool flag2 = false;
+							bool reportFull = false;
 							// The report counts as full when 20 points are spent this week, or
 							// when this week's points plus PointsUsed exceed 19. Example: 12 used
 							// plus 8 new gives a full report.
 							if (targetPlayer.SctPts == ScoutReport.FullReportPoints)
 							{
-								flag2 = true;
+								reportFull = true;
 							}
 							if (targetPlayer.ScoutReport != null && targetPlayer.SctPts + targetPlayer.ScoutReport.PointsUsed > 19)
 							{
-								flag2 = true;
+								reportFull = true;
 							}
-							if (flag2 && !current2.CPURun)
+							if (reportFull && !current2.CPURun)
 							{
 								RecruitingUpdates.SendScoutReportMail(current2, targetPlayer);
 							}
@@ -124,8 +124,8 @@ public sealed class RecruitingService
 						{
 							// A Persistence of 0 is treated as 1 because dividing a double by zero
 							// would add infinity.
-							double num3 = (schoolOffer2.Persistence == 0) ? 1.0 : schoolOffer2.Persistence;
-							schoolOffer2.RctPts += targetPlayer.RctPts * (schoolOffer2.Modifier / num3);
+							double persistenceDivisor = (schoolOffer2.Persistence == 0) ? 1.0 : schoolOffer2.Persistence;
+							schoolOffer2.RctPts += targetPlayer.RctPts * (schoolOffer2.Modifier / persistenceDivisor);
 						}
 						schoolOffer2.Interest = RecruitingService.CalculateOfferInterest(schoolOffer2, targetPlayer.Player);
 						targetPlayer.Interest = schoolOffer2.Interest;
@@ -167,8 +167,8 @@ public sealed class RecruitingService
 						}
 						if (current2.Prestige > 70 && LeagueContext.GameSettings.CurrentWeek > 7 && schoolOffer2.Persistence < 5)
 						{
-							double num3 = (schoolOffer2.Persistence == 0) ? 1.0 : schoolOffer2.Persistence;
-							schoolOffer2.RctPts += targetPlayer.RctPts * (schoolOffer2.Modifier / num3);
+							double persistenceDivisor = (schoolOffer2.Persistence == 0) ? 1.0 : schoolOffer2.Persistence;
+							schoolOffer2.RctPts += targetPlayer.RctPts * (schoolOffer2.Modifier / persistenceDivisor);
 						}
 						schoolOffer2.ScholarshipOffer = targetPlayer.ScholarshipOffer;
 						schoolOffer2.Interest = 60;
@@ -184,9 +184,9 @@ public sealed class RecruitingService
 		}
 		// Once the final week is reached, every eligible prospect is ranked and signed without the
 		// weekly chance check.
-		bool flag = LeagueContext.GameSettings.CurrentWeek >= LeagueContext.GameSettings.NumberofWeeks;
+		bool finalWeek = LeagueContext.GameSettings.CurrentWeek >= LeagueContext.GameSettings.NumberofWeeks;
 		List<Player> players = LeagueContext.GameSettings.RecruitingClass.Recruits.Concat(LeagueContext.GameSettings.Transfers).ToList<Player>();
-		RecruitingService.SignRecruitsAndPublishNews(players, flag, backgroundWorker);
+		RecruitingService.SignRecruitsAndPublishNews(players, finalWeek, backgroundWorker);
 		foreach (Team team in LeagueContext.GameSettings.Teams)
 		{
 			team.RecruitingCenter.GetNewScoutPoints(team);
@@ -343,7 +343,7 @@ public sealed class RecruitingService
 		}
 		List<Player> list = new List<Player>();
 		// Eligible prospects are unsigned (TeamID 0) and hold at least one scholarship offer.
-		List<Player> list2 = (from m in passedRecruits
+		List<Player> eligibleRecruits = (from m in passedRecruits
 		where m.TeamID == 0 && m.Offers.Count((SchoolOffer t) => t.ScholarshipOffer) > 0
 		select m).ToList<Player>();
 		int num2 = 0;
@@ -351,7 +351,7 @@ public sealed class RecruitingService
 		{
 			worker.ReportProgress(num2, StringTable.esa(940079000));
 		}
-		foreach (Player current in list2)
+		foreach (Player current in eligibleRecruits)
 		{
 			if (rankOnly)
 			{
@@ -409,7 +409,7 @@ public sealed class RecruitingService
 			num2++;
 			if (worker != null)
 			{
-				worker.ReportProgress((int)(num2 * (100.0 / list2.Count)), StringTable.esa(940079000));
+				worker.ReportProgress((int)(num2 * (100.0 / eligibleRecruits.Count)), StringTable.esa(940079000));
 			}
 		}
 		if (list.Count > 0)
@@ -437,16 +437,16 @@ public sealed class RecruitingService
 			NewsMessage newsMessage = new NewsMessage();
 			newsMessage.ArticleDate = System.DateTime.Now;
 			newsMessage.Type = NewsMessageType.Signed;
-			string value;
+			string weekLabel;
 			if (LeagueContext.GameSettings.State != LeagueState.RegularSeason)
 			{
-				value = LeagueContext.GameSettings.State.ToString();
+				weekLabel = LeagueContext.GameSettings.State.ToString();
 			}
 			else
 			{
-				value = StringTable.esa(940251259) + LeagueContext.GameSettings.CurrentWeek;
+				weekLabel = StringTable.esa(940251259) + LeagueContext.GameSettings.CurrentWeek;
 			}
-			newsMessage.ArticleHeader = string.Format(StringTable.esa(940079072), value);
+			newsMessage.ArticleHeader = string.Format(StringTable.esa(940079072), weekLabel);
 			newsMessage.ArticleText = string.Format(StringTable.esa(940078876) + System.Environment.NewLine + System.Environment.NewLine, list.Count);
 			newsMessage.ArticleText += string.Format(StringTable.esa(940078887) + System.Environment.NewLine, list.Count((Player m) => m.StarRating == 5));
 			newsMessage.ArticleText += string.Format(StringTable.esa(940078966) + System.Environment.NewLine, list.Count((Player m) => m.StarRating == 4));
@@ -543,7 +543,7 @@ public sealed class RecruitingService
 					}
 					message.From = StringTable.esa(940218280);
 					message.Week = LeagueContext.GameSettings.CurrentWeek;
-					message.Subject = string.Format(StringTable.esa(940078136), value);
+					message.Subject = string.Format(StringTable.esa(940078136), weekLabel);
 					message.Text = text7;
 					// Signing day still publishes the news article but sends no team emails.
 					if (LeagueContext.GameSettings.State != LeagueState.SigningDay)
@@ -556,16 +556,16 @@ public sealed class RecruitingService
 			newsMessage.ArticleText += System.Environment.NewLine;
 			newsMessage.ArticleText += System.Environment.NewLine;
 			// This looks only at high-school recruits, not transfers.
-			Player player2 = (from p in LeagueContext.GameSettings.RecruitingClass.Recruits
+			Player bestUnsigned = (from p in LeagueContext.GameSettings.RecruitingClass.Recruits
 			orderby p.CurrentRecruitingRank
 			select p).FirstOrDefault((Player p) => p.TeamID == 0);
-			newsMessage.ArticleText += string.Format(StringTable.esa(940078002), player2.FullNameWithPosition, player2.CurrentRecruitingRank);
+			newsMessage.ArticleText += string.Format(StringTable.esa(940078002), bestUnsigned.FullNameWithPosition, bestUnsigned.CurrentRecruitingRank);
 			newsMessage.ArticleText += System.Environment.NewLine;
 			newsMessage.ArticleText += System.Environment.NewLine;
-			IEnumerable<Player> source5 = LeagueContext.GameSettings.RecruitingClass.Recruits.Concat(LeagueContext.GameSettings.Transfers);
+			IEnumerable<Player> allProspects = LeagueContext.GameSettings.RecruitingClass.Recruits.Concat(LeagueContext.GameSettings.Transfers);
 			// This is the running total of signed players across recruits and transfers, not just
 			// this week's.
-			newsMessage.ArticleText += string.Format(StringTable.esa(940078075), source5.Count((Player p) => p.TeamID != 0));
+			newsMessage.ArticleText += string.Format(StringTable.esa(940078075), allProspects.Count((Player p) => p.TeamID != 0));
 			LeagueContext.GameSettings.NewsMessages.Add(newsMessage);
 		}
 	}
@@ -588,39 +588,39 @@ public sealed class RecruitingService
 			// 1.5 * 1.03 + 20 = 81.8.
 			current.RctPts += current.Interest / 4.0;
 		}
-		double num = list.Sum((SchoolOffer r) => r.RctPts);
-		AppUtilities.jhb(0.0, num);
-		bool flag = false;
+		double totalPoints = list.Sum((SchoolOffer r) => r.RctPts);
+		AppUtilities.jhb(0.0, totalPoints);
+		bool committed = false;
 		// Offers are tried from highest points down, with each floored at 1.0. The prospect
-		// commits to the first offer whose points exceed AppUtilities.jhb(0.0, num), where num is
+		// commits to the first offer whose points exceed AppUtilities.jhb(0.0, totalPoints), where totalPoints is
 		// the total taken before the floor was applied. With no offer left he stays unsigned.
-		while (!flag && list.Count > 0)
+		while (!committed && list.Count > 0)
 		{
-			List<SchoolOffer> enumerable = (from s in list
+			List<SchoolOffer> byPoints = (from s in list
 			orderby s.RctPts descending
 			select s).ToList<SchoolOffer>();
-			foreach (SchoolOffer current2 in enumerable)
+			foreach (SchoolOffer current2 in byPoints)
 			{
-				if (!flag)
+				if (!committed)
 				{
 					if (current2.RctPts < 1.0)
 					{
 						current2.RctPts = 1.0;
 					}
-					if (AppUtilities.jhb(0.0, num) < current2.RctPts)
+					if (AppUtilities.jhb(0.0, totalPoints) < current2.RctPts)
 					{
-						flag = true;
+						committed = true;
 						RecruitingService.CommitPlayerToTeam(recruit, current2);
 						break;
 					}
 				}
-				if (enumerable.Count == 1)
+				if (byPoints.Count == 1)
 				{
 					if (current2.RctPts < 0.0)
 					{
 						break;
 					}
-					flag = true;
+					committed = true;
 					RecruitingService.CommitPlayerToTeam(recruit, current2);
 					break;
 				}
@@ -800,10 +800,10 @@ public sealed class RecruitingService
 			}
 		}
 		num2 = num2 - 2.0 + AppUtilities.jha(0, 4);
-		int num4 = player.Offers.Count((SchoolOffer m) => m.ScholarshipOffer);
-		if (num4 > 1)
+		int scholarshipOffers = player.Offers.Count((SchoolOffer m) => m.ScholarshipOffer);
+		if (scholarshipOffers > 1)
 		{
-			num2 -= num4 - 1;
+			num2 -= scholarshipOffers - 1;
 		}
 		if (num2 < 1.0)
 		{
@@ -822,14 +822,14 @@ public sealed class RecruitingService
 	public static double CalculateRecruitingModifier(Team offeringTeam, Player recruit)
 	{
 		double result = 1.0;
-		double num = RecruitingService.GetDistanceFactor(offeringTeam, recruit);
-		double num2 = RecruitingService.GetPrestigeAppeal(offeringTeam, recruit);
-		double num3 = RecruitingService.GetPositionDepthFactor(offeringTeam, recruit);
-		double num4 = RecruitingService.GetConferenceMarketFactor(offeringTeam, recruit);
-		double num5 = RecruitingService.GetPrestigeStarMultiplier(offeringTeam, recruit);
-		double num6 = RecruitingService.GetPersonalitySecurityBonus(offeringTeam, recruit);
-		result += num + num2 + num3 + num4 + num6;
-		result *= num5;
+		double distanceFactor = RecruitingService.GetDistanceFactor(offeringTeam, recruit);
+		double prestigeAppeal = RecruitingService.GetPrestigeAppeal(offeringTeam, recruit);
+		double depthFactor = RecruitingService.GetPositionDepthFactor(offeringTeam, recruit);
+		double marketFactor = RecruitingService.GetConferenceMarketFactor(offeringTeam, recruit);
+		double starMultiplier = RecruitingService.GetPrestigeStarMultiplier(offeringTeam, recruit);
+		double securityBonus = RecruitingService.GetPersonalitySecurityBonus(offeringTeam, recruit);
+		result += distanceFactor + prestigeAppeal + depthFactor + marketFactor + securityBonus;
+		result *= starMultiplier;
 		// Only a strictly negative result becomes 0.5. A zero from GetPrestigeStarMultiplier stays
 		// zero through every later multiplier.
 		if (result < 0.0)
@@ -1005,18 +1005,18 @@ public sealed class RecruitingService
 	public static double GetTeamRankBonus(Team offeringTeam, Player recruit)
 	{
 		double result = 1.0;
-		int num = offeringTeam.TeamRank;
+		int teamRank = offeringTeam.TeamRank;
 		if (LeagueContext.GameSettings.CurrentWeek > 6 && recruit.StarRating != 5)
 		{
-			if (num < 5)
+			if (teamRank < 5)
 			{
 				result += 0.03;
 			}
-			else if (num < 11)
+			else if (teamRank < 11)
 			{
 				result += 0.01;
 			}
-			else if (num < 26)
+			else if (teamRank < 26)
 			{
 				result += 0.005;
 			}
@@ -1034,8 +1034,8 @@ public sealed class RecruitingService
 		if (schoolOffer != null && schoolOffer.Persistence > 0)
 		{
 			// Example: Persistence 4 and Security 80 give 2 * 0.8 = 1.6.
-			double num2 = schoolOffer.Persistence / 2.0;
-			result += num2 * recruit.Personality.Security / 100.0;
+			double halfPersistence = schoolOffer.Persistence / 2.0;
+			result += halfPersistence * recruit.Personality.Security / 100.0;
 		}
 		return result;
 	}
@@ -1104,7 +1104,7 @@ public sealed class RecruitingService
 	public static double GetPositionDepthFactor(Team offeringTeam, Player recruit)
 	{
 		double result = 4.0;
-		int num0 = 0;
+		int notBetterCount = 0;
 		foreach (Player current0 in offeringTeam.Players)
 		{
 			if (current0.Position == recruit.Position && current0.PlayerRating > recruit.PlayerRating)
@@ -1120,20 +1120,20 @@ public sealed class RecruitingService
 			}
 			else if (current0.Position == recruit.Position)
 			{
-				num0++;
+				notBetterCount++;
 			}
 		}
-		int num2 = offeringTeam.Players.Count((Player w) => w.Position == recruit.Position);
-		int num3 = offeringTeam.RecruitingCenter.TargetPlayers.Count((TargetPlayer w) => w.Position == recruit.Position);
+		int rosterCount = offeringTeam.Players.Count((Player w) => w.Position == recruit.Position);
+		int targetCount = offeringTeam.RecruitingCenter.TargetPlayers.Count((TargetPlayer w) => w.Position == recruit.Position);
 		int maxPositionCount = RecruitingClass.GetMaxPositionCount(recruit.Position);
-		double num4 = 0.15;
-		if (num2 + num3 > maxPositionCount)
+		double extraCost = 0.15;
+		if (rosterCount + targetCount > maxPositionCount)
 		{
-			num4 = 0.45;
+			extraCost = 0.45;
 		}
-		if (num0 > 2)
+		if (notBetterCount > 2)
 		{
-			result -= (num0 - 2) * num4;
+			result -= (notBetterCount - 2) * extraCost;
 		}
 		if (offeringTeam.RecruitingCenter.TargetPlayers != null)
 		{
@@ -1280,16 +1280,16 @@ public sealed class RecruitingService
 	}
 	public static double GetConferenceMarketFactor(Team offeringTeam, Player recruit)
 	{
-		double num = LeagueContext.GameSettings.Conferences.FirstOrDefault((Conference m) => m.Name == offeringTeam.Conference).ConfPrestige / 100.0;
+		double factor = LeagueContext.GameSettings.Conferences.FirstOrDefault((Conference m) => m.Name == offeringTeam.Conference).ConfPrestige / 100.0;
 		// A zero prestige makes all conferences recompute once before reading again.
-		if (num == 0.0)
+		if (factor == 0.0)
 		{
 			Conference.UpdateConfPrestige();
-			num = LeagueContext.GameSettings.Conferences.FirstOrDefault((Conference m) => m.Name == offeringTeam.Conference).ConfPrestige / 100.0;
+			factor = LeagueContext.GameSettings.Conferences.FirstOrDefault((Conference m) => m.Name == offeringTeam.Conference).ConfPrestige / 100.0;
 		}
 		// Example: ConfPrestige 70 with MarketSize 60 gives 0.7 * 1.6 = 1.12.
-		num *= 1.0 + (LeagueContext.GameSettings.PersonalitiesEnabled ? recruit.Personality.MarketSize : 60) / 100.0;
-		return num;
+		factor *= 1.0 + (LeagueContext.GameSettings.PersonalitiesEnabled ? recruit.Personality.MarketSize : 60) / 100.0;
+		return factor;
 	}
 	public static void AssignRecruitRanks(List<Player> passedRecruits)
 	{
@@ -1366,19 +1366,19 @@ public sealed class RecruitingService
 					current2.CurrentRecruitingRank = (int)(current2.PlayerValue + current2.PlayerRating * 4 - 50.0) + AppUtilities.jha(0, 100);
 				}
 			}
-			List<Player> list2 = (from y in current
+			List<Player> byRank = (from y in current
 			orderby y.CurrentRecruitingRank descending
 			select y).ToList<Player>();
 			// Rank 1 is the highest score. Ties keep input order because OrderBy is stable.
 			foreach (Player current3 in current)
 			{
-				current3.CurrentRecruitingRank = list2.IndexOf(current3) + 1;
+				current3.CurrentRecruitingRank = byRank.IndexOf(current3) + 1;
 			}
 			foreach (Player current4 in current)
 			{
 				// The 5-star cutoff is drawn fresh for each player. Star bands are per group.
-				int num = AppUtilities.jha(30, 50);
-				if (current4.CurrentRecruitingRank < num)
+				int fiveStarCutoff = AppUtilities.jha(30, 50);
+				if (current4.CurrentRecruitingRank < fiveStarCutoff)
 				{
 					current4.StarRating = 5;
 				}
@@ -1493,18 +1493,18 @@ public sealed class RecruitingService
 	public static double GetPositionNeedMultiplier(Team team, Position position)
 	{
 		double result = 1.0;
-		int num = team.RecruitingCenter.TargetPlayers.Count((TargetPlayer y) => y.Position == position && y.ScholarshipOffer);
-		int num2 = team.Players.Count((Player m) => m.Position == position && m.Experience < 3);
-		int num3 = num + num2;
-		if (num3 > RecruitingClass.GetMaxPositionCount(position))
+		int offeredCount = team.RecruitingCenter.TargetPlayers.Count((TargetPlayer y) => y.Position == position && y.ScholarshipOffer);
+		int youngCount = team.Players.Count((Player m) => m.Position == position && m.Experience < 3);
+		int total = offeredCount + youngCount;
+		if (total > RecruitingClass.GetMaxPositionCount(position))
 		{
 			result = 1.2;
 		}
-		else if (num3 < RecruitingClass.GetMinPositionCount(position) - 2)
+		else if (total < RecruitingClass.GetMinPositionCount(position) - 2)
 		{
 			result = 0.8;
 		}
-		else if (num3 < RecruitingClass.GetMinPositionCount(position))
+		else if (total < RecruitingClass.GetMinPositionCount(position))
 		{
 			result = 0.9;
 		}
