@@ -104,19 +104,19 @@ public sealed class RecruitingService
 						}
 						schoolOffer2.ScholarshipOffer = targetPlayer.ScholarshipOffer;
 						schoolOffer2.Modifier = RecruitingService.CalculateRecruitingModifier(current2, targetPlayer.Player);
-						int num2 = 1;
+						int weekDivisor = 1;
 						if (LeagueContext.GameSettings.CurrentWeek < 5)
 						{
-							num2 = 3;
+							weekDivisor = 3;
 						}
 						else if (LeagueContext.GameSettings.CurrentWeek < 9)
 						{
-							num2 = 2;
+							weekDivisor = 2;
 						}
 						// Early weeks divide the points: weeks 1-4 by 3, 5-8 by 2, later by 1.
 						// Example: 10 points at modifier 1.2 add 4.0 in week 3 and 12.0 in week
 						// 10.
-						schoolOffer2.RctPts += targetPlayer.RctPts * (schoolOffer2.Modifier / num2);
+						schoolOffer2.RctPts += targetPlayer.RctPts * (schoolOffer2.Modifier / weekDivisor);
 						// Teams above 70 prestige get a second share after week 7 while
 						// Persistence is under 5, divided by Persistence. Example: Persistence 2,
 						// 10 points, modifier 1.2 add another 6.0.
@@ -147,16 +147,16 @@ public sealed class RecruitingService
 							schoolOffer2.ActiveRecruiting = false;
 						}
 						schoolOffer2.Modifier = RecruitingService.CalculateRecruitingModifier(current2, targetPlayer.Player);
-						int num2 = 1;
+						int weekDivisor = 1;
 						if (LeagueContext.GameSettings.CurrentWeek < 5)
 						{
-							num2 = 3;
+							weekDivisor = 3;
 						}
 						else if (LeagueContext.GameSettings.CurrentWeek < 9)
 						{
-							num2 = 2;
+							weekDivisor = 2;
 						}
-						schoolOffer2.RctPts += targetPlayer.RctPts * (schoolOffer2.Modifier / num2);
+						schoolOffer2.RctPts += targetPlayer.RctPts * (schoolOffer2.Modifier / weekDivisor);
 						if (schoolOffer2.ActiveRecruiting && targetPlayer.RctPts > 0)
 						{
 							schoolOffer2.Persistence++;
@@ -1607,18 +1607,18 @@ public sealed class RecruitingService
 		}
 		// The search radius widens with the week: 800, then 1500 after week 7, 3000 after 13 and
 		// 5000 after 15.
-		int num2 = 800;
+		int searchRadius = 800;
 		if (LeagueContext.GameSettings.CurrentWeek > 7)
 		{
-			num2 = 1500;
+			searchRadius = 1500;
 		}
 		if (LeagueContext.GameSettings.CurrentWeek > 13)
 		{
-			num2 = 3000;
+			searchRadius = 3000;
 		}
 		if (LeagueContext.GameSettings.CurrentWeek > 15)
 		{
-			num2 = 5000;
+			searchRadius = 5000;
 		}
 		List<Player> allPlayers = LeagueContext.GameSettings.RecruitingClass.Recruits.Concat(LeagueContext.GameSettings.Transfers.Where((Player m) => m.PreviousTeamID != team.TeamID)).ToList<Player>();
 		// Candidates must be unsigned, inside the distance radius and ranked worse than the floor.
@@ -1626,11 +1626,11 @@ public sealed class RecruitingService
 		// only the first 2000 are kept. Example: a rank-500 transfer at a position with multiplier
 		// 0.9 sorts as 360.
 		List<Player> list2 = (from m in allPlayers
-		where jy.hks(m.HighSchool.Longitude, m.HighSchool.Latitude, team.Longitude, team.Latitude) < num2 && m.CurrentRecruitingRank > num && m.TeamID == 0
+		where jy.hks(m.HighSchool.Longitude, m.HighSchool.Latitude, team.Longitude, team.Latitude) < searchRadius && m.CurrentRecruitingRank > num && m.TeamID == 0
 		orderby m.CurrentRecruitingRank * (m.Transfer ? 0.8 : 1.0) * RecruitingService.GetPositionNeedMultiplier(team, m.Position)
 		select m).Take(2000).ToList<Player>();
-		bool flag = false;
-		while (team.FreeScholarShips > 0 && !flag)
+		bool floorExhausted = false;
+		while (team.FreeScholarShips > 0 && !floorExhausted)
 		{
 			int num3 = RecruitingService.GetWeeklyRecruitingBudget(team);
 			if (num3 > 10)
@@ -1836,7 +1836,7 @@ public sealed class RecruitingService
 					num += 50;
 					if (num > 5000)
 					{
-						flag = true;
+						floorExhausted = true;
 					}
 				}
 			}
