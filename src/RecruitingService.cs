@@ -1892,20 +1892,20 @@ public sealed class RecruitingService
 	/// </summary>
 	public static int GetWeeklyRecruitingBudget(Team team)
 	{
-		int num = team.Players.Count((Player m) => m.Experience == 4);
-		num += team.Players.Count((Player i) => i.Experience == 3 && !i.Redshirt);
+		int divisor = team.Players.Count((Player m) => m.Experience == 4);
+		divisor += team.Players.Count((Player i) => i.Experience == 3 && !i.Redshirt);
 		if (LeagueContext.GameSettings.State == LeagueState.BeginningOfSeason || LeagueContext.GameSettings.State == LeagueState.SigningDay)
 		{
-			num = Team.ScholarshipLimit - team.Players.Count;
+			divisor = Team.ScholarshipLimit - team.Players.Count;
 		}
 		else
 		{
-			num += Team.ScholarshipLimit - team.Players.Count;
+			divisor += Team.ScholarshipLimit - team.Players.Count;
 		}
-		int num2 = team.Players.Count((Player l) => l.Experience > 2);
-		double num3 = num2 * 7 + team.Prestige / 6;
-		num3 += team.TeamStaff.GetStaffRctPts();
-		return (int)num3 / num;
+		int upperclassmen = team.Players.Count((Player l) => l.Experience > 2);
+		double points = upperclassmen * 7 + team.Prestige / 6;
+		points += team.TeamStaff.GetStaffRctPts();
+		return (int)points / divisor;
 	}
 	public static void ScheduleInterview(TargetPlayer targetPlayer, Team team)
 	{
