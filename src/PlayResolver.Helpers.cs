@@ -7,7 +7,7 @@ using IXDATOR.Libraries;
 using Action = IXDATOR.Action;
 
 /// <summary>
-/// The helpers the game loop, the run engine (hdc) and the pass engine (ResolvePlay) share:
+/// The helpers the game loop, the run engine (ResolveRunPlay) and the pass engine (ResolvePlay) share:
 /// play calling, the clock, downs and scoring, kicks, and the moves and rolls within a play.
 /// </summary>
 public static partial class PlayResolver
@@ -217,7 +217,7 @@ public static partial class PlayResolver
 	}
 
 	/// <summary>Clears the team's players' game stats so that each gets a new record.</summary>
-	private static void hdy(Team team)
+	private static void ClearGameStats(Team team)
 	{
 		foreach (Player player in team.Players)
 		{
@@ -479,7 +479,7 @@ public static partial class PlayResolver
 	/// One frame for an offensive player on a run: his next scripted step, else the carrier
 	/// runs and the others block, or go after the nearest free defender.
 	/// </summary>
-	private static void hec(Player player, Player carrier, int frame, Play play)
+	private static void MoveOffensivePlayer(Player player, Player carrier, int frame, Play play)
 	{
 		Action action = player.Actions.FirstOrDefault(FilterActionThird);
 		if (action != null)

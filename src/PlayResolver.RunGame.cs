@@ -215,7 +215,7 @@ public static partial class PlayResolver
                         ApplyPlayResult(game, game.GamePlayData.Last());
                         break;
                     case var t when t == StringTable.esa(940307131):
-                        hdc(game, offensivePlay, defensivePlay);
+                        ResolveRunPlay(game, offensivePlay, defensivePlay);
                         ApplyPlayResult(game, game.GamePlayData.Last());
                         break;
                     case var t when t == StringTable.esa(940257731):
@@ -306,7 +306,7 @@ public static partial class PlayResolver
                                 ApplyPlayResult(game, game.GamePlayData.Last());
                                 break;
                             case var t when t == StringTable.esa(940307131):
-                                hdc(game, offensivePlay, defensivePlay);
+                                ResolveRunPlay(game, offensivePlay, defensivePlay);
                                 ApplyPlayResult(game, game.GamePlayData.Last());
                                 break;
                             case var t when t == StringTable.esa(940257731):
@@ -424,7 +424,7 @@ public static partial class PlayResolver
                                 ApplyPlayResult(game, game.GamePlayData.Last());
                                 break;
                             case var t when t == StringTable.esa(940307131):
-                                hdc(game, offensivePlay, defensivePlay);
+                                ResolveRunPlay(game, offensivePlay, defensivePlay);
                                 ApplyPlayResult(game, game.GamePlayData.Last());
                                 break;
                             case var t when t == StringTable.esa(940257731):

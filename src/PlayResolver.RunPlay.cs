@@ -8,7 +8,7 @@ using Libraries = IXDATOR.Libraries;
 
 public static partial class PlayResolver
 {
-    public static void hdc(Game game, Play offensivePlay, Play defensivePlay)
+    public static void ResolveRunPlay(Game game, Play offensivePlay, Play defensivePlay)
     {
         // This snapshots the clock before any TickClock calls during the play.
         FullClockSeconds = ClockSecondsRemaining;
@@ -283,7 +283,7 @@ public static partial class PlayResolver
                     }
                 }
 
-                hec(player, context.hip, frame, offensivePlay);
+                MoveOffensivePlayer(player, context.hip, frame, offensivePlay);
                 if (!LeagueContext.GameSettings.DisablePlayDisplay)
                 {
                     // Replay coordinates are kept only when play display is on and one of these
@@ -292,7 +292,7 @@ public static partial class PlayResolver
                     if (game.HomeTeam.CallPlays || game.AwayTeam.CallPlays || !game.HomeTeam.CPURun || !game.AwayTeam.CPURun || LeagueContext.GameSettings.LeagueType == Enums.LeagueType.RoadToGlory || LeagueContext.GameSettings.LeagueType == Enums.LeagueType.Career || game.GameType == Enums.GameType.BowlGame)
                     {
                         // Frame 1 records every player as a starting position. After that, a
-                        // player whose velocity is zero is skipped. hec has already run, so this
+                        // player whose velocity is zero is skipped. MoveOffensivePlayer has already run, so this
                         // continue only skips recording.
                         if (frame != 1)
                         {

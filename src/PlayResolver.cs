@@ -222,8 +222,8 @@ public static partial class PlayResolver
 		LeagueContext.hnr = string.Empty;
 		LeagueContext.CalledOffensivePlay = null;
 		game.ClearStats();
-		hdy(game.HomeTeam);
-		hdy(game.AwayTeam);
+		ClearGameStats(game.HomeTeam);
+		ClearGameStats(game.AwayTeam);
 		// Only players still without stats get a new record, tagged with their own team's ID.
 		foreach (Player player3 in game.HomeTeam.Players.Where(player => player.GameStats == null))
 		{
@@ -488,7 +488,7 @@ public static partial class PlayResolver
 				}
 				else if (playType == StringTable.esa(940307131))
 				{
-					hdc(game, offensivePlay, defensivePlay);
+					ResolveRunPlay(game, offensivePlay, defensivePlay);
 					ApplyPlayResult(game, game.GamePlayData.Last());
 				}
 				else if (playType == StringTable.esa(940257731))
@@ -535,7 +535,7 @@ public static partial class PlayResolver
 						}
 						else if (playType == StringTable.esa(940307131))
 						{
-							hdc(game, offensivePlay, defensivePlay);
+							ResolveRunPlay(game, offensivePlay, defensivePlay);
 							ApplyPlayResult(game, game.GamePlayData.Last());
 						}
 						else if (playType == StringTable.esa(940257731))
@@ -607,7 +607,7 @@ public static partial class PlayResolver
 						}
 						else if (playType == StringTable.esa(940307131))
 						{
-							hdc(game, offensivePlay, defensivePlay);
+							ResolveRunPlay(game, offensivePlay, defensivePlay);
 							ApplyPlayResult(game, game.GamePlayData.Last());
 						}
 						else if (playType == StringTable.esa(940257731))

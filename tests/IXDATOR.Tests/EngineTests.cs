@@ -229,7 +229,7 @@ public class EngineTests
     {
         League league = NewLeague();
         Game game = league.Schedule.Games[0];
-        List<Tuple<PlayData, int>> snaps = Snap(game, StringTable.esa(940307131), PlayResolver.hdc);
+        List<Tuple<PlayData, int>> snaps = Snap(game, StringTable.esa(940307131), PlayResolver.ResolveRunPlay);
         List<PlayData> plays = snaps.Select(s => s.Item1).ToList();
         Assert.True(snaps.Where(s => !s.Item1.Penalty).Average(s => s.Item2) >= 1);
         Assert.Contains(plays, p => p.Penalty);
