@@ -15,7 +15,7 @@ public static partial class PlayResolver
         ClockResetRequested = false;
         Libraries.GamePlan gamePlan = game.OffensiveTeam.ActiveGamePlan;
         PlayContext context = new PlayContext();
-        context.hio = game.DefensiveTeam.ActiveGamePlan;
+        context.DefensivePlan = game.DefensiveTeam.ActiveGamePlan;
         SetupPlay(offensivePlay, defensivePlay, game);
         LoadPlayers(game, BenchPlayers, DefensivePlayers);
 
@@ -49,33 +49,33 @@ public static partial class PlayResolver
         // Both sides pass the flag derived from the offensive play's Type.
         AssignPlayActions(BenchPlayers, offensivePlay, game, offensivePlay.Type == StringTable.esa(940307084));
         AssignPlayActions(DefensivePlayers, defensivePlay, game, offensivePlay.Type == StringTable.esa(940307084));
-        context.hip = GetStrategyTarget(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver, gamePlan);
-        context.hip.HasBall = true;
+        context.BallCarrier = GetStrategyTarget(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver, gamePlan);
+        context.BallCarrier.HasBall = true;
 
         // For example, Endurance 40 gives jha(0, 10). If jha returns 10, the cost is 8 - 10 = -2,
         // which is clamped to 0. Two more are added after 18 attempts.
-        int energyCost = 8 - AppUtilities.jha(0, context.hip.Endurance / 4);
+        int energyCost = 8 - AppUtilities.jha(0, context.BallCarrier.Endurance / 4);
         if (energyCost < 0)
         {
             energyCost = 0;
         }
         // RushingAttempts is only incremented at the end of this method, so this counts carries
         // made before this play.
-        if (context.hip.GameStats.RushingAttempts > 18)
+        if (context.BallCarrier.GameStats.RushingAttempts > 18)
         {
             energyCost += 2;
         }
-        context.hip.Energy = context.hip.Energy - energyCost;
+        context.BallCarrier.Energy = context.BallCarrier.Energy - energyCost;
 
         Player tackler = null;
         int pursuitChance = 0;
-        if (context.hio.DefenseFocus == Libraries.SchemeFocus.Run)
+        if (context.DefensivePlan.DefenseFocus == Libraries.SchemeFocus.Run)
         {
             pursuitChance = 4;
         }
         // DefensivePlayers.FirstOrDefault can return null, so the bonus is skipped when no
-        // defender matches hiq.
-        Player keyDefender = DefensivePlayers.FirstOrDefault(context.hiq);
+        // defender matches IsKeyDefender.
+        Player keyDefender = DefensivePlayers.FirstOrDefault(context.IsKeyDefender);
         if (keyDefender != null && AppUtilities.jha(1, 100) < keyDefender.Intelligence / 2)
         {
             pursuitChance += 2;
@@ -85,13 +85,13 @@ public static partial class PlayResolver
             int bonus = 0;
             if (defender.CurrentAction.Equals(StringTable.esa(940231983), StringComparison.OrdinalIgnoreCase))
             {
-                if (defender.Position == Enums.Position.LB && context.hio.LBRole == Libraries.LBRole.RunSupport)
+                if (defender.Position == Enums.Position.LB && context.DefensivePlan.LBRole == Libraries.LBRole.RunSupport)
                 {
                     bonus += 4;
                 }
                 else if (defender.Position == Enums.Position.DE || defender.Position == Enums.Position.DT)
                 {
-                    if (context.hio.DLRole == Libraries.DLRole.RunSupport)
+                    if (context.DefensivePlan.DLRole == Libraries.DLRole.RunSupport)
                     {
                         bonus += 2;
                     }
@@ -116,7 +116,7 @@ public static partial class PlayResolver
                 // role and the trait. At most that is 4 + 2 + 4 + 5 = 15 against jha(1, 100).
                 if (AppUtilities.jha(1, 100) < pursuitChance + bonus)
                 {
-                    defender.TargetPlayer = context.hip;
+                    defender.TargetPlayer = context.BallCarrier;
                 }
                 else
                 {
@@ -146,7 +146,7 @@ public static partial class PlayResolver
                 // The pitch logic indexes BenchPlayers[0] and BenchPlayers[1] directly, so at
                 // least two offensive players are required. It sits inside the per-player loop and
                 // repeats each iteration until pitchResolved is set.
-                if (offensivePlay.Name.Contains(StringTable.esa(940252143)) && context.hip.Position == Enums.Position.QB && !pitchResolved && frame > 1)
+                if (offensivePlay.Name.Contains(StringTable.esa(940252143)) && context.BallCarrier.Position == Enums.Position.QB && !pitchResolved && frame > 1)
                 {
                     BenchPlayers[1].Actions.Clear();
                     if (offensivePlay.Name.Contains(StringTable.esa(940232027)))
@@ -166,21 +166,21 @@ public static partial class PlayResolver
                     {
                         // For example, Intelligence 60, Agility 70 and Hands 50 sum to 180, which
                         // is compared against jha(1, 220).
-                        if (AppUtilities.jha(1, 220) < context.hip.Attributes.Intelligence + context.hip.Attributes.Agility + context.hip.Attributes.Hands)
+                        if (AppUtilities.jha(1, 220) < context.BallCarrier.Attributes.Intelligence + context.BallCarrier.Attributes.Agility + context.BallCarrier.Attributes.Hands)
                         {
-                            context.hip = BenchPlayers[1];
+                            context.BallCarrier = BenchPlayers[1];
                             BenchPlayers[0].HasBall = false;
                             BenchPlayers[1].HasBall = true;
                             BenchPlayers[1].Actions.Clear();
                             // The field runs from 0 to 180 across, so 90 is the middle. The new
                             // path is built from X > 90 or X <= 90.
-                            if (context.hip.X > 90f)
+                            if (context.BallCarrier.X > 90f)
                             {
-                                context.hip.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, context.hip.X - 2f + AppUtilities.jha(0, 10), context.hip.Y + 5f));
+                                context.BallCarrier.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, context.BallCarrier.X - 2f + AppUtilities.jha(0, 10), context.BallCarrier.Y + 5f));
                             }
                             else
                             {
-                                context.hip.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, context.hip.X + 2f - AppUtilities.jha(0, 10), context.hip.Y + 5f));
+                                context.BallCarrier.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, context.BallCarrier.X + 2f - AppUtilities.jha(0, 10), context.BallCarrier.Y + 5f));
                             }
                         }
                         pitchResolved = true;
@@ -283,7 +283,7 @@ public static partial class PlayResolver
                     }
                 }
 
-                MoveOffensivePlayer(player, context.hip, frame, offensivePlay);
+                MoveOffensivePlayer(player, context.BallCarrier, frame, offensivePlay);
                 if (!LeagueContext.GameSettings.DisablePlayDisplay)
                 {
                     // Replay coordinates are kept only when play display is on and one of these
@@ -304,7 +304,7 @@ public static partial class PlayResolver
                         PlayerCoordinate coordinate = new PlayerCoordinate
                         {
                             PlayerID = player.PlayerID,
-                            HasBall = (player.PlayerID == context.hip.PlayerID),
+                            HasBall = (player.PlayerID == context.BallCarrier.PlayerID),
                             X = System.Convert.ToInt16(player.X),
                             Y = System.Convert.ToInt16(player.Y),
                             Frame = System.Convert.ToInt16(frame)
@@ -316,11 +316,11 @@ public static partial class PlayResolver
 
             // The loop stops on a touchdown at Y of 300 or more, or when the carrier reaches X of
             // 0 or 180. A sideline exit also sets ClockResetRequested.
-            if (context.hip.Y >= 300f)
+            if (context.BallCarrier.Y >= 300f)
             {
                 touchdown = true;
             }
-            if (context.hip.X >= 180f || context.hip.X <= 0f)
+            if (context.BallCarrier.X >= 180f || context.BallCarrier.X <= 0f)
             {
                 ClockResetRequested = true;
                 outOfBounds = true;
@@ -377,13 +377,13 @@ public static partial class PlayResolver
                         case "Defend":
                             if (AppUtilities.jha(1, defender.Attributes.Intelligence) > 10 || frame > 20)
                             {
-                                defender.TargetPlayer = context.hip;
+                                defender.TargetPlayer = context.BallCarrier;
                             }
                             else
                             {
                                 // This break leaves only the switch, so a defender already chasing
                                 // the carrier keeps that target instead of taking GetBestTarget's pick.
-                                if (object.ReferenceEquals(defender.TargetPlayer, context.hip))
+                                if (object.ReferenceEquals(defender.TargetPlayer, context.BallCarrier))
                                 {
                                     break;
                                 }
@@ -391,11 +391,11 @@ public static partial class PlayResolver
                             }
                             break;
                         case "Flush":
-                            if ((context.hip.Position == Enums.Position.QB && context.hip.Y < LineOfScrimmageY) || AppUtilities.jha(1, defender.Attributes.Intelligence) <= 5)
+                            if ((context.BallCarrier.Position == Enums.Position.QB && context.BallCarrier.Y < LineOfScrimmageY) || AppUtilities.jha(1, defender.Attributes.Intelligence) <= 5)
                             {
                                 break;
                             }
-                            defender.TargetPlayer = context.hip;
+                            defender.TargetPlayer = context.BallCarrier;
                             break;
                         case "QBHunt ST":
                             if (AppUtilities.jha(1, 100) < defender.Agility * .8)
@@ -409,7 +409,7 @@ public static partial class PlayResolver
                             // awareness plus half their Intelligence in 100.
                             if (frame < 5)
                             {
-                                if (context.hio.DLRole == Libraries.DLRole.RunSupport)
+                                if (context.DefensivePlan.DLRole == Libraries.DLRole.RunSupport)
                                 {
                                     if (defender.Position != Enums.Position.DT && defender.Position != Enums.Position.DE)
                                     {
@@ -417,7 +417,7 @@ public static partial class PlayResolver
                                     }
                                     if (AppUtilities.jha(1, 100) < awareness + defender.Intelligence / 2)
                                     {
-                                        defender.TargetPlayer = context.hip;
+                                        defender.TargetPlayer = context.BallCarrier;
                                     }
                                     else
                                     {
@@ -431,13 +431,13 @@ public static partial class PlayResolver
                                 break;
                             }
                             // Once a QBHunt defender is on the carrier, he stays on him.
-                            if (defender.TargetPlayer != null && defender.TargetPlayer.PlayerID == context.hip.PlayerID)
+                            if (defender.TargetPlayer != null && defender.TargetPlayer.PlayerID == context.BallCarrier.PlayerID)
                             {
                                 break;
                             }
                             if (AppUtilities.jha(1, defender.Intelligence) + awareness > 20)
                             {
-                                defender.TargetPlayer = context.hip;
+                                defender.TargetPlayer = context.BallCarrier;
                             }
                             else
                             {
@@ -452,19 +452,19 @@ public static partial class PlayResolver
                             int coverageRoll = AppUtilities.jha(1, defender.Intelligence) + awareness;
                             if (coverageRoll > 60)
                             {
-                                defender.TargetPlayer = context.hip.Y > LineOfScrimmageY - 6 ? context.hip : BenchPlayers[0];
+                                defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY - 6 ? context.BallCarrier : BenchPlayers[0];
                             }
                             else if (coverageRoll > 40)
                             {
-                                defender.TargetPlayer = context.hip.Y > LineOfScrimmageY - 4 ? context.hip : BenchPlayers[0];
+                                defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY - 4 ? context.BallCarrier : BenchPlayers[0];
                             }
                             else if (coverageRoll > 15)
                             {
-                                defender.TargetPlayer = context.hip.Y > LineOfScrimmageY - 2 ? context.hip : BenchPlayers[0];
+                                defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY - 2 ? context.BallCarrier : BenchPlayers[0];
                             }
                             else
                             {
-                                defender.TargetPlayer = context.hip.Y > LineOfScrimmageY ? context.hip : BenchPlayers[0];
+                                defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY ? context.BallCarrier : BenchPlayers[0];
                             }
                             break;
                         case "ManCoverageCorner":
@@ -477,38 +477,38 @@ public static partial class PlayResolver
                             {
                                 if (defender.Position == Enums.Position.CB)
                                 {
-                                    defender.TargetPlayer = context.hip;
+                                    defender.TargetPlayer = context.BallCarrier;
                                 }
                                 else if (AppUtilities.jha(1, defender.Attributes.Intelligence) + awareness < 8)
                                 {
                                     defender.Actions.Add(new Action(false, StringTable.esa(940231848), 0, 3, 10f, 0f));
                                 }
-                                else if (context.hip.Position == Enums.Position.QB && context.hip.Y < LineOfScrimmageY)
+                                else if (context.BallCarrier.Position == Enums.Position.QB && context.BallCarrier.Y < LineOfScrimmageY)
                                 {
                                     defender.Actions.Add(new Action(false, StringTable.esa(940231848), 0, 2, 5f, 0f));
                                 }
                                 else
                                 {
-                                    defender.TargetPlayer = context.hip;
+                                    defender.TargetPlayer = context.BallCarrier;
                                 }
                             }
                             else
                             {
                                 if (defender.Position == Enums.Position.CB)
                                 {
-                                    defender.TargetPlayer = context.hip;
+                                    defender.TargetPlayer = context.BallCarrier;
                                 }
                                 else if (AppUtilities.jha(1, defender.Attributes.Intelligence) + awareness < 8)
                                 {
                                     defender.Actions.Add(new Action(false, StringTable.esa(940231848), 0, 3, 10f, 0f));
                                 }
-                                else if (context.hip.Position == Enums.Position.QB && context.hip.Y < LineOfScrimmageY)
+                                else if (context.BallCarrier.Position == Enums.Position.QB && context.BallCarrier.Y < LineOfScrimmageY)
                                 {
                                     defender.Actions.Add(new Action(false, StringTable.esa(940231848), 0, 2, 5f, 0f));
                                 }
                                 else
                                 {
-                                    defender.TargetPlayer = context.hip;
+                                    defender.TargetPlayer = context.BallCarrier;
                                 }
                             }
                             break;
@@ -524,7 +524,7 @@ public static partial class PlayResolver
                             }
                             else
                             {
-                                defender.TargetPlayer = context.hip;
+                                defender.TargetPlayer = context.BallCarrier;
                             }
                             break;
                         case "ShadowQB2":
@@ -539,7 +539,7 @@ public static partial class PlayResolver
                                     defender.Actions.Add(new Action(false, StringTable.esa(940231848), 0, 2, 0f, 1f));
                                 }
                             }
-                            else if (context.hip.Position == Enums.Position.QB && context.hip.Y < LineOfScrimmageY)
+                            else if (context.BallCarrier.Position == Enums.Position.QB && context.BallCarrier.Y < LineOfScrimmageY)
                             {
                                 if (defender.Position == Enums.Position.LB)
                                 {
@@ -552,14 +552,14 @@ public static partial class PlayResolver
                             }
                             else
                             {
-                                defender.TargetPlayer = context.hip;
+                                defender.TargetPlayer = context.BallCarrier;
                             }
                             break;
                         case "ZoneCoverage":
                             int zoneRoll = AppUtilities.jha(1, defender.Intelligence) + awareness;
                             if (zoneRoll > 25)
                             {
-                                defender.TargetPlayer = context.hip.Y > LineOfScrimmageY - 3 ? context.hip : BenchPlayers[1];
+                                defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY - 3 ? context.BallCarrier : BenchPlayers[1];
                             }
                             else if (zoneRoll < 5)
                             {
@@ -567,16 +567,16 @@ public static partial class PlayResolver
                             }
                             // A carrier past the line overrides the zone roll, so every
                             // ZoneCoverage defender then pursues.
-                            if (context.hip.Y > LineOfScrimmageY)
+                            if (context.BallCarrier.Y > LineOfScrimmageY)
                             {
-                                defender.TargetPlayer = context.hip;
+                                defender.TargetPlayer = context.BallCarrier;
                             }
                             break;
                         case "QB All Out":
                             resumeAllOut = true;
                             break;
                         default:
-                            defender.TargetPlayer = context.hip;
+                            defender.TargetPlayer = context.BallCarrier;
                             break;
                     }
 
@@ -608,7 +608,7 @@ public static partial class PlayResolver
                             PlayerCoordinate coordinate = new PlayerCoordinate
                             {
                                 PlayerID = defender.PlayerID,
-                                HasBall = (defender.PlayerID == context.hip.PlayerID),
+                                HasBall = (defender.PlayerID == context.BallCarrier.PlayerID),
                                 X = System.Convert.ToInt16(defender.X),
                                 Y = System.Convert.ToInt16(defender.Y),
                                 Frame = System.Convert.ToInt16(frame)
@@ -623,11 +623,11 @@ public static partial class PlayResolver
                     // Only the first defender that collides and passes TryTackle makes the tackle. The
                     // break also skips the block-release roll for every defender after it in the
                     // list.
-                    if (context.hip.CollidesWith(defender) && TryTackle(game, defender, context.hip, offensivePlay, defensivePlay))
+                    if (context.BallCarrier.CollidesWith(defender) && TryTackle(game, defender, context.BallCarrier, offensivePlay, defensivePlay))
                     {
                         // When CheckForPenalty returns true the method exits here, before any tackle, fumble
                         // or rushing stats are recorded for this play.
-                        if (CheckForPenalty(game, StringTable.esa(940231899), StringTable.esa(940307131), (int)((context.hip.Y - LineOfScrimmageY) / 3d), playData))
+                        if (CheckForPenalty(game, StringTable.esa(940231899), StringTable.esa(940307131), (int)((context.BallCarrier.Y - LineOfScrimmageY) / 3d), playData))
                         {
                             return;
                         }
@@ -635,7 +635,7 @@ public static partial class PlayResolver
                         if (!OvertimeStarted)
                         {
                             defender.GameStats.Tackles = defender.GameStats.Tackles + 1;
-                            if (context.hip.Y < LineOfScrimmageY)
+                            if (context.BallCarrier.Y < LineOfScrimmageY)
                             {
                                 defender.GameStats.TacklesForLoss = defender.GameStats.TacklesForLoss + 1;
                             }
@@ -644,16 +644,16 @@ public static partial class PlayResolver
                         tackler = defender;
                         // On a fumble, tackled is already true, so the loop still ends. The
                         // recovery is settled after yardage is recorded.
-                        if (IsFumble(game, defender, context.hip, false))
+                        if (IsFumble(game, defender, context.BallCarrier, false))
                         {
                             playData.Fumble = true;
                             if (!OvertimeStarted)
                             {
                                 defender.GameStats.ForcedFumbles = defender.GameStats.ForcedFumbles + 1;
-                                context.hip.GameStats.Fumbles = context.hip.GameStats.Fumbles + 1;
+                                context.BallCarrier.GameStats.Fumbles = context.BallCarrier.GameStats.Fumbles + 1;
                             }
                             fumbled = true;
-                            RecordBallCarrierEvent(game, context.hip, playData);
+                            RecordBallCarrierEvent(game, context.BallCarrier, playData);
                         }
                         break;
                     }
@@ -670,12 +670,12 @@ public static partial class PlayResolver
         // Y is measured in thirds of a yard, capped at the goal line of 300, and the cast
         // truncates toward zero. With LineOfScrimmageY 150, Y 170 gives 20 / 3 = 6 yards, and Y
         // 148 gives -2 / 3 = 0, so a loss under one yard counts as no gain.
-        int yards = (int)((Math.Min(300d, (double)context.hip.Y) - LineOfScrimmageY) / 3d);
+        int yards = (int)((Math.Min(300d, (double)context.BallCarrier.Y) - LineOfScrimmageY) / 3d);
         // A carrier who scores or reaches GoalLineY with under 3 units of gain is credited 1 yard,
         // so a score is never logged as a zero-yard run.
         if (yards == 0)
         {
-            if (touchdown || context.hip.Y >= GoalLineY)
+            if (touchdown || context.BallCarrier.Y >= GoalLineY)
             {
                 yards = 1;
             }
@@ -683,34 +683,34 @@ public static partial class PlayResolver
         // The zero-yard wording is used only for a gain of under one yard past the line. Any
         // non-zero result, or zero at or behind the line, uses the wording that includes the yard
         // count.
-        if (yards == 0 && context.hip.Y > LineOfScrimmageY)
+        if (yards == 0 && context.BallCarrier.Y > LineOfScrimmageY)
         {
             if (outOfBounds)
             {
-                AddPlayText(game, String.Format(StringTable.esa(940231883), context.hip.ShortName), true, playData, yards, false);
+                AddPlayText(game, String.Format(StringTable.esa(940231883), context.BallCarrier.ShortName), true, playData, yards, false);
             }
             else if (!touchdown)
             {
-                AddPlayText(game, String.Format(StringTable.esa(940231919), context.hip.ShortName, tackler.ShortName), true, playData, yards, false);
+                AddPlayText(game, String.Format(StringTable.esa(940231919), context.BallCarrier.ShortName, tackler.ShortName), true, playData, yards, false);
             }
             else
             {
-                AddPlayText(game, String.Format(StringTable.esa(940231883), context.hip.FullName), true, playData, yards, false);
+                AddPlayText(game, String.Format(StringTable.esa(940231883), context.BallCarrier.FullName), true, playData, yards, false);
             }
         }
         else
         {
             if (outOfBounds)
             {
-                AddPlayText(game, String.Format(StringTable.esa(940231714), context.hip.ShortName, yards), true, playData, yards, false);
+                AddPlayText(game, String.Format(StringTable.esa(940231714), context.BallCarrier.ShortName, yards), true, playData, yards, false);
             }
             else if (!touchdown)
             {
-                AddPlayText(game, String.Format(StringTable.esa(940231773), context.hip.ShortName, yards, tackler.ShortName), true, playData, yards, false);
+                AddPlayText(game, String.Format(StringTable.esa(940231773), context.BallCarrier.ShortName, yards, tackler.ShortName), true, playData, yards, false);
             }
             else
             {
-                AddPlayText(game, String.Format(StringTable.esa(940231714), context.hip.FullName, yards), true, playData, yards, false);
+                AddPlayText(game, String.Format(StringTable.esa(940231714), context.BallCarrier.FullName, yards), true, playData, yards, false);
             }
         }
 
@@ -738,27 +738,27 @@ public static partial class PlayResolver
         {
             // Rushing stats go to whoever holds the ball at the end, which after a pitch is
             // BenchPlayers[1].
-            context.hip.GameStats.RushingAttempts = context.hip.GameStats.RushingAttempts + 1;
-            context.hip.GameStats.RushingYards = context.hip.GameStats.RushingYards + yards;
+            context.BallCarrier.GameStats.RushingAttempts = context.BallCarrier.GameStats.RushingAttempts + 1;
+            context.BallCarrier.GameStats.RushingYards = context.BallCarrier.GameStats.RushingYards + yards;
             if (yards > 20)
             {
-                context.hip.GameStats.Rush20 = context.hip.GameStats.Rush20 + 1;
+                context.BallCarrier.GameStats.Rush20 = context.BallCarrier.GameStats.Rush20 + 1;
             }
             if (yards > 40)
             {
-                context.hip.GameStats.Rush40 = context.hip.GameStats.Rush40 + 1;
+                context.BallCarrier.GameStats.Rush40 = context.BallCarrier.GameStats.Rush40 + 1;
             }
-            if (yards > context.hip.GameStats.LongestRun)
+            if (yards > context.BallCarrier.GameStats.LongestRun)
             {
-                context.hip.GameStats.LongestRun = yards;
+                context.BallCarrier.GameStats.LongestRun = yards;
             }
         }
 
         if (!touchdown && fumbled)
         {
             IEnumerable<Player> pos = BenchPlayers.Concat(DefensivePlayers);
-            List<Player> candidates = pos.Where(context.hir).ToList();
-            // The recoverer may come from either side, chosen from the players that pass hir.
+            List<Player> candidates = pos.Where(context.IsFumbleRecoverer).ToList();
+            // The recoverer may come from either side, chosen from the players that pass IsFumbleRecoverer.
             Player recoverer = candidates[AppUtilities.jha(0, candidates.Count - 1)];
             if (!OvertimeStarted)
             {
@@ -768,16 +768,16 @@ public static partial class PlayResolver
             if (!LeagueContext.GameSettings.DisablePlayDisplay)
             {
                 FumbleContext fumble = new FumbleContext();
-                fumble.hhz = context;
+                fumble.Context = context;
                 // Max over nullable ints returns null on an empty sequence, so the ?? 0 covers a
                 // play with no recorded coordinates.
-                fumble.hia = playData.DefensiveTeam.Max(new Func<PlayerCoordinate, int?>(SelectCoordinateFifth)) ?? 0;
-                fumble.hib = playData.OffensiveTeam.Max(new Func<PlayerCoordinate, int?>(SelectCoordinateSixth)) ?? 0;
-                foreach (PlayerCoordinate coordinate in playData.DefensiveTeam.Where(fumble.hic))
+                fumble.MaxDefensiveFrame = playData.DefensiveTeam.Max(new Func<PlayerCoordinate, int?>(SelectCoordinateFifth)) ?? 0;
+                fumble.MaxOffensiveFrame = playData.OffensiveTeam.Max(new Func<PlayerCoordinate, int?>(SelectCoordinateSixth)) ?? 0;
+                foreach (PlayerCoordinate coordinate in playData.DefensiveTeam.Where(fumble.IsAfterDefensiveFrame))
                 {
                     coordinate.HasBall = (coordinate.PlayerID == recoverer.PlayerID);
                 }
-                foreach (PlayerCoordinate coordinate in playData.OffensiveTeam.Where(fumble.hid))
+                foreach (PlayerCoordinate coordinate in playData.OffensiveTeam.Where(fumble.IsAfterOffensiveFrame))
                 {
                     coordinate.HasBall = (coordinate.PlayerID == recoverer.PlayerID);
                 }
@@ -786,13 +786,13 @@ public static partial class PlayResolver
             // FumblesLost and ChangePossession apply, HandleTurnover runs, and the method returns before FinishPlay and RecordPlayResult.
             if (BenchPlayers.Contains(recoverer))
             {
-                AddPlayNote(game, String.Format(StringTable.esa(940231791), context.hip.ShortName, recoverer.ShortName), playData);
+                AddPlayNote(game, String.Format(StringTable.esa(940231791), context.BallCarrier.ShortName, recoverer.ShortName), playData);
             }
             else
             {
                 if (!OvertimeStarted)
                 {
-                    context.hip.GameStats.FumblesLost = context.hip.GameStats.FumblesLost + 1;
+                    context.BallCarrier.GameStats.FumblesLost = context.BallCarrier.GameStats.FumblesLost + 1;
                     ChangePossession(game);
                 }
                 HandleTurnover(game, recoverer, StringTable.esa(940231607), playData);
@@ -803,6 +803,6 @@ public static partial class PlayResolver
         FinishPlay(game, playData);
         // On a touchdown LineOfScrimmageY was just set to 300, so the subtracted term is zero and
         // the full yards are passed on.
-        RecordPlayResult(game, offensivePlay.Type, context.hip, yards - (LineOfScrimmageY - 300), tackler, playData);
+        RecordPlayResult(game, offensivePlay.Type, context.BallCarrier, yards - (LineOfScrimmageY - 300), tackler, playData);
     }
 }

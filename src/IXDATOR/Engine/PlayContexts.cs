@@ -6,19 +6,19 @@ namespace IXDATOR
 	/// <summary>State of a run play: the defense's plan and the ball carrier.</summary>
 	public class PlayContext
 	{
-		public IXDATOR.Libraries.GamePlan hio;
-		public Player hip;
+		public IXDATOR.Libraries.GamePlan DefensivePlan;
+		public Player BallCarrier;
 
 		/// <summary>The defender who reads the run: the first linebacker.</summary>
-		public bool hiq(Player p)
+		public bool IsKeyDefender(Player p)
 		{
 			return p.Position == Enums.Position.LB;
 		}
 
 		/// <summary>Players near enough to the ball carrier to recover his fumble.</summary>
-		public bool hir(Player p)
+		public bool IsFumbleRecoverer(Player p)
 		{
-			return PlayState.IsNear(p, hip);
+			return PlayState.IsNear(p, BallCarrier);
 		}
 	}
 
@@ -48,18 +48,18 @@ namespace IXDATOR
 	/// <summary>Finds the last replay frame of a run play whose fumble is recovered.</summary>
 	public class FumbleContext
 	{
-		public PlayContext hhz;
-		public int hia;
-		public int hib;
+		public PlayContext Context;
+		public int MaxDefensiveFrame;
+		public int MaxOffensiveFrame;
 
-		public bool hic(PlayerCoordinate c)
+		public bool IsAfterDefensiveFrame(PlayerCoordinate c)
 		{
-			return c.Frame >= hia;
+			return c.Frame >= MaxDefensiveFrame;
 		}
 
-		public bool hid(PlayerCoordinate c)
+		public bool IsAfterOffensiveFrame(PlayerCoordinate c)
 		{
-			return c.Frame >= hib;
+			return c.Frame >= MaxOffensiveFrame;
 		}
 	}
 
