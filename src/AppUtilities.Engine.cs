@@ -26,7 +26,7 @@ public static partial class AppUtilities
 	}
 
 	/// <summary>A random team of the list.</summary>
-	public static Team jhe(List<Team> teams)
+	public static Team RandomTeam(List<Team> teams)
 	{
 		return teams[jha(0, teams.Count - 1)];
 	}

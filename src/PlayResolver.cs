@@ -100,7 +100,7 @@ public static partial class PlayResolver
 			};
 			// Candidates are the ten teams with the smallest total of historical wins and losses
 			// that have no player on this roster.
-			Team homeSource = AppUtilities.jhe(LeagueContext.GameSettings.Teams.Where(
+			Team homeSource = AppUtilities.RandomTeam(LeagueContext.GameSettings.Teams.Where(
 					team => !teamIds.HomeTeamIds.Contains(team.TeamID)
 				)
 				.OrderBy(team => Math.Abs(team.HistoricalLosses + team.HistoricalWins)).Take(10).ToList());
@@ -110,12 +110,12 @@ public static partial class PlayResolver
 			// Clearing the packages forces them to be rebuilt below from the borrowed coaches
 			// rather than from whatever the roster team had.
 			game.HomeTeam.PackageSettings = null;
-			Team awaySource = AppUtilities.jhe(LeagueContext.GameSettings.Teams.Where(team => !teamIds.AwayTeamIds.Contains(team.TeamID))
+			Team awaySource = AppUtilities.RandomTeam(LeagueContext.GameSettings.Teams.Where(team => !teamIds.AwayTeamIds.Contains(team.TeamID))
 				.OrderBy(team => Math.Abs(team.HistoricalLosses + team.HistoricalWins)).Take(10).ToList());
 			// The two all-star teams must not borrow staff and game plan from the same team.
 			while (awaySource.TeamID == homeSourceId)
 			{
-				awaySource = AppUtilities.jhe(LeagueContext.GameSettings.Teams
+				awaySource = AppUtilities.RandomTeam(LeagueContext.GameSettings.Teams
 					.Where(team => !teamIds.AwayTeamIds.Contains(team.TeamID))
 					.OrderBy(team => Math.Abs(team.HistoricalLosses + team.HistoricalWins)).Take(10).ToList());
 			}
@@ -139,39 +139,39 @@ public static partial class PlayResolver
 		}
 		foreach (Package package in game.HomeTeam.PackageSettings.Packages)
 		{
-			package.nmk(game.HomeTeam);
-			if (!package.nmj())
+			package.RemoveMissingPlayers(game.HomeTeam);
+			if (!package.IsComplete())
 			{
-				if (package.ppm == 11)
+				if (package.PackageID == 11)
 				{
-					package.nml(game.HomeTeam, game.HomeTeam.TeamStaff.OffensiveCoordinator, string.Empty);
+					package.FillFromCoach(game.HomeTeam, game.HomeTeam.TeamStaff.OffensiveCoordinator, string.Empty);
 				}
-				else if (package.ppm < 6)
+				else if (package.PackageID < 6)
 				{
-					package.nml(game.HomeTeam, game.HomeTeam.TeamStaff.OffensiveCoordinator, StringTable.esa(940297142));
+					package.FillFromCoach(game.HomeTeam, game.HomeTeam.TeamStaff.OffensiveCoordinator, StringTable.esa(940297142));
 				}
 				else
 				{
-					package.nml(game.HomeTeam, game.HomeTeam.TeamStaff.DefensiveCoordinator, StringTable.esa(940297092));
+					package.FillFromCoach(game.HomeTeam, game.HomeTeam.TeamStaff.DefensiveCoordinator, StringTable.esa(940297092));
 				}
 			}
 		}
 		foreach (Package package2 in game.AwayTeam.PackageSettings.Packages)
 		{
-			package2.nmk(game.AwayTeam);
-			if (!package2.nmj())
+			package2.RemoveMissingPlayers(game.AwayTeam);
+			if (!package2.IsComplete())
 			{
-				if (package2.ppm == 11)
+				if (package2.PackageID == 11)
 				{
-					package2.nml(game.AwayTeam, game.AwayTeam.TeamStaff.OffensiveCoordinator, string.Empty);
+					package2.FillFromCoach(game.AwayTeam, game.AwayTeam.TeamStaff.OffensiveCoordinator, string.Empty);
 				}
-				else if (package2.ppm < 6)
+				else if (package2.PackageID < 6)
 				{
-					package2.nml(game.AwayTeam, game.AwayTeam.TeamStaff.OffensiveCoordinator, StringTable.esa(940297142));
+					package2.FillFromCoach(game.AwayTeam, game.AwayTeam.TeamStaff.OffensiveCoordinator, StringTable.esa(940297142));
 				}
 				else
 				{
-					package2.nml(game.AwayTeam, game.AwayTeam.TeamStaff.DefensiveCoordinator, StringTable.esa(940297092));
+					package2.FillFromCoach(game.AwayTeam, game.AwayTeam.TeamStaff.DefensiveCoordinator, StringTable.esa(940297092));
 				}
 			}
 		}

@@ -18,14 +18,14 @@ namespace IXDATOR
 			int id = 0;
 			foreach (Formation formation in team.OffensiveFormations.Take(6))
 			{
-				Packages.Add(new Package { ppm = id++, Formation = formation });
+				Packages.Add(new Package { PackageID = id++, Formation = formation });
 			}
 			id = 6;
 			foreach (Formation formation in team.DefensiveFormations.Take(5))
 			{
-				Packages.Add(new Package { ppm = id++, Formation = formation });
+				Packages.Add(new Package { PackageID = id++, Formation = formation });
 			}
-			Packages.Add(new Package { ppm = 11, Formation = team.SpecialTeamsFormations.FirstOrDefault() });
+			Packages.Add(new Package { PackageID = 11, Formation = team.SpecialTeamsFormations.FirstOrDefault() });
 		}
 	}
 }

@@ -5,29 +5,29 @@ using IXDATOR.Enums;
 namespace IXDATOR
 {
 	/// <summary>
-	/// A personnel package: the players a coach sends out for one formation. ppm is the package
-	/// id: below 6 offense, 6 to 10 defense, 11 special teams.
+	/// A personnel package: the players a coach sends out for one formation. PackageID is below 6
+	/// for offense, 6 to 10 for defense, 11 for special teams.
 	/// </summary>
 	public class Package
 	{
-		public int ppm;
+		public int PackageID;
 		public Formation Formation;
 		public List<int> PlayerIDs = new List<int>();
 
 		/// <summary>Drops players who are no longer on the team.</summary>
-		public void nmk(Team team)
+		public void RemoveMissingPlayers(Team team)
 		{
 			PlayerIDs.RemoveAll(id => !team.Players.Any(p => p.PlayerID == id));
 		}
 
 		/// <summary>True when every slot of the formation has a player.</summary>
-		public bool nmj()
+		public bool IsComplete()
 		{
 			return Formation != null && PlayerIDs.Count >= Formation.Positions.Count;
 		}
 
 		/// <summary>Refills the package with the coach's best player for each slot.</summary>
-		public void nml(Team team, Coach coach, string side)
+		public void FillFromCoach(Team team, Coach coach, string side)
 		{
 			PlayerIDs.Clear();
 			if (Formation == null)
