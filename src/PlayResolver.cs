@@ -84,8 +84,7 @@ public static partial class PlayResolver
 			// Each game played while logged in gets a new export key.
 			LeagueContext.GameSettings.ExportKey = Guid.NewGuid();
 		}
-		if ((game.GameType == GameType.RegularSeason || game.GameType == GameType.BowlGame || game.GameType == GameType.None) ?
-				true : false)
+		if (game.GameType == GameType.RegularSeason || game.GameType == GameType.BowlGame || game.GameType == GameType.None)
 		{
 			// Roster cuts run only for regular-season, bowl and untyped games.
 			LeagueContext.GameSettings.RunRosterCuts(game.HomeTeam, false);
