@@ -62,40 +62,40 @@ public static partial class PlayResolver
 		list.AddRange(comm.AwayTeam.Players);
 		// Each filter delegate is built on first use, stored in a static field, and reused on
 		// later calls.
-		if (HomeDepthFilter == null)
+		if (HasStatsFilter == null)
 		{
-			HomeDepthFilter = new Func<IXDATOR.Player, bool>(IsHomeDepthPlayer);
+			HasStatsFilter = HasGameStats;
 		}
-		IEnumerable<IXDATOR.Player> offensiveCandidates = Enumerable.Where<IXDATOR.Player>(list, HomeDepthFilter);
-		if (AwayDepthFilter == null)
+		IEnumerable<IXDATOR.Player> offensiveCandidates = list.Where(HasStatsFilter);
+		if (OffensivePositionFilter == null)
 		{
-			AwayDepthFilter = new Func<IXDATOR.Player, bool>(IsAwayDepthPlayer);
+			OffensivePositionFilter = IsOffensivePosition;
 		}
-		// Candidates pass HomeDepthFilter and then AwayDepthFilter and are ranked by
+		// Candidates pass HasStatsFilter and then OffensivePositionFilter and are ranked by
 		// GameStats.PerformanceValue, highest first. OrderByDescending is stable and the list
 		// holds home players first, so on equal values the earliest home player wins. An empty
 		// candidate set yields 0.
-		awards.OffensivePlayerID = Enumerable.FirstOrDefault<int>(Enumerable.Select<IXDATOR.Player, int>(Enumerable.OrderByDescending<IXDATOR.Player, int>(Enumerable.Where<IXDATOR.Player>(offensiveCandidates, AwayDepthFilter), (IXDATOR.Player p) => p.GameStats.PerformanceValue), (IXDATOR.Player p) => p.PlayerID));
-		IEnumerable<IXDATOR.Player> defensiveCandidates = Enumerable.Where<IXDATOR.Player>(list, (IXDATOR.Player p) => Enumerable.Contains<IXDATOR.Enums.Position>(AppUtilities.AwardPositions, p.Position));
-		if (AwayInjuryFilter == null)
+		awards.OffensivePlayerID = offensiveCandidates.Where(OffensivePositionFilter).OrderByDescending(p => p.GameStats.PerformanceValue).Select(p => p.PlayerID).FirstOrDefault();
+		IEnumerable<IXDATOR.Player> defensiveCandidates = list.Where(p => AppUtilities.AwardPositions.Contains(p.Position));
+		if (EligibleDefenderFilter == null)
 		{
-			AwayInjuryFilter = new Func<IXDATOR.Player, bool>(IsAwayInjuryPlayer);
+			EligibleDefenderFilter = IsEligibleDefender;
 		}
-		IEnumerable<IXDATOR.Player> eligibleDefenders = Enumerable.Where<IXDATOR.Player>(defensiveCandidates, AwayInjuryFilter);
+		IEnumerable<IXDATOR.Player> eligibleDefenders = defensiveCandidates.Where(EligibleDefenderFilter);
 		if (PerformanceSelector == null)
 		{
-			PerformanceSelector = new Func<IXDATOR.Player, int>(SelectPerformance);
+			PerformanceSelector = SelectPerformance;
 		}
 		// Defensive candidates must hold a position in AppUtilities.AwardPositions, pass
-		// AwayInjuryFilter, and are ranked by PerformanceSelector. The same stable ordering and
+		// EligibleDefenderFilter, and are ranked by PerformanceSelector. The same stable ordering and
 		// the same 0-on-empty rule apply as for the offensive award.
-		awards.DefensivePlayerID = Enumerable.FirstOrDefault<int>(Enumerable.Select<IXDATOR.Player, int>(Enumerable.OrderByDescending<IXDATOR.Player, int>(eligibleDefenders, PerformanceSelector), (IXDATOR.Player p) => p.PlayerID));
+		awards.DefensivePlayerID = eligibleDefenders.OrderByDescending(PerformanceSelector).Select(p => p.PlayerID).FirstOrDefault();
 		// 0 doubles as the no-award marker, so a player whose ID is 0 is never named here.
 		bool flag4 = awards.OffensivePlayerID != 0;
 		if (flag4)
 		{
 			comm.OffensivePlayerOfTheGame = awards.OffensivePlayerID;
-			IXDATOR.Player player2 = Enumerable.FirstOrDefault<IXDATOR.Player>(list, new Func<IXDATOR.Player, bool>(awards.IsOffensivePlayer));
+			IXDATOR.Player player2 = list.FirstOrDefault(awards.IsOffensivePlayer);
 			// The game's award ID is already set at this point. If the matching player is missing
 			// or has no GameStats, the flag, morale bonus and message are skipped while the game
 			// still records the ID.
@@ -135,7 +135,7 @@ public static partial class PlayResolver
 		if (flag7)
 		{
 			comm.DefensivePlayerOfTheGame = awards.DefensivePlayerID;
-			IXDATOR.Player player3 = Enumerable.FirstOrDefault<IXDATOR.Player>(list, new Func<IXDATOR.Player, bool>(awards.IsDefensivePlayer));
+			IXDATOR.Player player3 = list.FirstOrDefault(awards.IsDefensivePlayer);
 			bool flag8 = player3 != null && player3.GameStats != null;
 			if (flag8)
 			{

@@ -22,9 +22,9 @@ public static partial class PlayResolver
 	private static int SnapTeamId = 0;
 	private static Play CurrentOffensivePlay;
 	private static Play CurrentDefensivePlay;
-	private static Func<Player, bool> HomeDepthFilter;
-	private static Func<Player, bool> AwayDepthFilter;
-	private static Func<Player, bool> AwayInjuryFilter;
+	private static Func<Player, bool> HasStatsFilter;
+	private static Func<Player, bool> OffensivePositionFilter;
+	private static Func<Player, bool> EligibleDefenderFilter;
 	private static Func<Player, int> PerformanceSelector;
 
 	#region Game loop
@@ -316,19 +316,19 @@ public static partial class PlayResolver
 
 	#region Award filters
 
-	private static bool IsHomeDepthPlayer(Player p)
+	private static bool HasGameStats(Player p)
 	{
 		return p.GameStats != null;
 	}
 
 	/// <summary>Offensive players: those outside the defensive award positions.</summary>
-	private static bool IsAwayDepthPlayer(Player p)
+	private static bool IsOffensivePosition(Player p)
 	{
 		return !AppUtilities.AwardPositions.Contains(p.Position);
 	}
 
 	/// <summary>Players with stats who are not out for the season.</summary>
-	private static bool IsAwayInjuryPlayer(Player p)
+	private static bool IsEligibleDefender(Player p)
 	{
 		return p.GameStats != null && p.InjurySeverity != 100;
 	}
@@ -481,7 +481,7 @@ public static partial class PlayResolver
 	/// </summary>
 	private static void MoveOffensivePlayer(Player player, Player carrier, int frame, Play play)
 	{
-		Action action = player.Actions.FirstOrDefault(FilterActionThird);
+		Action action = player.Actions.FirstOrDefault(IsActionPending);
 		if (action != null)
 		{
 			player.Block(DefensivePlayers, play);
@@ -503,7 +503,7 @@ public static partial class PlayResolver
 	/// <summary>One frame for a defender: his next scripted step, else he chases his target.</summary>
 	private static void ChasePlayer(Player defender, int frame, Play play)
 	{
-		Action action = defender.Actions.FirstOrDefault(FilterActionThird);
+		Action action = defender.Actions.FirstOrDefault(IsActionPending);
 		if (action != null && !defender.EngagedInBlock)
 		{
 			defender.ExecuteAction(action, frame, play);
@@ -693,12 +693,12 @@ public static partial class PlayResolver
 
 	#region Filters
 
-	private static bool FilterActionThird(Action action)
+	private static bool IsActionPending(Action action)
 	{
 		return !action.Complete;
 	}
 
-	private static bool FilterActionFourth(Action action)
+	private static bool IsActionComplete(Action action)
 	{
 		return action.Complete;
 	}
@@ -714,42 +714,22 @@ public static partial class PlayResolver
 	}
 
 	/// <summary>A receiver right of centre under 10 units past the line.</summary>
-	private static bool FilterPlayerRating(Player player)
+	private static bool IsRightOfCentreNearLine(Player player)
 	{
 		return player.X > 90f && player.Y < LineOfScrimmageY + 10;
 	}
 
-	private static float GetPlayerFormScore(Player player)
+	private static float GetPlayerX(Player player)
 	{
 		return player.X;
 	}
 
-	private static bool FilterPlayerEligibility(Player player)
+	private static bool IsBallCarrier(Player player)
 	{
 		return player.HasBall;
 	}
 
-	private static int? SelectCoordinateThird(PlayerCoordinate c)
-	{
-		return c.Frame;
-	}
-
-	private static int? SelectCoordinateFourth(PlayerCoordinate c)
-	{
-		return c.Frame;
-	}
-
-	private static int? SelectCoordinateFifth(PlayerCoordinate c)
-	{
-		return c.Frame;
-	}
-
-	private static int? SelectCoordinateSixth(PlayerCoordinate c)
-	{
-		return c.Frame;
-	}
-
-	private static int? SelectCoordinateSeventh(PlayerCoordinate c)
+	private static int? GetFrame(PlayerCoordinate c)
 	{
 		return c.Frame;
 	}

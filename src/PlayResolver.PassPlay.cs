@@ -154,9 +154,9 @@ public static partial class PlayResolver
             foreach (Player first in BenchPlayers)
             {
                 bool flag9 = false;
-                // Only the first action FilterActionThird passes runs, and a player with such an
+                // Only the first action IsActionPending passes runs, and a player with such an
                 // action skips the ball-carrier logic this frame.
-                foreach (Action action3 in first.Actions.Where<Action>(FilterActionThird))
+                foreach (Action action3 in first.Actions.Where(IsActionPending))
                 {
                     flag9 = true;
                     first.Block(DefensivePlayers, o);
@@ -299,7 +299,7 @@ public static partial class PlayResolver
                             };
                             // MaxFrame is the last offensive frame recorded before the throw; it
                             // is taken again if the pass is intercepted.
-                            playDatum1.MaxFrame = playDatum1.OffensiveTeam.Max<PlayerCoordinate>(SelectCoordinateThird) ?? 0;
+                            playDatum1.MaxFrame = playDatum1.OffensiveTeam.Max(GetFrame) ?? 0;
                             flag5 = true;
                             qbDistArea = StatAnalysis.GetAreaFromXY((int)player.X, (int)player.Y - LineOfScrimmageY);
                             // The ball goes straight to the receiver with no flight frames. From
@@ -340,7 +340,7 @@ public static partial class PlayResolver
                                     X = Convert.ToInt16(player2.X),
                                     Y = Convert.ToInt16(player2.Y)
                                 };
-                                playDatum1.MaxFrame = playDatum1.OffensiveTeam.Max<PlayerCoordinate>(SelectCoordinateFourth) ?? 0;
+                                playDatum1.MaxFrame = playDatum1.OffensiveTeam.Max(GetFrame) ?? 0;
                                 player2.HasBall = true;
                                 item = player2;
                                 if (!OvertimeStarted)
@@ -383,9 +383,9 @@ public static partial class PlayResolver
                         }
                         else if (first.HasBall && first.Position != Position.QB)
                         {
-                            // Run after catch starts only once FilterActionFourth passes every
+                            // Run after catch starts only once IsActionComplete passes every
                             // queued action. A PowerRunner always goes through Run.
-                            if (first.Actions.All<Action>(FilterActionFourth))
+                            if (first.Actions.All(IsActionComplete))
                             {
                                 if (first.PlayerTraits != PlayerTraits.PowerRunner)
                                 {
@@ -683,8 +683,8 @@ public static partial class PlayResolver
                                     else if (!player.HasBall)
                                     {
                                         // On the right, the pick is the furthest-right offensive
-                                        // player FilterPlayerRating passes. On the left, it is the
-                                        // first by GetPlayerFormScore who is left of centre and
+                                        // player IsRightOfCentreNearLine passes. On the left, it is the
+                                        // first by GetPlayerX who is left of centre and
                                         // under 10 units past the line. An exception falls back to
                                         // GetBestTarget, and no match keeps the old target.
                                         try
@@ -692,16 +692,16 @@ public static partial class PlayResolver
                                             Player item12 = null;
                                             if (flag3)
                                             {
-                                                item12 = BenchPlayers.OrderByDescending<Player, float>((Player pto) => pto.X).FirstOrDefault<Player>(FilterPlayerRating);
+                                                item12 = BenchPlayers.OrderByDescending(p => p.X).FirstOrDefault(IsRightOfCentreNearLine);
                                             }
                                             if (!flag3)
                                             {
-                                                item12 = BenchPlayers.OrderBy<Player, float>(GetPlayerFormScore).FirstOrDefault<Player>((Player ptq) => {
-                                                    if (ptq.X >= 90f)
+                                                item12 = BenchPlayers.OrderBy(GetPlayerX).FirstOrDefault(p => {
+                                                    if (p.X >= 90f)
                                                     {
                                                         return false;
                                                     }
-                                                    return ptq.Y < (float)(LineOfScrimmageY + 10);
+                                                    return p.Y < LineOfScrimmageY + 10;
                                                 });
                                             }
                                             if (item12 != null)
@@ -1200,8 +1200,8 @@ public static partial class PlayResolver
                 {
                     PlayFrameContext playFrameContext = new PlayFrameContext();
                     playFrameContext.State = state;
-                    playFrameContext.MaxDefensiveFrame = playDatum1.DefensiveTeam.Max<PlayerCoordinate>(SelectCoordinateFifth) ?? 0;
-                    playFrameContext.MaxOffensiveFrame = playDatum1.OffensiveTeam.Max<PlayerCoordinate>(SelectCoordinateSixth) ?? 0;
+                    playFrameContext.MaxDefensiveFrame = playDatum1.DefensiveTeam.Max(GetFrame) ?? 0;
+                    playFrameContext.MaxOffensiveFrame = playDatum1.OffensiveTeam.Max(GetFrame) ?? 0;
                     foreach (PlayerCoordinate playerCoordinate7 in playDatum1.DefensiveTeam.Where<PlayerCoordinate>(playFrameContext.IsAfterDefensiveFrame))
                     {
                         playerCoordinate7.HasBall = playerCoordinate7.PlayerID == item4.PlayerID;
@@ -1243,11 +1243,11 @@ public static partial class PlayResolver
                 {
                     FumbleFrameContext fumbleFrameContext = new FumbleFrameContext();
                     fumbleFrameContext.State = state;
-                    // Replay frames are handed to the first defender FilterPlayerEligibility
+                    // Replay frames are handed to the first defender IsBallCarrier
                     // passes.
-                    Player player7 = DefensivePlayers.First<Player>(FilterPlayerEligibility);
-                    fumbleFrameContext.MaxDefensiveFrame = playDatum1.DefensiveTeam.Max<PlayerCoordinate>(SelectCoordinateSeventh) ?? 0;
-                    fumbleFrameContext.MaxOffensiveFrame = playDatum1.OffensiveTeam.Max<PlayerCoordinate>((PlayerCoordinate ptr) => new int?(ptr.Frame)) ?? 0;
+                    Player player7 = DefensivePlayers.First(IsBallCarrier);
+                    fumbleFrameContext.MaxDefensiveFrame = playDatum1.DefensiveTeam.Max(GetFrame) ?? 0;
+                    fumbleFrameContext.MaxOffensiveFrame = playDatum1.OffensiveTeam.Max(GetFrame) ?? 0;
                     foreach (PlayerCoordinate playerCoordinate5 in playDatum1.DefensiveTeam.Where<PlayerCoordinate>(fumbleFrameContext.IsAfterDefensiveFrame))
                     {
                         playerCoordinate5.HasBall = playerCoordinate5.PlayerID == player7.PlayerID;

@@ -189,9 +189,9 @@ public static partial class PlayResolver
 
                 if (player.HasBall)
                 {
-                    // Cuts are only considered when every queued action satisfies FilterActionFourth, and
+                    // Cuts are only considered when every queued action satisfies IsActionComplete, and
                     // PowerRunner carriers never cut.
-                    if (player.Actions.All(FilterActionFourth) && player.PlayerTraits != Enums.PlayerTraits.PowerRunner)
+                    if (player.Actions.All(IsActionComplete) && player.PlayerTraits != Enums.PlayerTraits.PowerRunner)
                     {
                         // Example threshold: base 25, Agility plus Speed of 170 gives 20, and
                         // Endurance 85 gives 18. Speed under 70 adds 10. The threshold is compared
@@ -771,8 +771,8 @@ public static partial class PlayResolver
                 fumble.Context = context;
                 // Max over nullable ints returns null on an empty sequence, so the ?? 0 covers a
                 // play with no recorded coordinates.
-                fumble.MaxDefensiveFrame = playData.DefensiveTeam.Max(new Func<PlayerCoordinate, int?>(SelectCoordinateFifth)) ?? 0;
-                fumble.MaxOffensiveFrame = playData.OffensiveTeam.Max(new Func<PlayerCoordinate, int?>(SelectCoordinateSixth)) ?? 0;
+                fumble.MaxDefensiveFrame = playData.DefensiveTeam.Max(GetFrame) ?? 0;
+                fumble.MaxOffensiveFrame = playData.OffensiveTeam.Max(GetFrame) ?? 0;
                 foreach (PlayerCoordinate coordinate in playData.DefensiveTeam.Where(fumble.IsAfterDefensiveFrame))
                 {
                     coordinate.HasBall = (coordinate.PlayerID == recoverer.PlayerID);
