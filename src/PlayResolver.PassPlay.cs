@@ -53,13 +53,13 @@ public static partial class PlayResolver
             DefensiveStats = new List<string>(),
         };
         PlayData playDatum1 = playDatum;
-        foreach (Player gf in BenchPlayers)
+        foreach (Player offensivePlayer in BenchPlayers)
         {
-            playDatum1.OffensiveStats.Add(gf.GameStats.ShortPerformanceDisplay(gf, false, false));
+            playDatum1.OffensiveStats.Add(offensivePlayer.GameStats.ShortPerformanceDisplay(offensivePlayer, false, false));
         }
-        foreach (Player gf1 in DefensivePlayers)
+        foreach (Player defensivePlayer in DefensivePlayers)
         {
-            playDatum1.DefensiveStats.Add(gf1.GameStats.ShortPerformanceDisplay(gf1, false, false));
+            playDatum1.DefensiveStats.Add(defensivePlayer.GameStats.ShortPerformanceDisplay(defensivePlayer, false, false));
         }
         // The play data joins the game before the penalty check, so a penalized snap still leaves
         // an entry. The stat lines above are a snapshot taken before this play runs.
@@ -89,7 +89,7 @@ public static partial class PlayResolver
         // player is the intended receiver and player1 the passer.
         Player player = GetStrategyTarget(o, g.OffensiveTeam.StrategyPrimaryReceiver, g.OffensiveTeam.ActiveGamePlan);
         Player player1 = BenchPlayers[0];
-        foreach (Player strategyTarget in DefensivePlayers.Where<Player>(FilterPlayerAction))
+        foreach (Player strategyTarget in DefensivePlayers.Where(FilterPlayerAction))
         {
             strategyTarget.TargetPlayer = GetBestTarget(strategyTarget);
         }
@@ -135,7 +135,7 @@ public static partial class PlayResolver
                 Action item3 = actions1[0];
                 actions2.Add(item3);
                 List<Action> actions3 = BenchPlayers[1].Actions;
-                Action action1 = new Action(false, StringTable.Get(940245126), 0, 0, BenchPlayers[1].X, (float)(LineOfScrimmageY - 3));
+                Action action1 = new Action(false, StringTable.Get(940245126), 0, 0, BenchPlayers[1].X, LineOfScrimmageY - 3);
                 actions3.Add(action1);
                 List<Action> actions4 = BenchPlayers[1].Actions;
                 Action action2 = new Action(false, StringTable.Get(940245177), 1, 3, 0f, 0f);
@@ -546,7 +546,7 @@ public static partial class PlayResolver
                     }
                     // A defender holding an action of this type is also routed to case 9, whatever
                     // his current action.
-                    if (player3.Actions.Any<Action>((Action ptl) => ptl.Type == StringTable.Get(940232050)))
+                    if (player3.Actions.Any(MatchActionSecond))
                     {
                         player3.CurrentAction = StringTable.Get(940245177);
                     }
@@ -646,7 +646,7 @@ public static partial class PlayResolver
                                     }
                                     else if (num5 >= 75)
                                     {
-                                        player3.Actions.Add(new Action(false, StringTable.Get(940231848), 0, 2, (float)(-2 + AppUtilities.RangeRandom(0, 4)), (float)(-2 + AppUtilities.RangeRandom(0, 4))));
+                                        player3.Actions.Add(new Action(false, StringTable.Get(940231848), 0, 2, -2 + AppUtilities.RangeRandom(0, 4), -2 + AppUtilities.RangeRandom(0, 4)));
                                     }
                                     else if (num5 < 10)
                                     {
@@ -745,13 +745,13 @@ public static partial class PlayResolver
                                         if (player3.Y >= LineOfScrimmageY + 20)
                                         {
                                             List<Action> actions33 = player3.Actions;
-                                            Action action29 = new Action(false, StringTable.Get(940231848), 0, 2, (float)num6, -(player3.Y - (LineOfScrimmageY + 20)));
+                                            Action action29 = new Action(false, StringTable.Get(940231848), 0, 2, num6, -(player3.Y - (LineOfScrimmageY + 20)));
                                             actions33.Add(action29);
                                         }
                                         else
                                         {
                                             List<Action> actions34 = player3.Actions;
-                                            Action action30 = new Action(false, StringTable.Get(940231848), 0, 2, (float)num6, LineOfScrimmageY + 20 - player3.Y);
+                                            Action action30 = new Action(false, StringTable.Get(940231848), 0, 2, num6, LineOfScrimmageY + 20 - player3.Y);
                                             actions34.Add(action30);
                                         }
                                     }
@@ -789,7 +789,7 @@ public static partial class PlayResolver
                                     else if (AppUtilities.RangeRandom(1, 100) > 80)
                                     {
                                         List<Action> actions37 = player3.Actions;
-                                        Action action33 = new Action(false, StringTable.Get(940231848), 0, 3, (float)AppUtilities.RangeRandom(-2, 2), (float)AppUtilities.RangeRandom(-2, 2));
+                                        Action action33 = new Action(false, StringTable.Get(940231848), 0, 3, AppUtilities.RangeRandom(-2, 2), AppUtilities.RangeRandom(-2, 2));
                                         actions37.Add(action33);
                                     }
                                     else
@@ -876,12 +876,12 @@ public static partial class PlayResolver
                         {
                             // The penalty check gets the would-be gain in yards, capped at the far
                             // end, and a penalty ends the play with no tackle stats.
-                            if (CheckForPenalty(g, StringTable.Get(940231899), StringTable.Get(940307084), (int)((Math.Min(300.0, (double)state.BallCarrier.Y) - LineOfScrimmageY) / 3.0), playDatum1))
+                            if (CheckForPenalty(g, StringTable.Get(940231899), StringTable.Get(940307084), (int)((Math.Min(300.0, state.BallCarrier.Y) - LineOfScrimmageY) / 3.0), playDatum1))
                             {
                                 return;
                             }
                         }
-                        else if (CheckForPenalty(g, StringTable.Get(940231899), StringTable.Get(940307131), (int)((Math.Min(300.0, (double)state.BallCarrier.Y) - LineOfScrimmageY) / 3.0), playDatum1))
+                        else if (CheckForPenalty(g, StringTable.Get(940231899), StringTable.Get(940307131), (int)((Math.Min(300.0, state.BallCarrier.Y) - LineOfScrimmageY) / 3.0), playDatum1))
                         {
                             return;
                         }
@@ -1035,7 +1035,7 @@ public static partial class PlayResolver
         }
         // Positions use 3 units per yard, capped at Y 300 and truncated toward zero. So 25 units
         // past the line gives 8 yards and 5 units behind it gives -1.
-        int yards = (int)((Math.Min(300.0, (double)state.BallCarrier.Y) - LineOfScrimmageY) / 3.0);
+        int yards = (int)((Math.Min(300.0, state.BallCarrier.Y) - LineOfScrimmageY) / 3.0);
         if (flag4)
         {
             yards = 0;
@@ -1189,7 +1189,7 @@ public static partial class PlayResolver
                 // The recoverer is drawn from those IsFumbleRecoverer passes, and the list must
                 // not be empty. With personalities on, a 1..150 roll above Agility +
                 // Competitiveness redraws once.
-                List<Player> players1 = Enumerable.Concat<Player>(BenchPlayers, DefensivePlayers).Where<Player>(state.IsFumbleRecoverer).ToList<Player>();
+                List<Player> players1 = BenchPlayers.Concat(DefensivePlayers).Where(state.IsFumbleRecoverer).ToList();
                 Player item4 = players1[AppUtilities.RangeRandom(0, players1.Count - 1)];
                 if (LeagueContext.GameSettings.PersonalitiesEnabled && AppUtilities.RangeRandom(1, 150) > item4.Agility + item4.Personality.Competitiveness)
                 {
@@ -1202,11 +1202,11 @@ public static partial class PlayResolver
                     playFrameContext.State = state;
                     playFrameContext.MaxDefensiveFrame = playDatum1.DefensiveTeam.Max(GetFrame) ?? 0;
                     playFrameContext.MaxOffensiveFrame = playDatum1.OffensiveTeam.Max(GetFrame) ?? 0;
-                    foreach (PlayerCoordinate playerCoordinate7 in playDatum1.DefensiveTeam.Where<PlayerCoordinate>(playFrameContext.IsAfterDefensiveFrame))
+                    foreach (PlayerCoordinate playerCoordinate7 in playDatum1.DefensiveTeam.Where(playFrameContext.IsAfterDefensiveFrame))
                     {
                         playerCoordinate7.HasBall = playerCoordinate7.PlayerID == item4.PlayerID;
                     }
-                    foreach (PlayerCoordinate playerCoordinate8 in playDatum1.OffensiveTeam.Where<PlayerCoordinate>(playFrameContext.IsAfterOffensiveFrame))
+                    foreach (PlayerCoordinate playerCoordinate8 in playDatum1.OffensiveTeam.Where(playFrameContext.IsAfterOffensiveFrame))
                     {
                         playerCoordinate8.HasBall = playerCoordinate8.PlayerID == item4.PlayerID;
                     }
@@ -1248,11 +1248,11 @@ public static partial class PlayResolver
                     Player player7 = DefensivePlayers.First(IsBallCarrier);
                     fumbleFrameContext.MaxDefensiveFrame = playDatum1.DefensiveTeam.Max(GetFrame) ?? 0;
                     fumbleFrameContext.MaxOffensiveFrame = playDatum1.OffensiveTeam.Max(GetFrame) ?? 0;
-                    foreach (PlayerCoordinate playerCoordinate5 in playDatum1.DefensiveTeam.Where<PlayerCoordinate>(fumbleFrameContext.IsAfterDefensiveFrame))
+                    foreach (PlayerCoordinate playerCoordinate5 in playDatum1.DefensiveTeam.Where(fumbleFrameContext.IsAfterDefensiveFrame))
                     {
                         playerCoordinate5.HasBall = playerCoordinate5.PlayerID == player7.PlayerID;
                     }
-                    foreach (PlayerCoordinate playerCoordinate6 in playDatum1.OffensiveTeam.Where<PlayerCoordinate>(fumbleFrameContext.IsAfterOffensiveFrame))
+                    foreach (PlayerCoordinate playerCoordinate6 in playDatum1.OffensiveTeam.Where(fumbleFrameContext.IsAfterOffensiveFrame))
                     {
                         playerCoordinate6.HasBall = playerCoordinate6.PlayerID == player7.PlayerID;
                     }
@@ -1296,7 +1296,7 @@ public static partial class PlayResolver
                 }
                 if (flag6)
                 {
-                    List<Player> players2 = Enumerable.Concat<Player>(BenchPlayers, DefensivePlayers).Where<Player>(state.IsCatchFumbleRecoverer).ToList<Player>();
+                    List<Player> players2 = BenchPlayers.Concat(DefensivePlayers).Where(state.IsCatchFumbleRecoverer).ToList();
                     Player item5 = players2[AppUtilities.RangeRandom(0, players2.Count - 1)];
                     if (LeagueContext.GameSettings.PersonalitiesEnabled && AppUtilities.RangeRandom(1, 150) > item5.Agility + item5.Personality.Competitiveness)
                     {

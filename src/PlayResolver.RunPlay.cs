@@ -589,7 +589,7 @@ public static partial class PlayResolver
                         {
                             // With a roll above 20 on jha(1, Agility), queued actions of this type
                             // are dropped so the defender stops holding.
-                            defender.Actions.RemoveAll(fgm => fgm.Type == StringTable.esa(940232050));
+                            defender.Actions.RemoveAll(MatchActionSecond);
                         }
                     }
 
@@ -670,7 +670,7 @@ public static partial class PlayResolver
         // Y is measured in thirds of a yard, capped at the goal line of 300, and the cast
         // truncates toward zero. With LineOfScrimmageY 150, Y 170 gives 20 / 3 = 6 yards, and Y
         // 148 gives -2 / 3 = 0, so a loss under one yard counts as no gain.
-        int yards = (int)((Math.Min(300d, (double)context.BallCarrier.Y) - LineOfScrimmageY) / 3d);
+        int yards = (int)((Math.Min(300d, context.BallCarrier.Y) - LineOfScrimmageY) / 3d);
         // A carrier who scores or reaches GoalLineY with under 3 units of gain is credited 1 yard,
         // so a score is never logged as a zero-yard run.
         if (yards == 0)
