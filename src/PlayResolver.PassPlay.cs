@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlTypes;
 using System.Linq;
 using IXDATOR;
 using IXDATOR.Enums;
@@ -41,7 +40,7 @@ public static partial class PlayResolver
         LoadPlayers(g, BenchPlayers, DefensivePlayers);
         AssignPlayActions(BenchPlayers, o, g, o.Type == StringTable.Get(940307084));
         AssignPlayActions(DefensivePlayers, d, g, o.Type == StringTable.Get(940307084));
-        PlayData playDatum = new PlayData()
+        PlayData playDatum1 = new PlayData()
         {
             DisplayTeamID = g.OffensiveTeam.TeamID,
             OffensiveFormation = o.Formation.ToString(),
@@ -52,7 +51,6 @@ public static partial class PlayResolver
             OffensiveStats = new List<string>(),
             DefensiveStats = new List<string>(),
         };
-        PlayData playDatum1 = playDatum;
         foreach (Player offensivePlayer in BenchPlayers)
         {
             playDatum1.OffensiveStats.Add(offensivePlayer.GameStats.ShortPerformanceDisplay(offensivePlayer, false, false));
@@ -114,9 +112,7 @@ public static partial class PlayResolver
             else if (!d.IsBlitz)
             {
                 double num4 = 5d;
-                List<Action> actions = player1.Actions;
-                Action action = new Action(false, StringTable.Get(940245126), 0, 0, player1.X + (int)AppUtilities.FloatRange(-num4, num4), player1.Y);
-                actions.Add(action);
+                player1.Actions.Add(new Action(false, StringTable.Get(940245126), 0, 0, player1.X + (int)AppUtilities.FloatRange(-num4, num4), player1.Y));
             }
             // Against a blitz, a chance of about Intelligence/8 percent removes BenchPlayers[1]
             // from the target pool. The target is redrawn until it is someone else, and
@@ -131,15 +127,9 @@ public static partial class PlayResolver
                 List<Action> actions1 = new List<Action>();
                 actions1.Add(BenchPlayers[1].Actions[0]);
                 BenchPlayers[1].Actions.Clear();
-                List<Action> actions2 = BenchPlayers[1].Actions;
-                Action item3 = actions1[0];
-                actions2.Add(item3);
-                List<Action> actions3 = BenchPlayers[1].Actions;
-                Action action1 = new Action(false, StringTable.Get(940245126), 0, 0, BenchPlayers[1].X, LineOfScrimmageY - 3);
-                actions3.Add(action1);
-                List<Action> actions4 = BenchPlayers[1].Actions;
-                Action action2 = new Action(false, StringTable.Get(940245177), 1, 3, 0f, 0f);
-                actions4.Add(action2);
+                BenchPlayers[1].Actions.Add(actions1[0]);
+                BenchPlayers[1].Actions.Add(new Action(false, StringTable.Get(940245126), 0, 0, BenchPlayers[1].X, LineOfScrimmageY - 3));
+                BenchPlayers[1].Actions.Add(new Action(false, StringTable.Get(940245177), 1, 3, 0f, 0f));
             }
         }
         while (!flag2 && !flag1 && !flag7 && !flag && !flag8 && !flag4)
@@ -376,9 +366,7 @@ public static partial class PlayResolver
                             if (AppUtilities.RangeRandom(1, 250) > currentFocusLevel + first.Attributes.Intelligence + first.Experience)
                             {
                                 double single2 = 15 - first.Attributes.Intelligence / 10;
-                                List<Action> actions39 = first.Actions;
-                                Action action35 = new Action(false, StringTable.Get(940245126), 0, 0, first.X + (int)AppUtilities.FloatRange(-single2, single2), first.Y);
-                                actions39.Add(action35);
+                                first.Actions.Add(new Action(false, StringTable.Get(940245126), 0, 0, first.X + (int)AppUtilities.FloatRange(-single2, single2), first.Y));
                             }
                         }
                         else if (first.HasBall && first.Position != Position.QB)
@@ -431,9 +419,7 @@ public static partial class PlayResolver
                                                         num9 = AppUtilities.RangeRandom(-10, -3);
                                                     }
                                                     int num10 = AppUtilities.RangeRandom(4, 8);
-                                                    List<Action> actions40 = first.Actions;
-                                                    Action action36 = new Action(false, StringTable.Get(940245126), 0, 0, first.X + num9, first.Y + num10);
-                                                    actions40.Add(action36);
+                                                    first.Actions.Add(new Action(false, StringTable.Get(940245126), 0, 0, first.X + num9, first.Y + num10));
                                                 }
                                             }
                                             else
@@ -669,15 +655,11 @@ public static partial class PlayResolver
                                     {
                                         if (flag3)
                                         {
-                                            List<Action> actions32 = player3.Actions;
-                                            Action action28 = new Action(false, StringTable.Get(940231848), 0, 6, 25f, 0f);
-                                            actions32.Add(action28);
+                                            player3.Actions.Add(new Action(false, StringTable.Get(940231848), 0, 6, 25f, 0f));
                                         }
                                         else
                                         {
-                                            List<Action> actions31 = player3.Actions;
-                                            Action action27 = new Action(false, StringTable.Get(940231848), 0, 6, -25f, 0f);
-                                            actions31.Add(action27);
+                                            player3.Actions.Add(new Action(false, StringTable.Get(940231848), 0, 6, -25f, 0f));
                                         }
                                     }
                                     else if (!player.HasBall)
@@ -744,15 +726,11 @@ public static partial class PlayResolver
                                         }
                                         if (player3.Y >= LineOfScrimmageY + 20)
                                         {
-                                            List<Action> actions33 = player3.Actions;
-                                            Action action29 = new Action(false, StringTable.Get(940231848), 0, 2, num6, -(player3.Y - (LineOfScrimmageY + 20)));
-                                            actions33.Add(action29);
+                                            player3.Actions.Add(new Action(false, StringTable.Get(940231848), 0, 2, num6, -(player3.Y - (LineOfScrimmageY + 20))));
                                         }
                                         else
                                         {
-                                            List<Action> actions34 = player3.Actions;
-                                            Action action30 = new Action(false, StringTable.Get(940231848), 0, 2, num6, LineOfScrimmageY + 20 - player3.Y);
-                                            actions34.Add(action30);
+                                            player3.Actions.Add(new Action(false, StringTable.Get(940231848), 0, 2, num6, LineOfScrimmageY + 20 - player3.Y));
                                         }
                                     }
                                     else
@@ -775,22 +753,16 @@ public static partial class PlayResolver
                                     {
                                         if (player3.Y >= LineOfScrimmageY + 35)
                                         {
-                                            List<Action> actions35 = player3.Actions;
-                                            Action action31 = new Action(false, StringTable.Get(940231848), 0, 3, 0f, -(player3.Y - (LineOfScrimmageY + 35)));
-                                            actions35.Add(action31);
+                                            player3.Actions.Add(new Action(false, StringTable.Get(940231848), 0, 3, 0f, -(player3.Y - (LineOfScrimmageY + 35))));
                                         }
                                         else
                                         {
-                                            List<Action> actions36 = player3.Actions;
-                                            Action action32 = new Action(false, StringTable.Get(940231848), 0, 3, 0f, LineOfScrimmageY + 35 - player3.Y);
-                                            actions36.Add(action32);
+                                            player3.Actions.Add(new Action(false, StringTable.Get(940231848), 0, 3, 0f, LineOfScrimmageY + 35 - player3.Y));
                                         }
                                     }
                                     else if (AppUtilities.RangeRandom(1, 100) > 80)
                                     {
-                                        List<Action> actions37 = player3.Actions;
-                                        Action action33 = new Action(false, StringTable.Get(940231848), 0, 3, AppUtilities.RangeRandom(-2, 2), AppUtilities.RangeRandom(-2, 2));
-                                        actions37.Add(action33);
+                                        player3.Actions.Add(new Action(false, StringTable.Get(940231848), 0, 3, AppUtilities.RangeRandom(-2, 2), AppUtilities.RangeRandom(-2, 2)));
                                     }
                                     else
                                     {
