@@ -103,8 +103,7 @@ public static partial class PlayResolver
 			if (flag5)
 			{
 				player2.GameStats.PlayerOfGame = 1;
-				bool personalitiesEnabled = LeagueContext.GameSettings.PersonalitiesEnabled;
-				if (personalitiesEnabled)
+				if (LeagueContext.GameSettings.PersonalitiesEnabled)
 				{
 					// The award bonus is RandomNumber(10, 20), clamped to 1 to 100.
 					player2.Personality.Morale += AppUtilities.RandomNumber(10, 20);
@@ -140,8 +139,7 @@ public static partial class PlayResolver
 			if (flag8)
 			{
 				player3.GameStats.PlayerOfGame = 1;
-				bool personalitiesEnabled2 = LeagueContext.GameSettings.PersonalitiesEnabled;
-				if (personalitiesEnabled2)
+				if (LeagueContext.GameSettings.PersonalitiesEnabled)
 				{
 					player3.Personality.Morale += AppUtilities.RandomNumber(10, 20);
 					player3.Personality.Morale = AppUtilities.Clamp(player3.Personality.Morale, 1, 100);
@@ -205,14 +203,8 @@ public static partial class PlayResolver
 				{
 					comm.AwayTeam.VersusTeamTies[comm.HomeTeamID] = 0;
 				}
-				// The dictionary and key are held in locals so the indexer ++ reads and writes the
-				// same entry.
-				Dictionary<int, int> versusTeamTies = comm.HomeTeam.VersusTeamTies;
-				int key = comm.AwayTeamID;
-				versusTeamTies[key]++;
-				Dictionary<int, int> versusTeamTies2 = comm.AwayTeam.VersusTeamTies;
-				int key2 = comm.HomeTeamID;
-				versusTeamTies2[key2]++;
+				comm.HomeTeam.VersusTeamTies[comm.AwayTeamID]++;
+				comm.AwayTeam.VersusTeamTies[comm.HomeTeamID]++;
 			}
 			else
 			{
@@ -237,12 +229,8 @@ public static partial class PlayResolver
 					{
 						comm.AwayTeam.VersusTeamLosses[comm.HomeTeamID] = 0;
 					}
-					Dictionary<int, int> versusTeamWins = comm.HomeTeam.VersusTeamWins;
-					int key3 = comm.AwayTeamID;
-					versusTeamWins[key3]++;
-					Dictionary<int, int> versusTeamLosses = comm.AwayTeam.VersusTeamLosses;
-					int key4 = comm.HomeTeamID;
-					versusTeamLosses[key4]++;
+					comm.HomeTeam.VersusTeamWins[comm.AwayTeamID]++;
+					comm.AwayTeam.VersusTeamLosses[comm.HomeTeamID]++;
 				}
 				else
 				{
@@ -264,12 +252,8 @@ public static partial class PlayResolver
 					{
 						comm.AwayTeam.VersusTeamWins[comm.HomeTeamID] = 0;
 					}
-					Dictionary<int, int> versusTeamLosses2 = comm.HomeTeam.VersusTeamLosses;
-					int key5 = comm.AwayTeamID;
-					versusTeamLosses2[key5]++;
-					Dictionary<int, int> versusTeamWins2 = comm.AwayTeam.VersusTeamWins;
-					int key6 = comm.HomeTeamID;
-					versusTeamWins2[key6]++;
+					comm.HomeTeam.VersusTeamLosses[comm.AwayTeamID]++;
+					comm.AwayTeam.VersusTeamWins[comm.HomeTeamID]++;
 				}
 			}
 			// A level score gives every player on both rosters a tie.
@@ -296,8 +280,7 @@ public static partial class PlayResolver
 					{
 						IXDATOR.Player player5 = enumerator3.Current;
 						player5.GameStats.Wins++;
-						bool personalitiesEnabled3 = LeagueContext.GameSettings.PersonalitiesEnabled;
-						if (personalitiesEnabled3)
+						if (LeagueContext.GameSettings.PersonalitiesEnabled)
 						{
 							// Competitiveness sets the upper bound of the random morale swing:
 							// below 20 gives 3, 20 to 39 gives 5, 40 to 59 gives 7, 60 to 79 gives
@@ -350,8 +333,7 @@ public static partial class PlayResolver
 					while (enumerator4.MoveNext())
 					{
 						IXDATOR.Player player6 = enumerator4.Current;
-						bool personalitiesEnabled4 = LeagueContext.GameSettings.PersonalitiesEnabled;
-						if (personalitiesEnabled4)
+						if (LeagueContext.GameSettings.PersonalitiesEnabled)
 						{
 							bool flag25 = player6.Personality.Competitiveness < 20;
 							if (flag25)
@@ -401,8 +383,7 @@ public static partial class PlayResolver
 					while (enumerator5.MoveNext())
 					{
 						IXDATOR.Player player7 = enumerator5.Current;
-						bool personalitiesEnabled5 = LeagueContext.GameSettings.PersonalitiesEnabled;
-						if (personalitiesEnabled5)
+						if (LeagueContext.GameSettings.PersonalitiesEnabled)
 						{
 							bool flag30 = player7.Personality.Competitiveness < 20;
 							if (flag30)
@@ -448,8 +429,7 @@ public static partial class PlayResolver
 					while (enumerator6.MoveNext())
 					{
 						IXDATOR.Player player8 = enumerator6.Current;
-						bool personalitiesEnabled6 = LeagueContext.GameSettings.PersonalitiesEnabled;
-						if (personalitiesEnabled6)
+						if (LeagueContext.GameSettings.PersonalitiesEnabled)
 						{
 							bool flag34 = player8.Personality.Competitiveness < 20;
 							if (flag34)
@@ -670,12 +650,8 @@ public static partial class PlayResolver
 				{
 					comm.AwayTeam.VersusTeamPlayoffLosses[comm.HomeTeamID] = 0;
 				}
-				Dictionary<int, int> versusTeamPlayoffWins = comm.HomeTeam.VersusTeamPlayoffWins;
-				int key7 = comm.AwayTeamID;
-				versusTeamPlayoffWins[key7]++;
-				Dictionary<int, int> versusTeamPlayoffLosses = comm.AwayTeam.VersusTeamPlayoffLosses;
-				int key8 = comm.HomeTeamID;
-				versusTeamPlayoffLosses[key8]++;
+				comm.HomeTeam.VersusTeamPlayoffWins[comm.AwayTeamID]++;
+				comm.AwayTeam.VersusTeamPlayoffLosses[comm.HomeTeamID]++;
 			}
 			else
 			{
@@ -828,12 +804,8 @@ public static partial class PlayResolver
 				{
 					comm.HomeTeam.VersusTeamPlayoffLosses[comm.AwayTeamID] = 0;
 				}
-				Dictionary<int, int> versusTeamPlayoffWins2 = comm.AwayTeam.VersusTeamPlayoffWins;
-				int key9 = comm.HomeTeamID;
-				versusTeamPlayoffWins2[key9]++;
-				Dictionary<int, int> versusTeamPlayoffLosses2 = comm.HomeTeam.VersusTeamPlayoffLosses;
-				int key10 = comm.AwayTeamID;
-				versusTeamPlayoffLosses2[key10]++;
+				comm.AwayTeam.VersusTeamPlayoffWins[comm.HomeTeamID]++;
+				comm.HomeTeam.VersusTeamPlayoffLosses[comm.AwayTeamID]++;
 			}
 			// These copies run after both outcome branches have set the team flags. Each player's
 			// season and playoff flags are then overwritten from his own team's SeasonStats. If
@@ -903,8 +875,7 @@ public static partial class PlayResolver
 					while (enumerator11.MoveNext())
 					{
 						IXDATOR.Player player13 = enumerator11.Current;
-						bool personalitiesEnabled7 = LeagueContext.GameSettings.PersonalitiesEnabled;
-						if (personalitiesEnabled7)
+						if (LeagueContext.GameSettings.PersonalitiesEnabled)
 						{
 							bool flag47 = player13.Personality.Competitiveness < 20;
 							if (flag47)
@@ -950,8 +921,7 @@ public static partial class PlayResolver
 					while (enumerator12.MoveNext())
 					{
 						IXDATOR.Player player14 = enumerator12.Current;
-						bool personalitiesEnabled8 = LeagueContext.GameSettings.PersonalitiesEnabled;
-						if (personalitiesEnabled8)
+						if (LeagueContext.GameSettings.PersonalitiesEnabled)
 						{
 							bool flag51 = player14.Personality.Competitiveness < 20;
 							if (flag51)
@@ -1001,8 +971,7 @@ public static partial class PlayResolver
 					while (enumerator13.MoveNext())
 					{
 						IXDATOR.Player player15 = enumerator13.Current;
-						bool personalitiesEnabled9 = LeagueContext.GameSettings.PersonalitiesEnabled;
-						if (personalitiesEnabled9)
+						if (LeagueContext.GameSettings.PersonalitiesEnabled)
 						{
 							bool flag56 = player15.Personality.Competitiveness < 20;
 							if (flag56)
@@ -1048,8 +1017,7 @@ public static partial class PlayResolver
 					while (enumerator14.MoveNext())
 					{
 						IXDATOR.Player player16 = enumerator14.Current;
-						bool personalitiesEnabled10 = LeagueContext.GameSettings.PersonalitiesEnabled;
-						if (personalitiesEnabled10)
+						if (LeagueContext.GameSettings.PersonalitiesEnabled)
 						{
 							bool flag60 = player16.Personality.Competitiveness < 20;
 							if (flag60)
