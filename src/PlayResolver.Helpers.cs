@@ -454,9 +454,9 @@ public static partial class PlayResolver
 	{
 		if (play.Type != StringTable.esa(940307084))
 		{
-			return BenchPlayers[Math.Min(play.CarrierSlot, BenchPlayers.Count - 1)];
+			return OffensivePlayers[Math.Min(play.CarrierSlot, OffensivePlayers.Count - 1)];
 		}
-		List<Player> receivers = BenchPlayers.Where(p => p.CurrentAction == StringTable.esa(940231515)).ToList();
+		List<Player> receivers = OffensivePlayers.Where(p => p.CurrentAction == StringTable.esa(940231515)).ToList();
 		Player primary = receivers.FirstOrDefault(p => p.PlayerID == receiverId);
 		if (primary != null && AppUtilities.jha(1, 100) <= 40)
 		{
@@ -534,8 +534,8 @@ public static partial class PlayResolver
 	/// <summary>The offensive player nearest the defender, leaving out the passer and the line.</summary>
 	private static Player GetBestTarget(Player defender)
 	{
-		return BenchPlayers.Skip(1).Where(p => p.Position != Position.C && p.Position != Position.G && p.Position != Position.T)
-			.OrderBy(p => p.Distance(defender)).FirstOrDefault() ?? BenchPlayers[0];
+		return OffensivePlayers.Skip(1).Where(p => p.Position != Position.C && p.Position != Position.G && p.Position != Position.T)
+			.OrderBy(p => p.Distance(defender)).FirstOrDefault() ?? OffensivePlayers[0];
 	}
 
 	private static Position GetFormationPosition(int index, Formation formation)
@@ -601,7 +601,7 @@ public static partial class PlayResolver
 	/// <summary>Everyone on the field tires a little and the ball is put down.</summary>
 	private static void FinishPlay(Game game, PlayData playData)
 	{
-		foreach (Player player in BenchPlayers.Concat(DefensivePlayers))
+		foreach (Player player in OffensivePlayers.Concat(DefensivePlayers))
 		{
 			player.Energy -= Math.Max(0, 3 - player.Endurance / 40);
 			player.HasBall = false;
@@ -617,10 +617,10 @@ public static partial class PlayResolver
 	{
 		if (LineOfScrimmageY >= 300 && !OvertimeStarted)
 		{
-			if (playType == StringTable.esa(940307084) && carrier != BenchPlayers[0])
+			if (playType == StringTable.esa(940307084) && carrier != OffensivePlayers[0])
 			{
 				carrier.GameStats.ReceivingTouchdowns++;
-				BenchPlayers[0].GameStats.PassingTouchdowns++;
+				OffensivePlayers[0].GameStats.PassingTouchdowns++;
 			}
 			else
 			{
@@ -633,7 +633,7 @@ public static partial class PlayResolver
 	/// <summary>Rates the game so far of everyone on the field (see PlayerStats.ComputePerformance).</summary>
 	private static void UpdatePerformance()
 	{
-		foreach (Player player in BenchPlayers.Concat(DefensivePlayers))
+		foreach (Player player in OffensivePlayers.Concat(DefensivePlayers))
 		{
 			player.GameStats.PerformanceValue = player.GameStats.ComputePerformance();
 		}

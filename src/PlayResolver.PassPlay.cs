@@ -37,8 +37,8 @@ public static partial class PlayResolver
         ScenarioType scenarioType = GetScenarioType(g);
         AppUtilities.SetDefensivePositions(g.DefensiveTeam, scenarioType);
         SetupPlay(o, d, g);
-        LoadPlayers(g, BenchPlayers, DefensivePlayers);
-        AssignPlayActions(BenchPlayers, o, g, o.Type == StringTable.Get(940307084));
+        LoadPlayers(g, OffensivePlayers, DefensivePlayers);
+        AssignPlayActions(OffensivePlayers, o, g, o.Type == StringTable.Get(940307084));
         AssignPlayActions(DefensivePlayers, d, g, o.Type == StringTable.Get(940307084));
         PlayData playDatum1 = new PlayData()
         {
@@ -51,7 +51,7 @@ public static partial class PlayResolver
             OffensiveStats = new List<string>(),
             DefensiveStats = new List<string>(),
         };
-        foreach (Player offensivePlayer in BenchPlayers)
+        foreach (Player offensivePlayer in OffensivePlayers)
         {
             playDatum1.OffensiveStats.Add(offensivePlayer.GameStats.ShortPerformanceDisplay(offensivePlayer, false, false));
         }
@@ -68,9 +68,9 @@ public static partial class PlayResolver
         {
             return;
         }
-        // BallCarrier is set only here and at the catch. Until flag5 it is always BenchPlayers[0],
+        // BallCarrier is set only here and at the catch. Until flag5 it is always OffensivePlayers[0],
         // the passer held in player1.
-        state.BallCarrier = BenchPlayers[0];
+        state.BallCarrier = OffensivePlayers[0];
         state.BallCarrier.HasBall = true;
         // A CPU-run offense with no primary receiver gets a strategy first, since
         // GetStrategyTarget reads StrategyPrimaryReceiver.
@@ -86,7 +86,7 @@ public static partial class PlayResolver
         }
         // player is the intended receiver and player1 the passer.
         Player player = GetStrategyTarget(o, g.OffensiveTeam.StrategyPrimaryReceiver, g.OffensiveTeam.ActiveGamePlan);
-        Player player1 = BenchPlayers[0];
+        Player player1 = OffensivePlayers[0];
         foreach (Player strategyTarget in DefensivePlayers.Where(FilterPlayerAction))
         {
             strategyTarget.TargetPlayer = GetBestTarget(strategyTarget);
@@ -114,22 +114,22 @@ public static partial class PlayResolver
                 double num4 = 5d;
                 player1.Actions.Add(new Action(false, StringTable.Get(940245126), 0, 0, player1.X + (int)AppUtilities.FloatRange(-num4, num4), player1.Y));
             }
-            // Against a blitz, a chance of about Intelligence/8 percent removes BenchPlayers[1]
+            // Against a blitz, a chance of about Intelligence/8 percent removes OffensivePlayers[1]
             // from the target pool. The target is redrawn until it is someone else, and
-            // BenchPlayers[1] keeps only its first action, then moves to 3 units (one yard) behind
+            // OffensivePlayers[1] keeps only its first action, then moves to 3 units (one yard) behind
             // the line.
             if (d.IsBlitz && AppUtilities.RangeRandom(1, 100) < player1.Intelligence / 8)
             {
-                while (player.PlayerID == BenchPlayers[1].PlayerID)
+                while (player.PlayerID == OffensivePlayers[1].PlayerID)
                 {
                     player = GetStrategyTarget(o, g.OffensiveTeam.StrategyPrimaryReceiver, g.OffensiveTeam.ActiveGamePlan);
                 }
                 List<Action> actions1 = new List<Action>();
-                actions1.Add(BenchPlayers[1].Actions[0]);
-                BenchPlayers[1].Actions.Clear();
-                BenchPlayers[1].Actions.Add(actions1[0]);
-                BenchPlayers[1].Actions.Add(new Action(false, StringTable.Get(940245126), 0, 0, BenchPlayers[1].X, LineOfScrimmageY - 3));
-                BenchPlayers[1].Actions.Add(new Action(false, StringTable.Get(940245177), 1, 3, 0f, 0f));
+                actions1.Add(OffensivePlayers[1].Actions[0]);
+                OffensivePlayers[1].Actions.Clear();
+                OffensivePlayers[1].Actions.Add(actions1[0]);
+                OffensivePlayers[1].Actions.Add(new Action(false, StringTable.Get(940245126), 0, 0, OffensivePlayers[1].X, LineOfScrimmageY - 3));
+                OffensivePlayers[1].Actions.Add(new Action(false, StringTable.Get(940245177), 1, 3, 0f, 0f));
             }
         }
         while (!flag2 && !flag1 && !flag7 && !flag && !flag8 && !flag4)
@@ -141,7 +141,7 @@ public static partial class PlayResolver
             {
                 TickClock(g, 1);
             }
-            foreach (Player first in BenchPlayers)
+            foreach (Player first in OffensivePlayers)
             {
                 bool flag9 = false;
                 // Only the first action IsActionPending passes runs, and a player with such an
@@ -674,11 +674,11 @@ public static partial class PlayResolver
                                             Player item12 = null;
                                             if (flag3)
                                             {
-                                                item12 = BenchPlayers.OrderByDescending(p => p.X).FirstOrDefault(IsRightOfCentreNearLine);
+                                                item12 = OffensivePlayers.OrderByDescending(p => p.X).FirstOrDefault(IsRightOfCentreNearLine);
                                             }
                                             if (!flag3)
                                             {
-                                                item12 = BenchPlayers.OrderBy(GetPlayerX).FirstOrDefault(p => {
+                                                item12 = OffensivePlayers.OrderBy(GetPlayerX).FirstOrDefault(p => {
                                                     if (p.X >= 90f)
                                                     {
                                                         return false;
@@ -787,8 +787,8 @@ public static partial class PlayResolver
                             case 8:
                                 {
                                     // Before the catch this goes after the passer about 60 percent
-                                    // of frames and after BenchPlayers[1] otherwise.
-                                    player3.TargetPlayer = (player.HasBall ? player : (AppUtilities.RangeRandom(1, 100) > 40 ? player1 : BenchPlayers[1]));
+                                    // of frames and after OffensivePlayers[1] otherwise.
+                                    player3.TargetPlayer = (player.HasBall ? player : (AppUtilities.RangeRandom(1, 100) > 40 ? player1 : OffensivePlayers[1]));
                                     ChasePlayer(player3, num1, o);
                                     break;
                                 }
@@ -1161,7 +1161,7 @@ public static partial class PlayResolver
                 // The recoverer is drawn from those IsFumbleRecoverer passes, and the list must
                 // not be empty. With personalities on, a 1..150 roll above Agility +
                 // Competitiveness redraws once.
-                List<Player> players1 = BenchPlayers.Concat(DefensivePlayers).Where(state.IsFumbleRecoverer).ToList();
+                List<Player> players1 = OffensivePlayers.Concat(DefensivePlayers).Where(state.IsFumbleRecoverer).ToList();
                 Player item4 = players1[AppUtilities.RangeRandom(0, players1.Count - 1)];
                 if (LeagueContext.GameSettings.PersonalitiesEnabled && AppUtilities.RangeRandom(1, 150) > item4.Agility + item4.Personality.Competitiveness)
                 {
@@ -1189,7 +1189,7 @@ public static partial class PlayResolver
                 }
                 // An offensive recovery keeps possession and adds a note. A defensive one is a
                 // lost fumble and returns before FinishPlay and RecordPlayResult.
-                if (BenchPlayers.Contains(item4))
+                if (OffensivePlayers.Contains(item4))
                 {
                     AddPlayNote(g, string.Format(StringTable.Get(940231791), state.BallCarrier.ShortName, item4.ShortName), playDatum1);
                 }
@@ -1268,7 +1268,7 @@ public static partial class PlayResolver
                 }
                 if (flag6)
                 {
-                    List<Player> players2 = BenchPlayers.Concat(DefensivePlayers).Where(state.IsCatchFumbleRecoverer).ToList();
+                    List<Player> players2 = OffensivePlayers.Concat(DefensivePlayers).Where(state.IsCatchFumbleRecoverer).ToList();
                     Player item5 = players2[AppUtilities.RangeRandom(0, players2.Count - 1)];
                     if (LeagueContext.GameSettings.PersonalitiesEnabled && AppUtilities.RangeRandom(1, 150) > item5.Agility + item5.Personality.Competitiveness)
                     {
@@ -1278,7 +1278,7 @@ public static partial class PlayResolver
                     {
                         item5.GameStats.RecoveredFumbles += 1;
                     }
-                    if (BenchPlayers.Contains(item5))
+                    if (OffensivePlayers.Contains(item5))
                     {
                         AddPlayNote(g, string.Format(StringTable.Get(940231791), state.BallCarrier.ShortName, item5.ShortName), playDatum1);
                     }

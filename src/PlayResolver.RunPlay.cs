@@ -17,7 +17,7 @@ public static partial class PlayResolver
         PlayContext context = new PlayContext();
         context.DefensivePlan = game.DefensiveTeam.ActiveGamePlan;
         SetupPlay(offensivePlay, defensivePlay, game);
-        LoadPlayers(game, BenchPlayers, DefensivePlayers);
+        LoadPlayers(game, OffensivePlayers, DefensivePlayers);
 
         PlayData playData = new PlayData();
         playData.DisplayTeamID = game.OffensiveTeam.TeamID;
@@ -29,7 +29,7 @@ public static partial class PlayResolver
         playData.OffensiveStats = new List<String>();
         playData.DefensiveStats = new List<String>();
         // These stat lines are captured before the play runs, so they show totals from before it.
-        foreach (Player player in BenchPlayers)
+        foreach (Player player in OffensivePlayers)
         {
             playData.OffensiveStats.Add(player.GameStats.ShortPerformanceDisplay(player, false, false));
         }
@@ -47,7 +47,7 @@ public static partial class PlayResolver
         }
 
         // Both sides pass the flag derived from the offensive play's Type.
-        AssignPlayActions(BenchPlayers, offensivePlay, game, offensivePlay.Type == StringTable.esa(940307084));
+        AssignPlayActions(OffensivePlayers, offensivePlay, game, offensivePlay.Type == StringTable.esa(940307084));
         AssignPlayActions(DefensivePlayers, defensivePlay, game, offensivePlay.Type == StringTable.esa(940307084));
         context.BallCarrier = GetStrategyTarget(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver, gamePlan);
         context.BallCarrier.HasBall = true;
@@ -141,24 +141,24 @@ public static partial class PlayResolver
                 TickClock(game, 1);
             }
 
-            foreach (Player player in BenchPlayers)
+            foreach (Player player in OffensivePlayers)
             {
-                // The pitch logic indexes BenchPlayers[0] and BenchPlayers[1] directly, so at
+                // The pitch logic indexes OffensivePlayers[0] and OffensivePlayers[1] directly, so at
                 // least two offensive players are required. It sits inside the per-player loop and
                 // repeats each iteration until pitchResolved is set.
                 if (offensivePlay.Name.Contains(StringTable.esa(940252143)) && context.BallCarrier.Position == Enums.Position.QB && !pitchResolved && frame > 1)
                 {
-                    BenchPlayers[1].Actions.Clear();
+                    OffensivePlayers[1].Actions.Clear();
                     if (offensivePlay.Name.Contains(StringTable.esa(940232027)))
                     {
                         // The trailing player's path is set 10 units to one side of
-                        // BenchPlayers[0] and 4 units behind, with the side decided by the play
+                        // OffensivePlayers[0] and 4 units behind, with the side decided by the play
                         // name.
-                        BenchPlayers[1].Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, BenchPlayers[0].X + 10f, BenchPlayers[0].Y - 4f));
+                        OffensivePlayers[1].Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, OffensivePlayers[0].X + 10f, OffensivePlayers[0].Y - 4f));
                     }
                     else
                     {
-                        BenchPlayers[1].Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, BenchPlayers[0].X - 10f, BenchPlayers[0].Y - 4f));
+                        OffensivePlayers[1].Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, OffensivePlayers[0].X - 10f, OffensivePlayers[0].Y - 4f));
                     }
                     // The decision frame is 9 at the earliest. If the attribute check fails,
                     // pitchResolved is still set and the current carrier keeps the ball.
@@ -168,10 +168,10 @@ public static partial class PlayResolver
                         // is compared against jha(1, 220).
                         if (AppUtilities.jha(1, 220) < context.BallCarrier.Attributes.Intelligence + context.BallCarrier.Attributes.Agility + context.BallCarrier.Attributes.Hands)
                         {
-                            context.BallCarrier = BenchPlayers[1];
-                            BenchPlayers[0].HasBall = false;
-                            BenchPlayers[1].HasBall = true;
-                            BenchPlayers[1].Actions.Clear();
+                            context.BallCarrier = OffensivePlayers[1];
+                            OffensivePlayers[0].HasBall = false;
+                            OffensivePlayers[1].HasBall = true;
+                            OffensivePlayers[1].Actions.Clear();
                             // The field runs from 0 to 180 across, so 90 is the middle. The new
                             // path is built from X > 90 or X <= 90.
                             if (context.BallCarrier.X > 90f)
@@ -404,7 +404,7 @@ public static partial class PlayResolver
                             }
                             break;
                         case "QBHunt":
-                            // During frames 1 to 4, QBHunt defenders target BenchPlayers[0]. Under
+                            // During frames 1 to 4, QBHunt defenders target OffensivePlayers[0]. Under
                             // DLRole.RunSupport, only DE and DT may read the run, with a chance of
                             // awareness plus half their Intelligence in 100.
                             if (frame < 5)
@@ -421,12 +421,12 @@ public static partial class PlayResolver
                                     }
                                     else
                                     {
-                                        defender.TargetPlayer = BenchPlayers[0];
+                                        defender.TargetPlayer = OffensivePlayers[0];
                                     }
                                 }
                                 else
                                 {
-                                    defender.TargetPlayer = BenchPlayers[0];
+                                    defender.TargetPlayer = OffensivePlayers[0];
                                 }
                                 break;
                             }
@@ -441,7 +441,7 @@ public static partial class PlayResolver
                             }
                             else
                             {
-                                defender.TargetPlayer = BenchPlayers[0];
+                                defender.TargetPlayer = OffensivePlayers[0];
                             }
                             break;
                         case "ManCoverage":
@@ -452,19 +452,19 @@ public static partial class PlayResolver
                             int coverageRoll = AppUtilities.jha(1, defender.Intelligence) + awareness;
                             if (coverageRoll > 60)
                             {
-                                defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY - 6 ? context.BallCarrier : BenchPlayers[0];
+                                defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY - 6 ? context.BallCarrier : OffensivePlayers[0];
                             }
                             else if (coverageRoll > 40)
                             {
-                                defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY - 4 ? context.BallCarrier : BenchPlayers[0];
+                                defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY - 4 ? context.BallCarrier : OffensivePlayers[0];
                             }
                             else if (coverageRoll > 15)
                             {
-                                defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY - 2 ? context.BallCarrier : BenchPlayers[0];
+                                defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY - 2 ? context.BallCarrier : OffensivePlayers[0];
                             }
                             else
                             {
-                                defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY ? context.BallCarrier : BenchPlayers[0];
+                                defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY ? context.BallCarrier : OffensivePlayers[0];
                             }
                             break;
                         case "ManCoverageCorner":
@@ -559,11 +559,11 @@ public static partial class PlayResolver
                             int zoneRoll = AppUtilities.jha(1, defender.Intelligence) + awareness;
                             if (zoneRoll > 25)
                             {
-                                defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY - 3 ? context.BallCarrier : BenchPlayers[1];
+                                defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY - 3 ? context.BallCarrier : OffensivePlayers[1];
                             }
                             else if (zoneRoll < 5)
                             {
-                                defender.TargetPlayer = BenchPlayers[0];
+                                defender.TargetPlayer = OffensivePlayers[0];
                             }
                             // A carrier past the line overrides the zone roll, so every
                             // ZoneCoverage defender then pursues.
@@ -737,7 +737,7 @@ public static partial class PlayResolver
         if (!OvertimeStarted)
         {
             // Rushing stats go to whoever holds the ball at the end, which after a pitch is
-            // BenchPlayers[1].
+            // OffensivePlayers[1].
             context.BallCarrier.GameStats.RushingAttempts = context.BallCarrier.GameStats.RushingAttempts + 1;
             context.BallCarrier.GameStats.RushingYards = context.BallCarrier.GameStats.RushingYards + yards;
             if (yards > 20)
@@ -756,7 +756,7 @@ public static partial class PlayResolver
 
         if (!touchdown && fumbled)
         {
-            IEnumerable<Player> pos = BenchPlayers.Concat(DefensivePlayers);
+            IEnumerable<Player> pos = OffensivePlayers.Concat(DefensivePlayers);
             List<Player> candidates = pos.Where(context.IsFumbleRecoverer).ToList();
             // The recoverer may come from either side, chosen from the players that pass IsFumbleRecoverer.
             Player recoverer = candidates[AppUtilities.jha(0, candidates.Count - 1)];
@@ -784,7 +784,7 @@ public static partial class PlayResolver
             }
             // If the offense recovers, play continues to FinishPlay and RecordPlayResult. If the defense recovers,
             // FumblesLost and ChangePossession apply, HandleTurnover runs, and the method returns before FinishPlay and RecordPlayResult.
-            if (BenchPlayers.Contains(recoverer))
+            if (OffensivePlayers.Contains(recoverer))
             {
                 AddPlayNote(game, String.Format(StringTable.esa(940231791), context.BallCarrier.ShortName, recoverer.ShortName), playData);
             }

@@ -21,7 +21,7 @@ public static partial class PlayResolver
 	public static bool OvertimeStarted = false;
 	public static List<Player> DefensivePlayers = new List<Player>(11);
 
-	public static List<Player> BenchPlayers = new List<Player>(11);
+	public static List<Player> OffensivePlayers = new List<Player>(11);
 
 	public static PossessionSide CoinTossWinner = PossessionSide.None;
 
