@@ -111,12 +111,11 @@ public static partial class PlayResolver
 				}
 				IXDATOR.Message message = new IXDATOR.Message();
 				message.Type = MessageType.PlayerHistory;
-				IXDATOR.Message message2 = message;
 				// Bowl games use a message that also carries the season and the bowl name.
 				bool flag6 = comm.GameType == GameType.BowlGame;
 				if (flag6)
 				{
-					message2.Text = string.Format(StringTable.Get(940232516), new object[]
+					message.Text = string.Format(StringTable.Get(940232516), new object[]
 					{
 						LeagueContext.GameSettings.CurrentSeason,
 						comm.BowlName,
@@ -125,9 +124,9 @@ public static partial class PlayResolver
 				}
 				else
 				{
-					message2.Text = string.Format(StringTable.Get(940232323), player2.GameStats.MessagePerformanceDisplay(player2, false));
+					message.Text = string.Format(StringTable.Get(940232323), player2.GameStats.MessagePerformanceDisplay(player2, false));
 				}
-				player2.Messages.Add(message2);
+				player2.Messages.Add(message);
 			}
 		}
 		bool flag7 = awards.DefensivePlayerID != 0;
@@ -146,11 +145,10 @@ public static partial class PlayResolver
 				}
 				IXDATOR.Message message1 = new IXDATOR.Message();
 				message1.Type = MessageType.PlayerHistory;
-				IXDATOR.Message message3 = message1;
 				bool flag9 = comm.GameType == GameType.BowlGame;
 				if (flag9)
 				{
-					message3.Text = string.Format(StringTable.Get(940232367), new object[]
+					message1.Text = string.Format(StringTable.Get(940232367), new object[]
 					{
 						LeagueContext.GameSettings.CurrentSeason,
 						comm.BowlName,
@@ -159,9 +157,9 @@ public static partial class PlayResolver
 				}
 				else
 				{
-					message3.Text = string.Format(StringTable.Get(940232426), player3.GameStats.MessagePerformanceDisplay(player3, false));
+					message1.Text = string.Format(StringTable.Get(940232426), player3.GameStats.MessagePerformanceDisplay(player3, false));
 				}
-				player3.Messages.Add(message3);
+				player3.Messages.Add(message1);
 			}
 		}
 		// Only regular-season and bowl games count toward team and staff season results.

@@ -91,28 +91,27 @@ public static partial class PlayResolver
         {
             strategyTarget.TargetPlayer = GetBestTarget(strategyTarget);
         }
-        // num2 is compared with a 1..100 roll while the passer holds the ball, and a roll above it
+        // completionChance is compared with a 1..100 roll while the passer holds the ball, and a roll above it
         // is an incompletion. Higher favours the offense: 70 leaves about 30 percent of rolls
         // incomplete.
-        int num2 = GetCompletionChance(d.IsBlitz, player1, player, d, o, g);
+        int completionChance = GetCompletionChance(d.IsBlitz, player1, player, d, o, g);
         // Morale only adds morale/10, so with personalities off the fixed 90 adds 9.
-        int num3 = (LeagueContext.GameSettings.PersonalitiesEnabled ? player1.Personality.Morale : 90);
+        int morale = (LeagueContext.GameSettings.PersonalitiesEnabled ? player1.Personality.Morale : 90);
         // The second read happens only when the first target's chance is below 51. Intelligence
         // 70, Experience 20 and morale 90 give 99, so a 1..200 roll passes about half the time.
-        if (AppUtilities.RangeRandom(1, 200) < player1.Attributes.Intelligence + player1.Experience + num3 / 10 && num2 < 51)
+        if (AppUtilities.RangeRandom(1, 200) < player1.Attributes.Intelligence + player1.Experience + morale / 10 && completionChance < 51)
         {
             Player strategyTarget1 = GetStrategyTarget(o, g.OffensiveTeam.StrategyPrimaryReceiver, g.OffensiveTeam.ActiveGamePlan);
             // The second target replaces the first only if strictly better. Otherwise, against a
             // non-blitz, the passer slides sideways up to 5 units.
-            if (GetCompletionChance(d.IsBlitz, player1, strategyTarget1, d, o, g) > num2)
+            if (GetCompletionChance(d.IsBlitz, player1, strategyTarget1, d, o, g) > completionChance)
             {
                 player = strategyTarget1;
-                num2 = GetCompletionChance(d.IsBlitz, player1, strategyTarget1, d, o, g);
+                completionChance = GetCompletionChance(d.IsBlitz, player1, strategyTarget1, d, o, g);
             }
             else if (!d.IsBlitz)
             {
-                double num4 = 5d;
-                player1.Actions.Add(new Action(false, StringTable.Get(940245126), 0, 0, player1.X + (int)AppUtilities.FloatRange(-num4, num4), player1.Y));
+                player1.Actions.Add(new Action(false, StringTable.Get(940245126), 0, 0, player1.X + (int)AppUtilities.FloatRange(-5d, 5d), player1.Y));
             }
             // Against a blitz, a chance of about Intelligence/8 percent removes OffensivePlayers[1]
             // from the target pool. The target is redrawn until it is someone else, and
@@ -159,7 +158,7 @@ public static partial class PlayResolver
                     {
                         // The incompletion roll runs on every frame the passer still holds the
                         // ball, before the throw check below.
-                        if (!flag5 && AppUtilities.RangeRandom(1, 100) > num2)
+                        if (!flag5 && AppUtilities.RangeRandom(1, 100) > completionChance)
                         {
                             if (!OvertimeStarted)
                             {
