@@ -6,8 +6,8 @@ using System.Windows.Forms;
 public static partial class LeagueContext
 {
     /// <summary>The main window.</summary>
-    public static MainWindow hoa;
+    public static MainWindow MainWindow;
 
     /// <summary>The main window's refresh button (may be null).</summary>
-    public static Button hnu;
+    public static Button RefreshButton;
 }

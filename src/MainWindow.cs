@@ -19,7 +19,7 @@ public partial class MainWindow : Form
         Controls.Add(teamLabel);
         Controls.Add(menu);
         MainMenuStrip = menu;
-        LeagueContext.hnu = refreshButton;
+        LeagueContext.RefreshButton = refreshButton;
         refreshButton.Click += (s, e) => RefreshView();
         AddLeagueMenus();
         AddStatsMenus();

@@ -9,7 +9,7 @@ static class Program
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
         LeagueContext.GameSettings = IXDATOR.LeagueFactory.CreateStartLeague(DateTime.Now.Year);
-        LeagueContext.hoa = new MainWindow();
-        Application.Run(LeagueContext.hoa);
+        LeagueContext.MainWindow = new MainWindow();
+        Application.Run(LeagueContext.MainWindow);
     }
 }

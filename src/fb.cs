@@ -62,11 +62,11 @@ public sealed partial class fb : PanelBase
     {
         // For non-Career leagues, dwc must run before dwo.
         if (LeagueContext.GameSettings.LeagueType != IXDATOR.Enums.LeagueType.Career)
-        { LeagueContext.hoa.dwc(); }
-        LeagueContext.hoa.dwo(TeamID);
-        // hnu may be unset.
-        if (LeagueContext.hnu != null)
-        { LeagueContext.hnu.PerformClick(); }
+        { LeagueContext.MainWindow.dwc(); }
+        LeagueContext.MainWindow.dwo(TeamID);
+        // RefreshButton may be unset.
+        if (LeagueContext.RefreshButton != null)
+        { LeagueContext.RefreshButton.PerformClick(); }
     }
 
     private void fb_Load(object sender, EventArgs e)

@@ -362,7 +362,7 @@ public class PlayerCardTests
     {
         League league = NewLeague();
         MainWindow window = new MainWindow();
-        LeagueContext.hoa = window;
+        LeagueContext.MainWindow = window;
         window.Show();
         window.dwo(league.Teams[6].TeamID);
         ToolStripMenuItem players = window.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(i => i.Text == "Players");

@@ -14,7 +14,7 @@ public class ScreenTests
     static League NewLeague()
     {
         League league = LeagueFactory.CreateStartLeague(2024);
-        LeagueContext.hoa = new MainWindow();
+        LeagueContext.MainWindow = new MainWindow();
         return league;
     }
 
@@ -347,7 +347,7 @@ public class ScreenTests
         League league = NewLeague();
         var panel = new fb();
         typeof(fb).GetMethod("ChangeLeagues", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty, 9 });
-        Assert.Equal(9, LeagueContext.hoa.ShownTeamId);
+        Assert.Equal(9, LeagueContext.MainWindow.ShownTeamId);
 
         // With rows under the names the lookup builds, a second refresh leaves one click per row.
         for (int i = 1; i <= 25; i++)
@@ -361,15 +361,15 @@ public class ScreenTests
         second.TeamRank = 1;
         panel.RefreshTeamList();
         int refreshes = 0;
-        LeagueContext.hnu = new Button();
-        LeagueContext.hnu.Click += (s, e) => refreshes++;
-        using (Host(LeagueContext.hnu))
+        LeagueContext.RefreshButton = new Button();
+        LeagueContext.RefreshButton.Click += (s, e) => refreshes++;
+        using (Host(LeagueContext.RefreshButton))
         {
             MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
             click.Invoke(panel.Controls[StringTable.esa(940281610) + 1], new object[] { EventArgs.Empty });
         }
         Assert.Equal(1, refreshes);
-        Assert.Equal(second.TeamID, LeagueContext.hoa.ShownTeamId);
+        Assert.Equal(second.TeamID, LeagueContext.MainWindow.ShownTeamId);
     }
 
     // DESIGN.md section 4: the rows are looked up by names built from hidden strings, which the
@@ -424,7 +424,7 @@ public class ScreenTests
     public void ScreensMenuOpensTheStaffViewAndTheConferenceEditor()
     {
         League league = NewLeague();
-        MainWindow window = LeagueContext.hoa;
+        MainWindow window = LeagueContext.MainWindow;
         window.Show();
         window.dwo(league.Teams[12].TeamID);
         var menu = window.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(m => m.Text == "Screens");

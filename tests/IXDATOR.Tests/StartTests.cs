@@ -30,10 +30,10 @@ public class StartTests
     public void MainWindowShowsAndClearsATeam()
     {
         var window = new MainWindow();
-        LeagueContext.hoa = window;
+        LeagueContext.MainWindow = window;
         window.dwo(5);
         Assert.Equal(5, window.ShownTeamId);
-        LeagueContext.hnu.PerformClick();
+        LeagueContext.RefreshButton.PerformClick();
         window.dwc();
         Assert.Equal(0, window.ShownTeamId);
     }
