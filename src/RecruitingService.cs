@@ -1203,7 +1203,7 @@ public sealed class RecruitingService
 	public static double GetDistanceFactor(Team offeringTeam, Player recruit)
 	{
 		double result = 1.0;
-		double num = jy.hks(recruit.HighSchool.Longitude, recruit.HighSchool.Latitude, offeringTeam.Longitude, offeringTeam.Latitude);
+		double num = GeoDistance.Miles(recruit.HighSchool.Longitude, recruit.HighSchool.Latitude, offeringTeam.Longitude, offeringTeam.Latitude);
 		double num2 = (LeagueContext.GameSettings.PersonalitiesEnabled ? recruit.Personality.CloseToHome : 60) / 100.0;
 		if (num2 < 0.4)
 		{
@@ -1626,7 +1626,7 @@ public sealed class RecruitingService
 		// only the first 2000 are kept. Example: a rank-500 transfer at a position with multiplier
 		// 0.9 sorts as 360.
 		List<Player> list2 = (from m in allPlayers
-		where jy.hks(m.HighSchool.Longitude, m.HighSchool.Latitude, team.Longitude, team.Latitude) < searchRadius && m.CurrentRecruitingRank > num && m.TeamID == 0
+		where GeoDistance.Miles(m.HighSchool.Longitude, m.HighSchool.Latitude, team.Longitude, team.Latitude) < searchRadius && m.CurrentRecruitingRank > num && m.TeamID == 0
 		orderby m.CurrentRecruitingRank * (m.Transfer ? 0.8 : 1.0) * RecruitingService.GetPositionNeedMultiplier(team, m.Position)
 		select m).Take(2000).ToList<Player>();
 		bool floorExhausted = false;
@@ -1645,7 +1645,7 @@ public sealed class RecruitingService
 				where m.CurrentRecruitingRank < 101 && m.TeamID == 0 && m.HighSchool.State == team.State
 				select m).OrderBy((Player p) => p.CurrentRecruitingRank).ToList<Player>();
 				List<Player> list4 = (from m in allPlayers
-				where jy.hks(m.HighSchool.Longitude, m.HighSchool.Latitude, team.Longitude, team.Latitude) < 500.0 && m.CurrentRecruitingRank < 101 && m.TeamID == 0
+				where GeoDistance.Miles(m.HighSchool.Longitude, m.HighSchool.Latitude, team.Longitude, team.Latitude) < 500.0 && m.CurrentRecruitingRank < 101 && m.TeamID == 0
 				orderby m.CurrentRecruitingRank
 				select m).ToList<Player>();
 				foreach (Player current3 in list4)
@@ -1658,7 +1658,7 @@ public sealed class RecruitingService
 				if (LeagueContext.GameSettings.CurrentWeek > 7)
 				{
 					List<Player> list5 = (from m in allPlayers
-					where jy.hks(m.HighSchool.Longitude, m.HighSchool.Latitude, team.Longitude, team.Latitude) < 1500.0 && m.CurrentRecruitingRank < 101 && m.TeamID == 0 && !m.Offers.Any((SchoolOffer o) => o.ScholarshipOffer)
+					where GeoDistance.Miles(m.HighSchool.Longitude, m.HighSchool.Latitude, team.Longitude, team.Latitude) < 1500.0 && m.CurrentRecruitingRank < 101 && m.TeamID == 0 && !m.Offers.Any((SchoolOffer o) => o.ScholarshipOffer)
 					orderby m.CurrentRecruitingRank
 					select m).ToList<Player>();
 					if (list5.Count > 0)
@@ -1816,7 +1816,7 @@ public sealed class RecruitingService
 			}
 			else if (team.FreeScholarShips > 0)
 			{
-				Player player7 = allPlayers.FirstOrDefault((Player p) => p.CurrentRecruitingRank > num && p.Position != Position.K && p.Position != Position.P && p.Position != Position.FB && p.Position != Position.TE && jy.hks(p.HighSchool.Longitude, p.HighSchool.Latitude, team.Longitude, team.Latitude) < 2000.0 && p.TeamID == 0 && !team.RecruitingCenter.TargetPlayers.Any((TargetPlayer f) => f.PlayerID == p.PlayerID && f.ScholarshipOffer));
+				Player player7 = allPlayers.FirstOrDefault((Player p) => p.CurrentRecruitingRank > num && p.Position != Position.K && p.Position != Position.P && p.Position != Position.FB && p.Position != Position.TE && GeoDistance.Miles(p.HighSchool.Longitude, p.HighSchool.Latitude, team.Longitude, team.Latitude) < 2000.0 && p.TeamID == 0 && !team.RecruitingCenter.TargetPlayers.Any((TargetPlayer f) => f.PlayerID == p.PlayerID && f.ScholarshipOffer));
 				if (player7 != null)
 				{
 					int num14 = 0;

@@ -3,13 +3,13 @@ using System;
 /// <summary>
 /// Distances on the globe.
 /// </summary>
-public static class jy
+public static class GeoDistance
 {
 	/// <summary>Earth's mean radius in miles.</summary>
 	private const double EarthRadiusMiles = 3958.8;
 
 	/// <summary>The great-circle distance in miles between two points given in degrees.</summary>
-	public static double hks(double lon1, double lat1, double lon2, double lat2)
+	public static double Miles(double lon1, double lat1, double lon2, double lat2)
 	{
 		double dLat = (lat2 - lat1) * Math.PI / 180.0;
 		double dLon = (lon2 - lon1) * Math.PI / 180.0;
