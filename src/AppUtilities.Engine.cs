@@ -11,24 +11,24 @@ public static partial class AppUtilities
 
 	public static int RangeRandom(int min, int max)
 	{
-		return jha(min, max);
+		return RandomNext(min, max);
 	}
 
 	public static int RandomNumber(int min, int max)
 	{
-		return jha(min, max);
+		return RandomNext(min, max);
 	}
 
 	/// <summary>A random number from min to max.</summary>
 	public static double FloatRange(double min, double max)
 	{
-		return jhb(min, max);
+		return RandomRange(min, max);
 	}
 
 	/// <summary>A random team of the list.</summary>
 	public static Team RandomTeam(List<Team> teams)
 	{
-		return teams[jha(0, teams.Count - 1)];
+		return teams[RandomNext(0, teams.Count - 1)];
 	}
 
 	/// <summary>True when the two values differ by less than a thousandth.</summary>

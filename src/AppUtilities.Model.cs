@@ -13,32 +13,22 @@ public static partial class AppUtilities
 	private static readonly Random random = new Random();
 
 	/// <summary>A random int from min to max, both included.</summary>
-	public static int jha(int min, int max)
+	public static int RandomNext(int min, int max)
 	{
 		lock (random)
 			return random.Next(min, max + 1);
 	}
 
 	/// <summary>A random double from min to max.</summary>
-	public static double jhb(double min, double max)
+	public static double RandomRange(double min, double max)
 	{
 		lock (random)
 			return min + random.NextDouble() * (max - min);
 	}
 
-	public static int RandomNext(int min, int max)
-	{
-		return jha(min, max);
-	}
-
 	public static int GetRandomNumber(int min, int max)
 	{
-		return jha(min, max);
-	}
-
-	public static double RandomRange(double min, double max)
-	{
-		return jhb(min, max);
+		return RandomNext(min, max);
 	}
 
 	/// <summary>Every position, None included.</summary>

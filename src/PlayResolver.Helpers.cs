@@ -76,14 +76,14 @@ public static partial class PlayResolver
 		if (!offense)
 		{
 			List<Play> defense = team.DefensiveFormations.SelectMany(f => f.Plays).ToList();
-			bool blitz = AppUtilities.jha(1, 100) <= 15;
+			bool blitz = AppUtilities.RandomNext(1, 100) <= 15;
 			List<Play> calls = defense.Where(p => p.IsBlitz == blitz).ToList();
-			return calls[AppUtilities.jha(0, calls.Count - 1)];
+			return calls[AppUtilities.RandomNext(0, calls.Count - 1)];
 		}
 		int passChance = (Down >= 3 && FirstDownY - LineOfScrimmageY >= 21) ? 75 : 45;
-		string type = AppUtilities.jha(1, 100) <= passChance ? StringTable.esa(940307084) : StringTable.esa(940307131);
+		string type = AppUtilities.RandomNext(1, 100) <= passChance ? StringTable.esa(940307084) : StringTable.esa(940307131);
 		List<Play> plays = team.OffensiveFormations.SelectMany(f => f.Plays).Where(p => p.Type == type).ToList();
-		return plays[AppUtilities.jha(0, plays.Count - 1)];
+		return plays[AppUtilities.RandomNext(0, plays.Count - 1)];
 	}
 
 	/// <summary>
@@ -153,7 +153,7 @@ public static partial class PlayResolver
 		}
 		else
 		{
-			TickClock(game, AppUtilities.jha(20, 35));
+			TickClock(game, AppUtilities.RandomNext(20, 35));
 		}
 		foreach (Player player in game.HomeTeam.Players.Concat(game.AwayTeam.Players))
 		{
@@ -200,20 +200,20 @@ public static partial class PlayResolver
 	{
 		KickoffPending = false;
 		Player kicker = BestAt(game.OffensiveTeam, Position.K);
-		int distance = 50 + kicker.Attributes.KickDistance / 6 + AppUtilities.jha(-5, 5);
-		ResolveKick(game, kicker, distance, AppUtilities.jha(10, 20), false);
+		int distance = 50 + kicker.Attributes.KickDistance / 6 + AppUtilities.RandomNext(-5, 5);
+		ResolveKick(game, kicker, distance, AppUtilities.RandomNext(10, 20), false);
 	}
 
 	/// <summary>The punt: a touchback, or a short return that may score or be fumbled.</summary>
 	public static void ResolvePunt(Game game)
 	{
 		Player punter = BestAt(game.OffensiveTeam, Position.P);
-		int distance = 35 + punter.Attributes.KickDistance / 8 + AppUtilities.jha(-5, 5);
+		int distance = 35 + punter.Attributes.KickDistance / 8 + AppUtilities.RandomNext(-5, 5);
 		punter.GameStats.Punts++;
 		punter.GameStats.PuntYards += distance;
 		punter.GameStats.LongestPunt = Math.Max(punter.GameStats.LongestPunt, distance);
 		punter.GameStats.PerformanceValue = punter.GameStats.ComputePerformance();
-		ResolveKick(game, punter, distance, AppUtilities.jha(0, 10), true);
+		ResolveKick(game, punter, distance, AppUtilities.RandomNext(0, 10), true);
 	}
 
 	/// <summary>Clears the team's players' game stats so that each gets a new record.</summary>
@@ -237,7 +237,7 @@ public static partial class PlayResolver
 		game.GamePlayData.Add(playData);
 		int landing = LineOfScrimmageY + distance * 3;
 		ChangePossession(game);
-		TickClock(game, AppUtilities.jha(4, 8));
+		TickClock(game, AppUtilities.RandomNext(4, 8));
 		if (landing >= 300)
 		{
 			LineOfScrimmageY = 75;
@@ -248,7 +248,7 @@ public static partial class PlayResolver
 			Player returner = game.OffensiveTeam.Players.Where(p => p.Position == Position.WR || p.Position == Position.RB || p.Position == Position.CB)
 				.OrderByDescending(p => p.Speed).FirstOrDefault() ?? game.OffensiveTeam.Players[0];
 			// About one return in fifty breaks free.
-			int yards = returnYards + returner.Speed / 10 + (AppUtilities.jha(1, 100) > 98 ? 80 : 0);
+			int yards = returnYards + returner.Speed / 10 + (AppUtilities.RandomNext(1, 100) > 98 ? 80 : 0);
 			LineOfScrimmageY = Math.Min(300, 300 - landing + yards * 3);
 			if (punt)
 			{
@@ -261,7 +261,7 @@ public static partial class PlayResolver
 				returner.GameStats.KickoffReturnYards += yards;
 			}
 			AddPlayText(game, string.Format("{0} {1} {2} yards, {3} returns it {4} yards.", kicker.ShortName, verb, distance, returner.ShortName, yards), true, playData, yards);
-			if (AppUtilities.jha(1, 1000) <= 15)
+			if (AppUtilities.RandomNext(1, 1000) <= 15)
 			{
 				returner.GameStats.Fumbles++;
 				returner.GameStats.FumblesLost++;
@@ -283,7 +283,7 @@ public static partial class PlayResolver
 	{
 		AddPoints(game, game.OffensiveTeam, 6);
 		Player kicker = BestAt(game.OffensiveTeam, Position.K);
-		bool good = AppUtilities.jha(1, 100) <= 80 + kicker.Attributes.KickAccuracy / 5;
+		bool good = AppUtilities.RandomNext(1, 100) <= 80 + kicker.Attributes.KickAccuracy / 5;
 		kicker.GameStats.XPAttempted++;
 		if (good)
 		{
@@ -405,8 +405,8 @@ public static partial class PlayResolver
 			}
 			else if (isPass && player.CurrentAction == StringTable.esa(940231515))
 			{
-				float x = Math.Max(10f, Math.Min(170f, player.X + AppUtilities.jha(-20, 20)));
-				player.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, x, LineOfScrimmageY + play.RouteDepth + AppUtilities.jha(-6, 6)));
+				float x = Math.Max(10f, Math.Min(170f, player.X + AppUtilities.RandomNext(-20, 20)));
+				player.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, x, LineOfScrimmageY + play.RouteDepth + AppUtilities.RandomNext(-6, 6)));
 			}
 			else if (!isPass && i == play.CarrierSlot)
 			{
@@ -422,11 +422,11 @@ public static partial class PlayResolver
 	/// </summary>
 	private static bool CheckForPenalty(Game game, string phase, string playType, int yards, PlayData playData)
 	{
-		if (AppUtilities.jha(1, 100) > 2)
+		if (AppUtilities.RandomNext(1, 100) > 2)
 		{
 			return false;
 		}
-		bool onOffense = AppUtilities.jha(1, 100) <= 55;
+		bool onOffense = AppUtilities.RandomNext(1, 100) <= 55;
 		if (phase == StringTable.esa(940231998))
 		{
 			LineOfScrimmageY = onOffense ? Math.Max(1, SnapLineY - 15) : Math.Min(299, SnapLineY + 15);
@@ -458,11 +458,11 @@ public static partial class PlayResolver
 		}
 		List<Player> receivers = OffensivePlayers.Where(p => p.CurrentAction == StringTable.esa(940231515)).ToList();
 		Player primary = receivers.FirstOrDefault(p => p.PlayerID == receiverId);
-		if (primary != null && AppUtilities.jha(1, 100) <= 40)
+		if (primary != null && AppUtilities.RandomNext(1, 100) <= 40)
 		{
 			return primary;
 		}
-		return receivers[AppUtilities.jha(0, receivers.Count - 1)];
+		return receivers[AppUtilities.RandomNext(0, receivers.Count - 1)];
 	}
 
 	private static void TickClock(Game game, int seconds)
@@ -472,7 +472,7 @@ public static partial class PlayResolver
 
 	private static void RunClock(Game game, int min, int max)
 	{
-		TickClock(game, AppUtilities.jha(min, max));
+		TickClock(game, AppUtilities.RandomNext(min, max));
 	}
 
 	/// <summary>
@@ -551,7 +551,7 @@ public static partial class PlayResolver
 		{
 			chance -= 10;
 		}
-		if (AppUtilities.jha(1, 100) <= Math.Max(15, Math.Min(95, chance)))
+		if (AppUtilities.RandomNext(1, 100) <= Math.Max(15, Math.Min(95, chance)))
 		{
 			return true;
 		}
@@ -562,7 +562,7 @@ public static partial class PlayResolver
 	/// <summary>About one tackle in 80 jars the ball loose, more after a catch.</summary>
 	private static bool IsFumble(Game game, Player defender, Player carrier, bool caught)
 	{
-		return AppUtilities.jha(1, 1000) <= 12 + (defender.Attributes.Strength - carrier.Attributes.Strength) / 5 + (caught ? 5 : 0);
+		return AppUtilities.RandomNext(1, 1000) <= 12 + (defender.Attributes.Strength - carrier.Attributes.Strength) / 5 + (caught ? 5 : 0);
 	}
 
 	/// <summary>Marks where the ball carrier went down (sack) or lost the ball (fumble).</summary>
@@ -668,7 +668,7 @@ public static partial class PlayResolver
 	/// <summary>About 3 throws in 100 are picked off, fewer by accurate passers.</summary>
 	private static bool IsInterception(Game game, Player defender, Player passer, Play offensivePlay, Play defensivePlay)
 	{
-		return AppUtilities.jha(1, 1000) <= 30 + (defender.Attributes.Hands - passer.Attributes.Accuracy) / 4;
+		return AppUtilities.RandomNext(1, 1000) <= 30 + (defender.Attributes.Hands - passer.Attributes.Accuracy) / 4;
 	}
 
 	private static void RecordPassDistribution(Player passer, QBDistArea area, bool caught, bool touchdown, bool intercepted)

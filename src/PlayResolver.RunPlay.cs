@@ -52,9 +52,9 @@ public static partial class PlayResolver
         context.BallCarrier = GetStrategyTarget(offensivePlay, game.OffensiveTeam.StrategyPrimaryReceiver, gamePlan);
         context.BallCarrier.HasBall = true;
 
-        // For example, Endurance 40 gives jha(0, 10). If jha returns 10, the cost is 8 - 10 = -2,
+        // For example, Endurance 40 gives RandomNext(0, 10). If RandomNext returns 10, the cost is 8 - 10 = -2,
         // which is clamped to 0. Two more are added after 18 attempts.
-        int energyCost = 8 - AppUtilities.jha(0, context.BallCarrier.Endurance / 4);
+        int energyCost = 8 - AppUtilities.RandomNext(0, context.BallCarrier.Endurance / 4);
         if (energyCost < 0)
         {
             energyCost = 0;
@@ -76,7 +76,7 @@ public static partial class PlayResolver
         // DefensivePlayers.FirstOrDefault can return null, so the bonus is skipped when no
         // defender matches IsKeyDefender.
         Player keyDefender = DefensivePlayers.FirstOrDefault(context.IsKeyDefender);
-        if (keyDefender != null && AppUtilities.jha(1, 100) < keyDefender.Intelligence / 2)
+        if (keyDefender != null && AppUtilities.RandomNext(1, 100) < keyDefender.Intelligence / 2)
         {
             pursuitChance += 2;
         }
@@ -113,8 +113,8 @@ public static partial class PlayResolver
                     bonus += 2;
                 }
                 // The chance adds up from the run focus (4), the key defender (2), the LB or DL
-                // role and the trait. At most that is 4 + 2 + 4 + 5 = 15 against jha(1, 100).
-                if (AppUtilities.jha(1, 100) < pursuitChance + bonus)
+                // role and the trait. At most that is 4 + 2 + 4 + 5 = 15 against RandomNext(1, 100).
+                if (AppUtilities.RandomNext(1, 100) < pursuitChance + bonus)
                 {
                     defender.TargetPlayer = context.BallCarrier;
                 }
@@ -162,11 +162,11 @@ public static partial class PlayResolver
                     }
                     // The decision frame is 9 at the earliest. If the attribute check fails,
                     // pitchResolved is still set and the current carrier keeps the ball.
-                    if (frame > 8 + AppUtilities.jha(0, 12))
+                    if (frame > 8 + AppUtilities.RandomNext(0, 12))
                     {
                         // For example, Intelligence 60, Agility 70 and Hands 50 sum to 180, which
-                        // is compared against jha(1, 220).
-                        if (AppUtilities.jha(1, 220) < context.BallCarrier.Attributes.Intelligence + context.BallCarrier.Attributes.Agility + context.BallCarrier.Attributes.Hands)
+                        // is compared against RandomNext(1, 220).
+                        if (AppUtilities.RandomNext(1, 220) < context.BallCarrier.Attributes.Intelligence + context.BallCarrier.Attributes.Agility + context.BallCarrier.Attributes.Hands)
                         {
                             context.BallCarrier = OffensivePlayers[1];
                             OffensivePlayers[0].HasBall = false;
@@ -176,11 +176,11 @@ public static partial class PlayResolver
                             // path is built from X > 90 or X <= 90.
                             if (context.BallCarrier.X > 90f)
                             {
-                                context.BallCarrier.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, context.BallCarrier.X - 2f + AppUtilities.jha(0, 10), context.BallCarrier.Y + 5f));
+                                context.BallCarrier.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, context.BallCarrier.X - 2f + AppUtilities.RandomNext(0, 10), context.BallCarrier.Y + 5f));
                             }
                             else
                             {
-                                context.BallCarrier.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, context.BallCarrier.X + 2f - AppUtilities.jha(0, 10), context.BallCarrier.Y + 5f));
+                                context.BallCarrier.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, context.BallCarrier.X + 2f - AppUtilities.RandomNext(0, 10), context.BallCarrier.Y + 5f));
                             }
                         }
                         pitchResolved = true;
@@ -195,7 +195,7 @@ public static partial class PlayResolver
                     {
                         // Example threshold: base 25, Agility plus Speed of 170 gives 20, and
                         // Endurance 85 gives 18. Speed under 70 adds 10. The threshold is compared
-                        // against jha(1, Intelligence).
+                        // against RandomNext(1, Intelligence).
                         int cutThreshold = 25;
                         if (player.PlayerTraits == Enums.PlayerTraits.SlotCorner)
                         {
@@ -216,7 +216,7 @@ public static partial class PlayResolver
                         // No cuts are made more than 60 units (20 yards) past the line. A cut only
                         // happens between 15 and 60 units past it, or within 3 units of it while
                         // outside X 75 to 105.
-                        if (AppUtilities.jha(1, player.Intelligence) > cutThreshold && !(player.Y - LineOfScrimmageY > 60f))
+                        if (AppUtilities.RandomNext(1, player.Intelligence) > cutThreshold && !(player.Y - LineOfScrimmageY > 60f))
                         {
                             if (player.Y - LineOfScrimmageY > 15f)
                             {
@@ -226,12 +226,12 @@ public static partial class PlayResolver
                                 // side.
                                 if (nearestDefender.Y > player.Y)
                                 {
-                                    int lateral = AppUtilities.jha(5, 15);
+                                    int lateral = AppUtilities.RandomNext(5, 15);
                                     if (nearestDefender.X > player.X)
                                     {
-                                        lateral = AppUtilities.jha(-15, -5);
+                                        lateral = AppUtilities.RandomNext(-15, -5);
                                     }
-                                    int forward = AppUtilities.jha(2, 8);
+                                    int forward = AppUtilities.RandomNext(2, 8);
                                     player.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, player.X + lateral, player.Y + forward));
                                 }
                             }
@@ -242,7 +242,7 @@ public static partial class PlayResolver
                                     Player nearestDefender = GetCoveringDefender(player);
                                     if (nearestDefender.Y > player.Y)
                                     {
-                                        int escapeRoll = AppUtilities.jha(1, 100);
+                                        int escapeRoll = AppUtilities.RandomNext(1, 100);
                                         // A carrier faster than the nearest defender adds 15 to
                                         // the roll. Above 70 the carrier moves toward the sideline
                                         // he is nearest; from 51 to 70 he moves away from the
@@ -255,25 +255,25 @@ public static partial class PlayResolver
                                         {
                                             if (player.X > 105f)
                                             {
-                                                int lateral = AppUtilities.jha(3, 12);
-                                                int forward = AppUtilities.jha(1, 5);
+                                                int lateral = AppUtilities.RandomNext(3, 12);
+                                                int forward = AppUtilities.RandomNext(1, 5);
                                                 player.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, player.X + lateral, player.Y + forward));
                                             }
                                             else
                                             {
-                                                int lateral = AppUtilities.jha(-12, -3);
-                                                int forward = AppUtilities.jha(1, 5);
+                                                int lateral = AppUtilities.RandomNext(-12, -3);
+                                                int forward = AppUtilities.RandomNext(1, 5);
                                                 player.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, player.X + lateral, player.Y + forward));
                                             }
                                         }
                                         else if (escapeRoll > 50)
                                         {
-                                            int lateral = AppUtilities.jha(3, 12);
+                                            int lateral = AppUtilities.RandomNext(3, 12);
                                             if (nearestDefender.X > player.X)
                                             {
-                                                lateral = AppUtilities.jha(-12, -3);
+                                                lateral = AppUtilities.RandomNext(-12, -3);
                                             }
-                                            int forward = AppUtilities.jha(2, 5);
+                                            int forward = AppUtilities.RandomNext(2, 5);
                                             player.Actions.Add(new Action(false, StringTable.esa(940245126), 0, 0, player.X + lateral, player.Y + forward));
                                         }
                                     }
@@ -356,7 +356,7 @@ public static partial class PlayResolver
                     if (frame <= 5 && GetFormationPosition(DefensivePlayers.IndexOf(defender), defensivePlay.Formation) == Enums.Position.LB)
                     {
                         int lbSkill = defender.GetPositionSkill(Enums.Position.LB);
-                        if (lbSkill < 60 && AppUtilities.jha(1, defender.Intelligence) < 15)
+                        if (lbSkill < 60 && AppUtilities.RandomNext(1, defender.Intelligence) < 15)
                         {
                             defender.CurrentAction = StringTable.esa(940245177);
                         }
@@ -375,7 +375,7 @@ public static partial class PlayResolver
                     switch (defender.CurrentAction)
                     {
                         case "Defend":
-                            if (AppUtilities.jha(1, defender.Attributes.Intelligence) > 10 || frame > 20)
+                            if (AppUtilities.RandomNext(1, defender.Attributes.Intelligence) > 10 || frame > 20)
                             {
                                 defender.TargetPlayer = context.BallCarrier;
                             }
@@ -391,14 +391,14 @@ public static partial class PlayResolver
                             }
                             break;
                         case "Flush":
-                            if ((context.BallCarrier.Position == Enums.Position.QB && context.BallCarrier.Y < LineOfScrimmageY) || AppUtilities.jha(1, defender.Attributes.Intelligence) <= 5)
+                            if ((context.BallCarrier.Position == Enums.Position.QB && context.BallCarrier.Y < LineOfScrimmageY) || AppUtilities.RandomNext(1, defender.Attributes.Intelligence) <= 5)
                             {
                                 break;
                             }
                             defender.TargetPlayer = context.BallCarrier;
                             break;
                         case "QBHunt ST":
-                            if (AppUtilities.jha(1, 100) < defender.Agility * .8)
+                            if (AppUtilities.RandomNext(1, 100) < defender.Agility * .8)
                             {
                                 defender.Actions[0].Complete = true;
                             }
@@ -415,7 +415,7 @@ public static partial class PlayResolver
                                     {
                                         break;
                                     }
-                                    if (AppUtilities.jha(1, 100) < awareness + defender.Intelligence / 2)
+                                    if (AppUtilities.RandomNext(1, 100) < awareness + defender.Intelligence / 2)
                                     {
                                         defender.TargetPlayer = context.BallCarrier;
                                     }
@@ -435,7 +435,7 @@ public static partial class PlayResolver
                             {
                                 break;
                             }
-                            if (AppUtilities.jha(1, defender.Intelligence) + awareness > 20)
+                            if (AppUtilities.RandomNext(1, defender.Intelligence) + awareness > 20)
                             {
                                 defender.TargetPlayer = context.BallCarrier;
                             }
@@ -449,7 +449,7 @@ public static partial class PlayResolver
                             // further behind the line. A roll of 65 reacts at up to 6 units (2
                             // yards) behind; a roll of 15 or less only reacts once the carrier is
                             // past the line.
-                            int coverageRoll = AppUtilities.jha(1, defender.Intelligence) + awareness;
+                            int coverageRoll = AppUtilities.RandomNext(1, defender.Intelligence) + awareness;
                             if (coverageRoll > 60)
                             {
                                 defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY - 6 ? context.BallCarrier : OffensivePlayers[0];
@@ -479,7 +479,7 @@ public static partial class PlayResolver
                                 {
                                     defender.TargetPlayer = context.BallCarrier;
                                 }
-                                else if (AppUtilities.jha(1, defender.Attributes.Intelligence) + awareness < 8)
+                                else if (AppUtilities.RandomNext(1, defender.Attributes.Intelligence) + awareness < 8)
                                 {
                                     defender.Actions.Add(new Action(false, StringTable.esa(940231848), 0, 3, 10f, 0f));
                                 }
@@ -498,7 +498,7 @@ public static partial class PlayResolver
                                 {
                                     defender.TargetPlayer = context.BallCarrier;
                                 }
-                                else if (AppUtilities.jha(1, defender.Attributes.Intelligence) + awareness < 8)
+                                else if (AppUtilities.RandomNext(1, defender.Attributes.Intelligence) + awareness < 8)
                                 {
                                     defender.Actions.Add(new Action(false, StringTable.esa(940231848), 0, 3, 10f, 0f));
                                 }
@@ -513,14 +513,14 @@ public static partial class PlayResolver
                             }
                             break;
                         case "ShadowQB":
-                            if (AppUtilities.jha(1, defender.Attributes.Intelligence) + awareness < 8)
+                            if (AppUtilities.RandomNext(1, defender.Attributes.Intelligence) + awareness < 8)
                             {
                                 if (defender.Position == Enums.Position.LB)
                                 {
-                                    defender.Actions.Add(new Action(false, StringTable.esa(940231848), 0, 1, 0f, AppUtilities.jha(-3, 3)));
+                                    defender.Actions.Add(new Action(false, StringTable.esa(940231848), 0, 1, 0f, AppUtilities.RandomNext(-3, 3)));
                                     break;
                                 }
-                                defender.Actions.Add(new Action(false, StringTable.esa(940231848), 0, 1, 0f, AppUtilities.jha(-1, 1)));
+                                defender.Actions.Add(new Action(false, StringTable.esa(940231848), 0, 1, 0f, AppUtilities.RandomNext(-1, 1)));
                             }
                             else
                             {
@@ -528,7 +528,7 @@ public static partial class PlayResolver
                             }
                             break;
                         case "ShadowQB2":
-                            if (AppUtilities.jha(1, defender.Attributes.Intelligence) + awareness < 10)
+                            if (AppUtilities.RandomNext(1, defender.Attributes.Intelligence) + awareness < 10)
                             {
                                 if (defender.Position == Enums.Position.LB)
                                 {
@@ -556,7 +556,7 @@ public static partial class PlayResolver
                             }
                             break;
                         case "ZoneCoverage":
-                            int zoneRoll = AppUtilities.jha(1, defender.Intelligence) + awareness;
+                            int zoneRoll = AppUtilities.RandomNext(1, defender.Intelligence) + awareness;
                             if (zoneRoll > 25)
                             {
                                 defender.TargetPlayer = context.BallCarrier.Y > LineOfScrimmageY - 3 ? context.BallCarrier : OffensivePlayers[1];
@@ -585,9 +585,9 @@ public static partial class PlayResolver
                         // previousAction was read before the LB and MatchActionSecond overrides above, so this
                         // undoes any change made to CurrentAction this frame for this defender.
                         defender.CurrentAction = previousAction;
-                        if (AppUtilities.jha(1, defender.Agility) > 20)
+                        if (AppUtilities.RandomNext(1, defender.Agility) > 20)
                         {
-                            // With a roll above 20 on jha(1, Agility), queued actions of this type
+                            // With a roll above 20 on RandomNext(1, Agility), queued actions of this type
                             // are dropped so the defender stops holding.
                             defender.Actions.RemoveAll(MatchActionSecond);
                         }
@@ -659,7 +659,7 @@ public static partial class PlayResolver
                     }
                     // Each defender not making the tackle gets a Strength-in-100 chance this frame
                     // to come free of a block.
-                    if (AppUtilities.jha(1, 100) < defender.Attributes.Strength)
+                    if (AppUtilities.RandomNext(1, 100) < defender.Attributes.Strength)
                     {
                         defender.EngagedInBlock = false;
                     }
@@ -759,7 +759,7 @@ public static partial class PlayResolver
             IEnumerable<Player> pos = OffensivePlayers.Concat(DefensivePlayers);
             List<Player> candidates = pos.Where(context.IsFumbleRecoverer).ToList();
             // The recoverer may come from either side, chosen from the players that pass IsFumbleRecoverer.
-            Player recoverer = candidates[AppUtilities.jha(0, candidates.Count - 1)];
+            Player recoverer = candidates[AppUtilities.RandomNext(0, candidates.Count - 1)];
             if (!OvertimeStarted)
             {
                 recoverer.GameStats.RecoveredFumbles = recoverer.GameStats.RecoveredFumbles + 1;

@@ -206,7 +206,7 @@ public static partial class PlayResolver
 			// before each game.
 			if (player.InjurySeverity > 0 && player.InjurySeverity != 100)
 			{
-				player.InjurySeverity -= Math.Max(AppUtilities.jha(0, 3), 0);
+				player.InjurySeverity -= Math.Max(AppUtilities.RandomNext(0, 3), 0);
 			}
 		}
 		foreach (Player player2 in game.AwayTeam.Players)
@@ -214,7 +214,7 @@ public static partial class PlayResolver
 			player2.ResetForGame();
 			if (player2.InjurySeverity > 0 && player2.InjurySeverity != 100)
 			{
-				player2.InjurySeverity -= Math.Max(AppUtilities.jha(0, 3), 0);
+				player2.InjurySeverity -= Math.Max(AppUtilities.RandomNext(0, 3), 0);
 			}
 		}
 		LeagueContext.hns = string.Empty;
@@ -304,8 +304,8 @@ public static partial class PlayResolver
 		{
 			// A 1 to 100 draw above 50 gives the toss to Home, so the split is 50/50. A draw above
 			// 65 picks Kick, so it is 35% Kick and 65% Receive. Defer is never drawn.
-			int num = AppUtilities.jha(1, 100);
-			int num2 = AppUtilities.jha(1, 100);
+			int num = AppUtilities.RandomNext(1, 100);
+			int num2 = AppUtilities.RandomNext(1, 100);
 			CoinTossWinner = ((num > 50) ? PossessionSide.Home : PossessionSide.Away);
 			CoinTossChoice = ((num2 > 65) ? CoinTossChoice.Kick : CoinTossChoice.Receive);
 		}

@@ -377,7 +377,7 @@ public sealed class RecruitingService
 						{
 							num3 *= 0.01;
 						}
-						else if (AppUtilities.jha(1, 100) < 95)
+						else if (AppUtilities.RandomNext(1, 100) < 95)
 						{
 							num3 *= 0.25;
 						}
@@ -388,19 +388,19 @@ public sealed class RecruitingService
 						{
 							num3 *= 0.25;
 						}
-						else if (AppUtilities.jha(1, 100) < 50)
+						else if (AppUtilities.RandomNext(1, 100) < 50)
 						{
 							num3 *= 0.5;
 						}
 					}
-					else if (current.CurrentRecruitingRank < 250 && AppUtilities.jha(1, 100) < 50)
+					else if (current.CurrentRecruitingRank < 250 && AppUtilities.RandomNext(1, 100) < 50)
 					{
 						num3 *= 0.7;
 					}
 				}
-				// The damped total is the first argument of AppUtilities.jhb and is compared with
-				// AppUtilities.jha(51, 1000).
-				if (AppUtilities.jhb(1.0, num3) > AppUtilities.jha(51, 1000))
+				// The damped total is the first argument of AppUtilities.RandomRange and is compared with
+				// AppUtilities.RandomNext(51, 1000).
+				if (AppUtilities.RandomRange(1.0, num3) > AppUtilities.RandomNext(51, 1000))
 				{
 					RecruitingService.UpdateOfferPoints(current);
 					list.Add(current);
@@ -589,10 +589,10 @@ public sealed class RecruitingService
 			current.RctPts += current.Interest / 4.0;
 		}
 		double totalPoints = list.Sum((SchoolOffer r) => r.RctPts);
-		AppUtilities.jhb(0.0, totalPoints);
+		AppUtilities.RandomRange(0.0, totalPoints);
 		bool committed = false;
 		// Offers are tried from highest points down, with each floored at 1.0. The prospect
-		// commits to the first offer whose points exceed AppUtilities.jhb(0.0, totalPoints), where totalPoints is
+		// commits to the first offer whose points exceed AppUtilities.RandomRange(0.0, totalPoints), where totalPoints is
 		// the total taken before the floor was applied. With no offer left he stays unsigned.
 		while (!committed && list.Count > 0)
 		{
@@ -607,7 +607,7 @@ public sealed class RecruitingService
 					{
 						current2.RctPts = 1.0;
 					}
-					if (AppUtilities.jhb(0.0, totalPoints) < current2.RctPts)
+					if (AppUtilities.RandomRange(0.0, totalPoints) < current2.RctPts)
 					{
 						committed = true;
 						RecruitingService.CommitPlayerToTeam(recruit, current2);
@@ -799,7 +799,7 @@ public sealed class RecruitingService
 				}
 			}
 		}
-		num2 = num2 - 2.0 + AppUtilities.jha(0, 4);
+		num2 = num2 - 2.0 + AppUtilities.RandomNext(0, 4);
 		int scholarshipOffers = player.Offers.Count((SchoolOffer m) => m.ScholarshipOffer);
 		if (scholarshipOffers > 1)
 		{
@@ -809,10 +809,10 @@ public sealed class RecruitingService
 		{
 			num2 = 1.0;
 		}
-		// Values above 95 are reset to 94 plus AppUtilities.jha(0, 4), not to a fixed cap.
+		// Values above 95 are reset to 94 plus AppUtilities.RandomNext(0, 4), not to a fixed cap.
 		if (num2 > 95.0)
 		{
-			num2 = 94.0 + AppUtilities.jha(0, 4);
+			num2 = 94.0 + AppUtilities.RandomNext(0, 4);
 		}
 		return (int)num2;
 	}
@@ -1317,9 +1317,9 @@ public sealed class RecruitingService
 		{
 			foreach (Player current2 in current)
 			{
-				if (AppUtilities.jha(1, 100) < 98)
+				if (AppUtilities.RandomNext(1, 100) < 98)
 				{
-					current2.CurrentRecruitingRank = (int)(current2.PlayerValue + current2.PlayerRating * 5) + AppUtilities.jha(0, 20);
+					current2.CurrentRecruitingRank = (int)(current2.PlayerValue + current2.PlayerRating * 5) + AppUtilities.RandomNext(0, 20);
 					if (current2.Position == Position.WR)
 					{
 						current2.CurrentRecruitingRank = (int)(current2.CurrentRecruitingRank * 0.96);
@@ -1363,7 +1363,7 @@ public sealed class RecruitingService
 				}
 				else
 				{
-					current2.CurrentRecruitingRank = (int)(current2.PlayerValue + current2.PlayerRating * 4 - 50.0) + AppUtilities.jha(0, 100);
+					current2.CurrentRecruitingRank = (int)(current2.PlayerValue + current2.PlayerRating * 4 - 50.0) + AppUtilities.RandomNext(0, 100);
 				}
 			}
 			List<Player> byRank = (from y in current
@@ -1377,7 +1377,7 @@ public sealed class RecruitingService
 			foreach (Player current4 in current)
 			{
 				// The 5-star cutoff is drawn fresh for each player. Star bands are per group.
-				int fiveStarCutoff = AppUtilities.jha(30, 50);
+				int fiveStarCutoff = AppUtilities.RandomNext(30, 50);
 				if (current4.CurrentRecruitingRank < fiveStarCutoff)
 				{
 					current4.StarRating = 5;
@@ -1561,48 +1561,48 @@ public sealed class RecruitingService
 		}
 		int num = 0;
 		// The rank floor is 0 for teams above 85 prestige and rises as prestige falls. Example:
-		// prestige 72 gives 200 - AppUtilities.jha(0, 80).
+		// prestige 72 gives 200 - AppUtilities.RandomNext(0, 80).
 		if (team.Prestige <= 85)
 		{
 			if (team.Prestige > 80)
 			{
-				num = 70 - AppUtilities.jha(0, 30);
+				num = 70 - AppUtilities.RandomNext(0, 30);
 			}
 			else if (team.Prestige > 75)
 			{
-				num = 100 - AppUtilities.jha(0, 40);
+				num = 100 - AppUtilities.RandomNext(0, 40);
 			}
 			else if (team.Prestige > 70)
 			{
-				num = 200 - AppUtilities.jha(0, 80);
+				num = 200 - AppUtilities.RandomNext(0, 80);
 			}
 			else if (team.Prestige > 65)
 			{
-				num = 400 - AppUtilities.jha(0, 100);
+				num = 400 - AppUtilities.RandomNext(0, 100);
 			}
 			else if (team.Prestige > 60)
 			{
-				num = 800 - AppUtilities.jha(0, 200);
+				num = 800 - AppUtilities.RandomNext(0, 200);
 			}
 			else if (team.Prestige > 55)
 			{
-				num = 1100 - AppUtilities.jha(0, 200);
+				num = 1100 - AppUtilities.RandomNext(0, 200);
 			}
 			else if (team.Prestige > 50)
 			{
-				num = 1700 - AppUtilities.jha(0, 200);
+				num = 1700 - AppUtilities.RandomNext(0, 200);
 			}
 			else if (team.Prestige > 45)
 			{
-				num = 2100 - AppUtilities.jha(0, 300);
+				num = 2100 - AppUtilities.RandomNext(0, 300);
 			}
 			else if (team.Prestige > 40)
 			{
-				num = 2400 - AppUtilities.jha(0, 300);
+				num = 2400 - AppUtilities.RandomNext(0, 300);
 			}
 			else
 			{
-				num = 2700 - AppUtilities.jha(0, 200);
+				num = 2700 - AppUtilities.RandomNext(0, 200);
 			}
 		}
 		// The search radius widens with the week: 800, then 1500 after week 7, 3000 after 13 and
@@ -1730,7 +1730,7 @@ public sealed class RecruitingService
 							select p).Take(10).ToList<Player>();
 							if (list7.Count > 0)
 							{
-								player4 = list7[AppUtilities.jha(0, list7.Count - 1)];
+								player4 = list7[AppUtilities.RandomNext(0, list7.Count - 1)];
 								if (player4 != null)
 								{
 									int num9 = 0;
@@ -1800,7 +1800,7 @@ public sealed class RecruitingService
 					List<Player> list8 = (from p in list2
 					orderby p.CurrentRecruitingRank
 					select p).Take(150).ToList<Player>();
-					Player player6 = list8[AppUtilities.jha(0, list8.Count - 1)];
+					Player player6 = list8[AppUtilities.RandomNext(0, list8.Count - 1)];
 					int num13 = 0;
 					TargetPlayer targetPlayer7 = team.RecruitingCenter.TargetPlayers.FirstOrDefault((TargetPlayer m) => m.PlayerID == player6.PlayerID);
 					if (targetPlayer7 != null)

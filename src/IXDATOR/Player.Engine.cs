@@ -85,7 +85,7 @@ namespace IXDATOR
 			}
 			Player target = defenders.Where(d => !d.EngagedInBlock && Distance(d) <= 6f).OrderBy(Distance).FirstOrDefault();
 			int skill = play.Type == StringTable.esa(940307084) ? Attributes.PassBlocking : Attributes.RunBlocking;
-			if (target != null && AppUtilities.jha(1, 100) <= 70 + (skill - target.Attributes.Strength) / 2)
+			if (target != null && AppUtilities.RandomNext(1, 100) <= 70 + (skill - target.Attributes.Strength) / 2)
 			{
 				target.EngagedInBlock = true;
 				target.BlockedBy = this;

@@ -30,7 +30,7 @@ namespace IXDATOR
 			Evaluations.Clear();
 			foreach (PlayerRating rating in Enum.GetValues(typeof(PlayerRating)))
 			{
-				int value = player.Attributes.Get(rating) + AppUtilities.jha(-error, error);
+				int value = player.Attributes.Get(rating) + AppUtilities.RandomNext(-error, error);
 				Evaluations.Add(new AttributeEval { Attribute = rating, Evaluation = Math.Max(0, Math.Min(100, value)) });
 			}
 		}
