@@ -32,10 +32,10 @@ public static partial class AppUtilities
 	}
 
 	/// <summary>Every position, None included.</summary>
-	public static readonly Position[] jes = (Position[])Enum.GetValues(typeof(Position));
+	public static readonly Position[] AllPositions = (Position[])Enum.GetValues(typeof(Position));
 
 	/// <summary>Every playing position.</summary>
-	public static readonly Position[] BasePositions = jes.Where(a => a != Position.None).ToArray();
+	public static readonly Position[] BasePositions = AllPositions.Where(a => a != Position.None).ToArray();
 
 	/// <summary>The positions recruits are signed for; kickers and punters walk on.</summary>
 	public static readonly Position[] RecruitingPositions = BasePositions.Where(a => a != Position.K && a != Position.P).ToArray();

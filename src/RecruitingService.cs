@@ -1688,7 +1688,7 @@ public sealed class RecruitingService
 				}
 			}
 			List<Position> list6 = new List<Position>();
-			Position[] array = AppUtilities.jes;
+			Position[] array = AppUtilities.AllPositions;
 			for (int i = 0; i < array.Length; i++)
 			{
 				Position position = array[i];
@@ -1849,7 +1849,7 @@ public sealed class RecruitingService
 	public static List<Position> GetUnderstaffedPositions(Team team)
 	{
 		List<Position> list = new List<Position>();
-		Position[] array = AppUtilities.jes;
+		Position[] array = AppUtilities.AllPositions;
 		for (int i = 0; i < array.Length; i++)
 		{
 			Position position = array[i];
