@@ -94,8 +94,8 @@ namespace IXDATOR
 			css.Append("</table><br>");
 		}
 
-		/// <summary>An incoming player of four or five stars.</summary>
-		private static bool PlayerPredicate382(Player a)
+		/// <summary>An incoming player of four or five stars (the QUALITY column).</summary>
+		private static bool NoExperienceQualityFilter(Player a)
 		{
 			return a.Experience == 0 && a.StarRating >= 4;
 		}

@@ -516,7 +516,7 @@ namespace IXDATOR
                     strBuilder.AppendFormat("<td>{0}</td>", t.Players.Count(a => a.IsInternational == true));
                     strBuilder.AppendFormat("<td>{0}</td>", t.Players.Count(a => a.Transfer == true));
                     strBuilder.AppendFormat("<td>{0}</td>", t.Players.Count(a => a.WalkOn == true));
-                    strBuilder.AppendFormat("<td>{0}</td>", t.Players.Count(PlayerPredicate382));
+                    strBuilder.AppendFormat("<td>{0}</td>", t.Players.Count(NoExperienceQualityFilter));
                     strBuilder.AppendFormat("<td>{0}</td>", t.Players.Count(a => a.Experience == 0 && AppUtilities.RecruitingPositions.Contains(a.Position)));
                     strBuilder.AppendFormat("<td>{0}</td>", t.Players.Count(NoExperienceSkillFilter));
                     strBuilder.Append("</tr>");
