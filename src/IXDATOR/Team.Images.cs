@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -33,9 +32,6 @@ namespace IXDATOR
 		{
 			get { return "<img src=\"logos/" + TeamID + "_small.png\" width=25 height=25>"; }
 		}
-
-		/// <summary>Set once by the constructor and reused by later teams.</summary>
-		public static Func<FileInfo, string> FileInfoNameSelectorOne;
 
 		public static string GetFileName(FileInfo file)
 		{

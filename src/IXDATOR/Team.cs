@@ -190,11 +190,7 @@ namespace IXDATOR
 					// GET ONLY LIBRARY RECOLOR FILES
 					DirectoryInfo dirli = new DirectoryInfo(baseDir);
 					IEnumerable<FileInfo> libraryFiles = dirli.GetFiles().Where(a => a.Name.Contains("color") && a.Name.Contains(StringResolver.GetString(940283897)));
-					// The selector is created once and kept in a field, so later teams reuse the
-					// same delegate.
-					if (FileInfoNameSelectorOne == null)
-						FileInfoNameSelectorOne = new Func<FileInfo, string>(GetFileName);
-					List<string> libraryList = libraryFiles.Select(FileInfoNameSelectorOne).ToList();
+					List<string> libraryList = libraryFiles.Select(GetFileName).ToList();
 
 					// GET RANDOM LIBRARY RECOLOR
 					if (libraryList.Count > 0)
