@@ -13,7 +13,6 @@ namespace IXDATOR
 		/// </summary>
 		public List<Team> GetTeamsSortedList(string SortBy, Conference conf)
 		{
-			Conference conf2 = conf;
 			// With no teams there is nothing to sort, so a fresh empty list is returned.
 			if (this.Teams == null || this.Teams.Count == 0)
 			{
@@ -26,9 +25,9 @@ namespace IXDATOR
 				SortBy += StringResolver.esa(940250826);
 			}
 			List<Team> list = new List<Team>();
-			// The filter compares the team's Conference with conf2.Name. Teams whose conference
+			// The filter compares the team's Conference with conf.Name. Teams whose conference
 			// text differs from the name are left out.
-			List<Team> list2 = Enumerable.ToList<Team>(Enumerable.Where<Team>(this.Teams, (Team a) => conf2 == null || a.Conference == conf2.Name));
+			List<Team> list2 = this.Teams.Where(a => conf == null || a.Conference == conf.Name).ToList();
 			// Both unknown-key throws below are caught by the empty catch. The method then returns
 			// the list as it stood, which is still empty.
 			try
@@ -125,23 +124,14 @@ namespace IXDATOR
 								list = list2.OrderByDescending((Team a) => a.SeasonStats.Sacks).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
 							case 7:
-							{
-								Func<Team, int> func = (Team a) => a.SeasonStats.Safeties;
-								list = list2.OrderByDescending(func).ThenBy((Team a) => a.TeamName).ToList<Team>();
+								list = list2.OrderByDescending((Team a) => a.SeasonStats.Safeties).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
-							}
 							case 8:
-							{
-								Func<Team, int> func2 = (Team a) => a.SeasonStats.Interceptions;
-								list = list2.OrderByDescending(func2).ThenBy((Team a) => a.TeamName).ToList<Team>();
+								list = list2.OrderByDescending((Team a) => a.SeasonStats.Interceptions).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
-							}
 							case 9:
-							{
-								Func<Team, int> func3 = (Team a) => a.SeasonStats.PassingTouchdowns;
-								list = list2.OrderByDescending(func3).ThenBy((Team a) => a.TeamName).ToList<Team>();
+								list = list2.OrderByDescending((Team a) => a.SeasonStats.PassingTouchdowns).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
-							}
 							case 10:
 								list = list2.OrderByDescending((Team a) => a.SeasonStats.FGMade).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
@@ -241,17 +231,11 @@ namespace IXDATOR
 							list = list2.OrderByDescending((Team a) => a.SeasonStats.Sacks).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						case 7:
-						{
-							Func<Team, int> func4 = (Team a) => a.SeasonStats.Safeties;
-							list = list2.OrderByDescending(func4).ThenBy((Team a) => a.TeamName).ToList<Team>();
+							list = list2.OrderByDescending((Team a) => a.SeasonStats.Safeties).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
-						}
 						case 8:
-						{
-							Func<Team, int> func5 = (Team a) => a.SeasonStats.Interceptions;
-							list = list2.OrderByDescending(func5).ThenBy((Team a) => a.TeamName).ToList<Team>();
+							list = list2.OrderByDescending((Team a) => a.SeasonStats.Interceptions).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
-						}
 						case 9:
 							list = list2.OrderByDescending((Team a) => a.SeasonStats.PassingTouchdowns).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
@@ -259,11 +243,8 @@ namespace IXDATOR
 							list = list2.OrderByDescending((Team a) => a.SeasonStats.FGMade).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						case 11:
-						{
-							Func<Team, int> func6 = (Team a) => a.SeasonStats.PointsFor;
-							list = list2.OrderByDescending(func6).ThenBy((Team a) => a.TeamName).ToList<Team>();
+							list = list2.OrderByDescending((Team a) => a.SeasonStats.PointsFor).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
-						}
 						}
 						return list;
 					}
