@@ -400,30 +400,30 @@ namespace IXDATOR
 								// rank 0. Teams with no games stay in, and their ratio divides by
 								// zero in floating point. That gives Infinity, or NaN for 0/0,
 								// rather than an exception.
-								list = Enumerable.Where<Team>(LeagueProvider.CurrentLeague.Teams, (Team a) => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderByDescending((Team a) => (double)a.SeasonStats.PointsAgainst / (double)a.Wins).ToList<Team>();
+								list = LeagueProvider.CurrentLeague.Teams.Where(a => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderByDescending(a => (double)a.SeasonStats.PointsAgainst / a.Wins).ToList();
 								break;
 							case 1:
-								list = Enumerable.Where<Team>(LeagueProvider.CurrentLeague.Teams, (Team a) => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderByDescending((Team a) => (double)a.SeasonStats.RushingYardsAgainst / (double)a.Wins).ToList<Team>();
+								list = LeagueProvider.CurrentLeague.Teams.Where(a => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderByDescending(a => (double)a.SeasonStats.RushingYardsAgainst / a.Wins).ToList();
 								break;
 							case 2:
-								list = Enumerable.Where<Team>(LeagueProvider.CurrentLeague.Teams, (Team a) => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderByDescending((Team a) => (double)a.SeasonStats.RushingAttemptsAllowed / (double)a.Wins).ToList<Team>();
+								list = LeagueProvider.CurrentLeague.Teams.Where(a => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderByDescending(a => (double)a.SeasonStats.RushingAttemptsAllowed / a.Wins).ToList();
 								break;
 							case 3:
-								list = Enumerable.Where<Team>(LeagueProvider.CurrentLeague.Teams, (Team a) => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderByDescending((Team a) => (double)a.SeasonStats.PassingYardsAgainst / (double)a.Wins).ToList<Team>();
+								list = LeagueProvider.CurrentLeague.Teams.Where(a => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderByDescending(a => (double)a.SeasonStats.PassingYardsAgainst / a.Wins).ToList();
 								break;
 							case 4:
 								// From case 4 on, lower values rank higher, so the sort is
 								// ascending.
-								list = Enumerable.Where<Team>(LeagueProvider.CurrentLeague.Teams, (Team a) => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderBy((Team a) => (double)a.SeasonStats.OffensiveTurnoversAllowed / (double)a.Wins).ToList<Team>();
+								list = LeagueProvider.CurrentLeague.Teams.Where(a => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderBy(a => (double)a.SeasonStats.OffensiveTurnoversAllowed / a.Wins).ToList();
 								break;
 							case 5:
-								list = Enumerable.Where<Team>(LeagueProvider.CurrentLeague.Teams, (Team a) => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderBy((Team a) => (double)a.SeasonStats.Safeties / (double)a.Wins).ToList<Team>();
+								list = LeagueProvider.CurrentLeague.Teams.Where(a => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderBy(a => (double)a.SeasonStats.Safeties / a.Wins).ToList();
 								break;
 							case 6:
-								list = Enumerable.Where<Team>(LeagueProvider.CurrentLeague.Teams, (Team a) => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderBy((Team a) => (double)a.SeasonStats.PassingTouchdownsAllowed / (double)a.Wins).ToList<Team>();
+								list = LeagueProvider.CurrentLeague.Teams.Where(a => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderBy(a => (double)a.SeasonStats.PassingTouchdownsAllowed / a.Wins).ToList();
 								break;
 							case 7:
-								list = Enumerable.Where<Team>(LeagueProvider.CurrentLeague.Teams, (Team a) => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderBy((Team a) => (double)a.SeasonStats.FGAllowed / (double)a.Wins).ToList<Team>();
+								list = LeagueProvider.CurrentLeague.Teams.Where(a => a.Wins > 0 || (a.Wins == 0 && a.Losses == 0)).OrderBy(a => (double)a.SeasonStats.FGAllowed / a.Wins).ToList();
 								break;
 							}
 						}
@@ -491,30 +491,30 @@ namespace IXDATOR
 							case 0:
 								// The second branch applies no wins filter. Every team is ranked,
 								// and zero-win teams get Infinity or NaN ratios.
-								list2 = Enumerable.ToList<Team>(Enumerable.OrderByDescending<Team, double>(LeagueProvider.CurrentLeague.Teams, (Team a) => (double)a.SeasonStats.PointsFor / (double)a.Wins));
+								list2 = LeagueProvider.CurrentLeague.Teams.OrderByDescending(a => (double)a.SeasonStats.PointsFor / a.Wins).ToList();
 								break;
 							case 1:
-								list2 = Enumerable.ToList<Team>(Enumerable.OrderByDescending<Team, double>(LeagueProvider.CurrentLeague.Teams, (Team a) => (double)a.SeasonStats.RushingYards / (double)a.Wins));
+								list2 = LeagueProvider.CurrentLeague.Teams.OrderByDescending(a => (double)a.SeasonStats.RushingYards / a.Wins).ToList();
 								break;
 							case 2:
-								list2 = Enumerable.ToList<Team>(Enumerable.OrderByDescending<Team, double>(LeagueProvider.CurrentLeague.Teams, (Team a) => (double)a.SeasonStats.RushingAttempts / (double)a.Wins));
+								list2 = LeagueProvider.CurrentLeague.Teams.OrderByDescending(a => (double)a.SeasonStats.RushingAttempts / a.Wins).ToList();
 								break;
 							case 3:
-								list2 = Enumerable.ToList<Team>(Enumerable.OrderByDescending<Team, double>(LeagueProvider.CurrentLeague.Teams, (Team a) => (double)a.SeasonStats.PassingYards / (double)a.Wins));
+								list2 = LeagueProvider.CurrentLeague.Teams.OrderByDescending(a => (double)a.SeasonStats.PassingYards / a.Wins).ToList();
 								break;
 							case 4:
 								// As above, cases 4 to 7 sort ascending so smaller per-win counts
 								// rank first.
-								list2 = Enumerable.ToList<Team>(Enumerable.OrderBy<Team, double>(LeagueProvider.CurrentLeague.Teams, (Team a) => (double)a.SeasonStats.OffensiveTurnovers / (double)a.Wins));
+								list2 = LeagueProvider.CurrentLeague.Teams.OrderBy(a => (double)a.SeasonStats.OffensiveTurnovers / a.Wins).ToList();
 								break;
 							case 5:
-								list2 = Enumerable.ToList<Team>(Enumerable.OrderBy<Team, double>(LeagueProvider.CurrentLeague.Teams, (Team a) => (double)a.SeasonStats.Safeties / (double)a.Wins));
+								list2 = LeagueProvider.CurrentLeague.Teams.OrderBy(a => (double)a.SeasonStats.Safeties / a.Wins).ToList();
 								break;
 							case 6:
-								list2 = Enumerable.ToList<Team>(Enumerable.OrderBy<Team, double>(LeagueProvider.CurrentLeague.Teams, (Team a) => (double)a.SeasonStats.PassingTouchdowns / (double)a.Wins));
+								list2 = LeagueProvider.CurrentLeague.Teams.OrderBy(a => (double)a.SeasonStats.PassingTouchdowns / a.Wins).ToList();
 								break;
 							case 7:
-								list2 = Enumerable.ToList<Team>(Enumerable.OrderBy<Team, double>(LeagueProvider.CurrentLeague.Teams, (Team a) => (double)a.SeasonStats.FGMade / (double)a.Wins));
+								list2 = LeagueProvider.CurrentLeague.Teams.OrderBy(a => (double)a.SeasonStats.FGMade / a.Wins).ToList();
 								break;
 							}
 						}
