@@ -8,11 +8,11 @@ public static partial class Constants
 	public const string BoardSubject = "Program Prestige";
 	public const string BoardDrop = "After this season the board has lowered the program's prestige by {0}.";
 	public const string BoardAdvance = "After this season the board has raised the program's prestige by {0}.";
-	public const string ProgressionTranslation = " prestige: ";
-	public const string ProgressionTranslation2 = "+";
-	public const string ProgressionTranslation3 = "Programs gaining prestige:";
-	public const string ProgressionTranslation4 = "Programs losing prestige:";
-	public const string ProgressionTranslation5 = "-";
+	public const string PrestigeLabel = " prestige: ";
+	public const string PrestigeGainSign = "+";
+	public const string PrestigeGainHeading = "Programs gaining prestige:";
+	public const string PrestigeLossHeading = "Programs losing prestige:";
+	public const string PrestigeLossSign = "-";
 	public const string NewsPrestigalChange = "Program prestige changes";
 
 	// Player card labels.
@@ -37,8 +37,7 @@ public static partial class Constants
 	public const string Center = "C";
 	public const string DefensiveEnd = "DE";
 	public const string DefensiveTackle = "DT";
-	/// <summary>The linebacker label (the name is misspelt where the card reads it).</summary>
-	public const string Corperback = "LB";
+	public const string Linebacker = "LB";
 	public const string Cornerback = "CB";
 	public const string StrongSafety = "SS";
 	public const string FreeSafety = "FS";

@@ -533,7 +533,7 @@ public sealed partial class PlayerCardForm : BaseForm
                 case IXDATOR.Enums.Position.DE:
                     cmbPosition.Items.Add(Constants.DefensiveEnd);
                     cmbPosition.Items.Add(Constants.DefensiveTackle);
-                    cmbPosition.Items.Add(Constants.Corperback);
+                    cmbPosition.Items.Add(Constants.Linebacker);
                     break;
                 case IXDATOR.Enums.Position.DT:
                     cmbPosition.Items.Add(Constants.DefensiveTackle);
@@ -544,13 +544,13 @@ public sealed partial class PlayerCardForm : BaseForm
                     cmbPosition.Items.Add(Constants.Cornerback);
                     break;
                 case IXDATOR.Enums.Position.LB:
-                    cmbPosition.Items.Add(Constants.Corperback);
+                    cmbPosition.Items.Add(Constants.Linebacker);
                     cmbPosition.Items.Add(Constants.StrongSafety);
                     cmbPosition.Items.Add(Constants.DefensiveEnd);
                     break;
                 case IXDATOR.Enums.Position.SS:
                     cmbPosition.Items.Add(Constants.StrongSafety);
-                    cmbPosition.Items.Add(Constants.Corperback);
+                    cmbPosition.Items.Add(Constants.Linebacker);
                     cmbPosition.Items.Add(Constants.FreeSafety);
                     break;
                 case IXDATOR.Enums.Position.K:

@@ -664,7 +664,7 @@ namespace IXDATOR
 
 
                             t.Prestige -= amounttosubtract;
-                            string sc = string.Format(amounttosubtract.ToString() + Constants.ProgressionTranslation + t.TeamName);
+                            string sc = string.Format(amounttosubtract.ToString() + Constants.PrestigeLabel + t.TeamName);
                             decreased.Add(sc);
 
                             Message msg = new Message();
@@ -724,7 +724,7 @@ namespace IXDATOR
                                 }
 
                                 t.Prestige += amounttoadd;
-                                string ic = string.Format(Constants.ProgressionTranslation2 + amounttoadd.ToString() + Constants.ProgressionTranslation + t.TeamName, null, null);
+                                string ic = string.Format(Constants.PrestigeGainSign + amounttoadd.ToString() + Constants.PrestigeLabel + t.TeamName, null, null);
                                 increased.Add(ic);
 
                                 Message msg = new Message();
@@ -750,7 +750,7 @@ namespace IXDATOR
                         nm.ArticleDate = DateTime.Now;
                         if (increased.Count > 0)
                         {
-                            nm.ArticleText = Constants.ProgressionTranslation3 + Environment.NewLine;
+                            nm.ArticleText = Constants.PrestigeGainHeading + Environment.NewLine;
                             foreach (string s in increased)
                             {
                                 nm.ArticleText += s + Environment.NewLine;
@@ -759,10 +759,10 @@ namespace IXDATOR
 
                         if (decreased.Count > 0)
                         {
-                            nm.ArticleText += Environment.NewLine + Constants.ProgressionTranslation4 + Environment.NewLine;
+                            nm.ArticleText += Environment.NewLine + Constants.PrestigeLossHeading + Environment.NewLine;
                             foreach (string s in decreased)
                             {
-                                nm.ArticleText += Constants.ProgressionTranslation5 + s + Environment.NewLine;
+                                nm.ArticleText += Constants.PrestigeLossSign + s + Environment.NewLine;
                             }
                         }
                         LeagueProvider.CurrentLeague.NewsMessages.Add(nm);

@@ -277,7 +277,7 @@ public class LeagueTests
         Assert.Equal(string.Format(Constants.BoardDrop, 3), mail.Text);
         NewsMessage news = league.NewsMessages.Single();
         Assert.Equal(Constants.NewsPrestigalChange, news.ArticleHeader);
-        Assert.Contains(Constants.ProgressionTranslation5 + "3" + Constants.ProgressionTranslation + league.Teams[0].TeamName, news.ArticleText);
+        Assert.Contains(Constants.PrestigeLossSign + "3" + Constants.PrestigeLabel + league.Teams[0].TeamName, news.ArticleText);
     }
 
     /// <summary>Draws the lowest value every time, so the prestige rolls can be worked out.</summary>
