@@ -479,7 +479,6 @@ namespace IXDATOR
         /// </summary>
         public string RecruitingResultsHTML(Enums.HtmlFormat htmltype, bool UsePlayerLink, int TeamID)
         {
-            int tm = TeamID;
             bool whichColor = false;
             StringBuilder strBuilder = new StringBuilder();
             strBuilder.Append(LeagueProvider.CurrentLeague.GetHeader(true, htmltype));
@@ -487,9 +486,9 @@ namespace IXDATOR
             // ClassRanking ascends with rank 1 first. Ties are broken by the higher
             // ClassComposite, so two teams both ranked 3 are ordered by composite.
             List<Team> Teams = LeagueProvider.CurrentLeague.Teams.OrderBy(a => a.RecruitingCenter.ClassRanking).ThenByDescending(a => a.RecruitingCenter.ClassComposite).ToList();
-            if (tm != 0) Teams = Teams.Where(a => a.TeamID == tm).ToList();
+            if (TeamID != 0) Teams = Teams.Where(a => a.TeamID == TeamID).ToList();
 
-            if (tm == 0)
+            if (TeamID == 0)
             {
                 strBuilder.Append("<table class=\"table table-striped\"><tbody>");
                 strBuilder.Append("<tr><th width=100 align=\"right\">Rank</th><th width=400 align=\"left\">TEAM</th>");
@@ -526,7 +525,7 @@ namespace IXDATOR
             }
             else
             {
-                Team thisTeam = LeagueProvider.CurrentLeague.GetTeamByID(tm);
+                Team thisTeam = LeagueProvider.CurrentLeague.GetTeamByID(TeamID);
 
                 strBuilder.Append("<table class=\"table table-striped\"><tbody>");
                 strBuilder.Append("<tr><th width=100 align=\"left\">PLAYER</th><th width=50 align=\"right\">POS</th><th width=100 align=\"right\">TEAM/HOMETOWN</th><th width=75 align=\"right\">RATING</th><th width=75 align=\"right\">STARS</th></tr>");
