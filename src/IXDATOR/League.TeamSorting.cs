@@ -274,7 +274,7 @@ namespace IXDATOR
 			// result.
 			foreach (Team team in this.Teams)
 			{
-				Player player = Enumerable.FirstOrDefault<Player>(team.AllPlayers, (Player p) => p.PlayerID == id);
+				Player player = team.AllPlayers.FirstOrDefault((Player p) => p.PlayerID == id);
 				if (player != null)
 				{
 					return player;
@@ -283,26 +283,21 @@ namespace IXDATOR
 			// RecruitingClass and Transfers may be null and are skipped in that case.
 			if (this.RecruitingClass != null)
 			{
-				Player player2 = Enumerable.FirstOrDefault<Player>(this.RecruitingClass.Recruits, (Player p) => p.PlayerID == id);
-				if (player2 != null)
+				Player recruit = this.RecruitingClass.Recruits.FirstOrDefault((Player p) => p.PlayerID == id);
+				if (recruit != null)
 				{
-					return player2;
+					return recruit;
 				}
 			}
 			if (this.Transfers != null)
 			{
-				Player player3 = Enumerable.FirstOrDefault<Player>(this.Transfers, (Player p) => p.PlayerID == id);
-				if (player3 != null)
+				Player transfer = this.Transfers.FirstOrDefault((Player p) => p.PlayerID == id);
+				if (transfer != null)
 				{
-					return player3;
+					return transfer;
 				}
 			}
-			Player player4 = Enumerable.FirstOrDefault<Player>(this.RetiredPlayers, (Player p) => p.PlayerID == id);
-			if (player4 != null)
-			{
-				return player4;
-			}
-			return null;
+			return this.RetiredPlayers.FirstOrDefault((Player p) => p.PlayerID == id);
 		}
 
 		/// <summary>
@@ -325,7 +320,7 @@ namespace IXDATOR
 			}
 			if (this.Transfers != null)
 			{
-				Player player = Enumerable.FirstOrDefault<Player>(this.Transfers, (Player p) => p.PlayerID == id);
+				Player player = this.Transfers.FirstOrDefault((Player p) => p.PlayerID == id);
 				if (player != null)
 				{
 					return player;
