@@ -33,7 +33,7 @@ namespace IXDATOR
 			try
 			{
 				string text;
-				int num;
+				int index;
 				if (SortBy.EndsWith(StringResolver.esa(940250871)))
 				{
 					if ((text = SortBy.Replace(StringResolver.esa(940250852), string.Empty)) != null)
@@ -98,9 +98,9 @@ namespace IXDATOR
 						// Cases 0 and 1 sort only by the key. Teams with equal keys keep their
 						// filtered order because LINQ ordering is stable. Every other case breaks
 						// ties by TeamName ascending.
-						if (LookupTables.PrimarySortIndex.TryGetValue(text, out num))
+						if (LookupTables.PrimarySortIndex.TryGetValue(text, out index))
 						{
-							switch (num)
+							switch (index)
 							{
 							case 0:
 								list = list2.OrderByDescending((Team a) => a.Overall).ToList<Team>();
@@ -204,9 +204,9 @@ namespace IXDATOR
 							}
 						};
 					}
-					if (LookupTables.SecondarySortIndex.TryGetValue(text, out num))
+					if (LookupTables.SecondarySortIndex.TryGetValue(text, out index))
 					{
-						switch (num)
+						switch (index)
 						{
 						case 0:
 							// Only this case sorts ascending, giving A to Z by name.
@@ -336,7 +336,7 @@ namespace IXDATOR
 		/// </summary>
 		private static int GetTeamRank(Team teamobj, int totalteams, string stat, string offordef)
 		{
-			int num;
+			int rank;
 			// This branch ranks on the "allowed" statistics and reads
 			// LeagueProvider.CurrentLeague, not this instance.
 			if (offordef == StringResolver.esa(940253823))
@@ -385,10 +385,10 @@ namespace IXDATOR
 								}
 							};
 						}
-						int num2;
-						if (LookupTables.RankIndexA.TryGetValue(text, out num2))
+						int index;
+						if (LookupTables.RankIndexA.TryGetValue(text, out index))
 						{
-							switch (num2)
+							switch (index)
 							{
 							case 0:
 								// Teams with no wins but some losses are excluded and end up with
@@ -425,11 +425,11 @@ namespace IXDATOR
 					}
 					// FindIndex gives -1 when the team is missing, so adding 1 turns that into
 					// rank 0. A team at index 2 gets rank 3.
-					num = list.FindIndex((Team item) => item == teamobj) + 1;
+					rank = list.FindIndex((Team item) => item == teamobj) + 1;
 				}
 				catch
 				{
-					num = 0;
+					rank = 0;
 				}
 			}
 			else if (offordef == StringResolver.esa(940278893))
@@ -478,10 +478,10 @@ namespace IXDATOR
 								}
 							};
 						}
-						int num3;
-						if (LookupTables.RankIndexB.TryGetValue(text2, out num3))
+						int index;
+						if (LookupTables.RankIndexB.TryGetValue(text2, out index))
 						{
-							switch (num3)
+							switch (index)
 							{
 							case 0:
 								// The second branch applies no wins filter. Every team is ranked,
@@ -514,19 +514,19 @@ namespace IXDATOR
 							}
 						}
 					}
-					num = list2.FindIndex((Team item) => item == teamobj) + 1;
+					rank = list2.FindIndex((Team item) => item == teamobj) + 1;
 				}
 				catch
 				{
-					num = 0;
+					rank = 0;
 				}
 			}
 			else
 			{
 				// Any other offordef value is treated as unranked.
-				num = 0;
+				rank = 0;
 			}
-			return num;
+			return rank;
 		}
 
 		public List<Player> RetiredPlayers

@@ -40,12 +40,12 @@ namespace IXDATOR
                 {
                     // Max throws on an empty sequence; the Count check above guarantees at least
                     // one player here.
-                    int num = players.Max(a => a.SeasonStats.PassingAttempts);
+                    int maxAttempts = players.Max(a => a.SeasonStats.PassingAttempts);
                     // The qualifying bar is 65% of the conference's highest season passing
                     // attempts, truncated toward zero. With a top passer at 400 attempts, q is
                     // 260; at 15 attempts, 0.65 * 15 = 9.75 gives 9. When this branch is skipped,
                     // q stays 0.
-                    q = (int)(0.65 * num);
+                    q = (int)(0.65 * maxAttempts);
                 }
                 if (SortBy.EndsWith(IXDATOR.Enums.StatType.Season.ToString()))
                 {
