@@ -436,9 +436,9 @@ namespace IXDATOR
 			{
 				try
 				{
-					List<Team> list2 = new List<Team>();
-					string text2;
-					if ((text2 = stat) != null)
+					List<Team> list = new List<Team>();
+					string text;
+					if ((text = stat) != null)
 					{
 						if (LookupTables.RankIndexB == null)
 						{
@@ -479,42 +479,42 @@ namespace IXDATOR
 							};
 						}
 						int index;
-						if (LookupTables.RankIndexB.TryGetValue(text2, out index))
+						if (LookupTables.RankIndexB.TryGetValue(text, out index))
 						{
 							switch (index)
 							{
 							case 0:
 								// The second branch applies no wins filter. Every team is ranked,
 								// and zero-win teams get Infinity or NaN ratios.
-								list2 = LeagueProvider.CurrentLeague.Teams.OrderByDescending(a => (double)a.SeasonStats.PointsFor / a.Wins).ToList();
+								list = LeagueProvider.CurrentLeague.Teams.OrderByDescending(a => (double)a.SeasonStats.PointsFor / a.Wins).ToList();
 								break;
 							case 1:
-								list2 = LeagueProvider.CurrentLeague.Teams.OrderByDescending(a => (double)a.SeasonStats.RushingYards / a.Wins).ToList();
+								list = LeagueProvider.CurrentLeague.Teams.OrderByDescending(a => (double)a.SeasonStats.RushingYards / a.Wins).ToList();
 								break;
 							case 2:
-								list2 = LeagueProvider.CurrentLeague.Teams.OrderByDescending(a => (double)a.SeasonStats.RushingAttempts / a.Wins).ToList();
+								list = LeagueProvider.CurrentLeague.Teams.OrderByDescending(a => (double)a.SeasonStats.RushingAttempts / a.Wins).ToList();
 								break;
 							case 3:
-								list2 = LeagueProvider.CurrentLeague.Teams.OrderByDescending(a => (double)a.SeasonStats.PassingYards / a.Wins).ToList();
+								list = LeagueProvider.CurrentLeague.Teams.OrderByDescending(a => (double)a.SeasonStats.PassingYards / a.Wins).ToList();
 								break;
 							case 4:
 								// As above, cases 4 to 7 sort ascending so smaller per-win counts
 								// rank first.
-								list2 = LeagueProvider.CurrentLeague.Teams.OrderBy(a => (double)a.SeasonStats.OffensiveTurnovers / a.Wins).ToList();
+								list = LeagueProvider.CurrentLeague.Teams.OrderBy(a => (double)a.SeasonStats.OffensiveTurnovers / a.Wins).ToList();
 								break;
 							case 5:
-								list2 = LeagueProvider.CurrentLeague.Teams.OrderBy(a => (double)a.SeasonStats.Safeties / a.Wins).ToList();
+								list = LeagueProvider.CurrentLeague.Teams.OrderBy(a => (double)a.SeasonStats.Safeties / a.Wins).ToList();
 								break;
 							case 6:
-								list2 = LeagueProvider.CurrentLeague.Teams.OrderBy(a => (double)a.SeasonStats.PassingTouchdowns / a.Wins).ToList();
+								list = LeagueProvider.CurrentLeague.Teams.OrderBy(a => (double)a.SeasonStats.PassingTouchdowns / a.Wins).ToList();
 								break;
 							case 7:
-								list2 = LeagueProvider.CurrentLeague.Teams.OrderBy(a => (double)a.SeasonStats.FGMade / a.Wins).ToList();
+								list = LeagueProvider.CurrentLeague.Teams.OrderBy(a => (double)a.SeasonStats.FGMade / a.Wins).ToList();
 								break;
 							}
 						}
 					}
-					rank = list2.FindIndex((Team item) => item == teamobj) + 1;
+					rank = list.FindIndex((Team item) => item == teamobj) + 1;
 				}
 				catch
 				{
