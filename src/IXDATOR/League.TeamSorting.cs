@@ -27,7 +27,7 @@ namespace IXDATOR
 			List<Team> list = new List<Team>();
 			// The filter compares the team's Conference with conf.Name. Teams whose conference
 			// text differs from the name are left out.
-			List<Team> list2 = this.Teams.Where(a => conf == null || a.Conference == conf.Name).ToList();
+			List<Team> filtered = this.Teams.Where(a => conf == null || a.Conference == conf.Name).ToList();
 			// Both unknown-key throws below are caught by the empty catch. The method then returns
 			// the list as it stood, which is still empty.
 			try
@@ -103,40 +103,40 @@ namespace IXDATOR
 							switch (index)
 							{
 							case 0:
-								list = list2.OrderByDescending((Team a) => a.Overall).ToList<Team>();
+								list = filtered.OrderByDescending((Team a) => a.Overall).ToList<Team>();
 								break;
 							case 1:
-								list = list2.OrderByDescending((Team a) => a.School).ToList<Team>();
+								list = filtered.OrderByDescending((Team a) => a.School).ToList<Team>();
 								break;
 							case 2:
-								list = list2.OrderByDescending((Team a) => a.PointsFor).ThenBy((Team a) => a.TeamName).ToList<Team>();
+								list = filtered.OrderByDescending((Team a) => a.PointsFor).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
 							case 3:
-								list = list2.OrderByDescending((Team a) => a.SeasonStats.RushingYards).ThenBy((Team a) => a.TeamName).ToList<Team>();
+								list = filtered.OrderByDescending((Team a) => a.SeasonStats.RushingYards).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
 							case 4:
-								list = list2.OrderByDescending((Team a) => a.SeasonStats.PassingYards).ThenBy((Team a) => a.TeamName).ToList<Team>();
+								list = filtered.OrderByDescending((Team a) => a.SeasonStats.PassingYards).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
 							case 5:
-								list = list2.OrderByDescending((Team a) => a.SeasonStats.Tackles).ThenBy((Team a) => a.TeamName).ToList<Team>();
+								list = filtered.OrderByDescending((Team a) => a.SeasonStats.Tackles).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
 							case 6:
-								list = list2.OrderByDescending((Team a) => a.SeasonStats.Sacks).ThenBy((Team a) => a.TeamName).ToList<Team>();
+								list = filtered.OrderByDescending((Team a) => a.SeasonStats.Sacks).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
 							case 7:
-								list = list2.OrderByDescending((Team a) => a.SeasonStats.Safeties).ThenBy((Team a) => a.TeamName).ToList<Team>();
+								list = filtered.OrderByDescending((Team a) => a.SeasonStats.Safeties).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
 							case 8:
-								list = list2.OrderByDescending((Team a) => a.SeasonStats.Interceptions).ThenBy((Team a) => a.TeamName).ToList<Team>();
+								list = filtered.OrderByDescending((Team a) => a.SeasonStats.Interceptions).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
 							case 9:
-								list = list2.OrderByDescending((Team a) => a.SeasonStats.PassingTouchdowns).ThenBy((Team a) => a.TeamName).ToList<Team>();
+								list = filtered.OrderByDescending((Team a) => a.SeasonStats.PassingTouchdowns).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
 							case 10:
-								list = list2.OrderByDescending((Team a) => a.SeasonStats.FGMade).ThenBy((Team a) => a.TeamName).ToList<Team>();
+								list = filtered.OrderByDescending((Team a) => a.SeasonStats.FGMade).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
 							case 11:
-								list = list2.OrderByDescending((Team a) => a.SeasonStats.PointsFor).ThenBy((Team a) => a.TeamName).ToList<Team>();
+								list = filtered.OrderByDescending((Team a) => a.SeasonStats.PointsFor).ThenBy((Team a) => a.TeamName).ToList<Team>();
 								break;
 							}
 							return list;
@@ -210,40 +210,40 @@ namespace IXDATOR
 						{
 						case 0:
 							// Only this case sorts ascending, giving A to Z by name.
-							list = list2.OrderBy((Team a) => a.TeamName).ToList<Team>();
+							list = filtered.OrderBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						case 1:
-							list = list2.OrderByDescending((Team a) => a.School).ThenBy((Team a) => a.TeamName).ToList<Team>();
+							list = filtered.OrderByDescending((Team a) => a.School).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						case 2:
-							list = list2.OrderByDescending((Team a) => a.SeasonStats.PassingYards).ThenBy((Team a) => a.TeamName).ToList<Team>();
+							list = filtered.OrderByDescending((Team a) => a.SeasonStats.PassingYards).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						case 3:
-							list = list2.OrderByDescending((Team a) => a.SeasonStats.RushingYards).ThenBy((Team a) => a.TeamName).ToList<Team>();
+							list = filtered.OrderByDescending((Team a) => a.SeasonStats.RushingYards).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						case 4:
-							list = list2.OrderByDescending((Team a) => a.SeasonStats.ReceivingYards).ThenBy((Team a) => a.TeamName).ToList<Team>();
+							list = filtered.OrderByDescending((Team a) => a.SeasonStats.ReceivingYards).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						case 5:
-							list = list2.OrderByDescending((Team a) => a.SeasonStats.Tackles).ThenBy((Team a) => a.TeamName).ToList<Team>();
+							list = filtered.OrderByDescending((Team a) => a.SeasonStats.Tackles).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						case 6:
-							list = list2.OrderByDescending((Team a) => a.SeasonStats.Sacks).ThenBy((Team a) => a.TeamName).ToList<Team>();
+							list = filtered.OrderByDescending((Team a) => a.SeasonStats.Sacks).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						case 7:
-							list = list2.OrderByDescending((Team a) => a.SeasonStats.Safeties).ThenBy((Team a) => a.TeamName).ToList<Team>();
+							list = filtered.OrderByDescending((Team a) => a.SeasonStats.Safeties).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						case 8:
-							list = list2.OrderByDescending((Team a) => a.SeasonStats.Interceptions).ThenBy((Team a) => a.TeamName).ToList<Team>();
+							list = filtered.OrderByDescending((Team a) => a.SeasonStats.Interceptions).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						case 9:
-							list = list2.OrderByDescending((Team a) => a.SeasonStats.PassingTouchdowns).ThenBy((Team a) => a.TeamName).ToList<Team>();
+							list = filtered.OrderByDescending((Team a) => a.SeasonStats.PassingTouchdowns).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						case 10:
-							list = list2.OrderByDescending((Team a) => a.SeasonStats.FGMade).ThenBy((Team a) => a.TeamName).ToList<Team>();
+							list = filtered.OrderByDescending((Team a) => a.SeasonStats.FGMade).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						case 11:
-							list = list2.OrderByDescending((Team a) => a.SeasonStats.PointsFor).ThenBy((Team a) => a.TeamName).ToList<Team>();
+							list = filtered.OrderByDescending((Team a) => a.SeasonStats.PointsFor).ThenBy((Team a) => a.TeamName).ToList<Team>();
 							break;
 						}
 						return list;
