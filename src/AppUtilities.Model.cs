@@ -26,11 +26,6 @@ public static partial class AppUtilities
 			return min + random.NextDouble() * (max - min);
 	}
 
-	public static int GetRandomNumber(int min, int max)
-	{
-		return RandomNext(min, max);
-	}
-
 	/// <summary>Every position, None included.</summary>
 	public static readonly Position[] AllPositions = (Position[])Enum.GetValues(typeof(Position));
 

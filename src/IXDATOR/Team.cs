@@ -196,8 +196,8 @@ namespace IXDATOR
 					if (libraryList.Count > 0)
 					{
 						// The upper bound passed is Count - 1. Whether it can be picked depends on
-						// GetRandomNumber.
-						var selectedLibrary = AppUtilities.GetRandomNumber(0, libraryList.Count - 1);
+						// RandomNext.
+						var selectedLibrary = AppUtilities.RandomNext(0, libraryList.Count - 1);
 
 						baseTeamLogoSmall = Path.Combine(baseDir, libraryList[selectedLibrary]);
 						// Every image path comes from the recolor file's name by replacing each
