@@ -4,7 +4,7 @@ public partial class MainWindow
 {
     partial void AddScreenMenus()
     {
-        AddMenuItem("Screens", "Top 25", (s, e) => ShowPanel(new fb(), "Top 25"));
+        AddMenuItem("Screens", "Top 25", (s, e) => ShowPanel(new Top25Panel(), "Top 25"));
         AddMenuItem("Screens", "Team leaders", (s, e) => ShowPanel(new TeamLeadersPanel(), "Team leaders"));
         AddMenuItem("Screens", "Team staff", (s, e) => ShowPanel(new TeamStaffView(ShownTeamId != 0 ? ShownTeamId : LeagueContext.GameSettings.Teams[0].TeamID), "Team staff"));
         AddMenuItem("Screens", "Conference editor", (s, e) =>

@@ -345,8 +345,8 @@ public class ScreenTests
     public void TopPanelRowClickShowsTheTeamThroughTheMainWindow()
     {
         League league = NewLeague();
-        var panel = new fb();
-        typeof(fb).GetMethod("ChangeLeagues", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty, 9 });
+        var panel = new Top25Panel();
+        typeof(Top25Panel).GetMethod("ChangeLeagues", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty, 9 });
         Assert.Equal(9, LeagueContext.MainWindow.ShownTeamId);
 
         // With rows under the names the lookup builds, a second refresh leaves one click per row.
@@ -378,7 +378,7 @@ public class ScreenTests
     public void TopPanelFindsNoRowByItsHiddenNameOnceALeagueExists()
     {
         LeagueContext.GameSettings = null;
-        var panel = new fb();
+        var panel = new Top25Panel();
         panel.RefreshIfLoaded();
         NewLeague();
         Assert.Throws<NullReferenceException>(() => panel.RefreshTeamList());

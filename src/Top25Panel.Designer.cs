@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-partial class fb
+partial class Top25Panel
 {
     /// <summary> 
     /// Required designer variable.
@@ -32,7 +32,7 @@ partial class fb
     /// </summary>
     private void InitializeComponent()
     {
-        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(fb));
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Top25Panel));
         this.lblRecord25 = new System.Windows.Forms.Label();
         this.lblRecord24 = new System.Windows.Forms.Label();
         this.lblRecord23 = new System.Windows.Forms.Label();
@@ -960,7 +960,7 @@ partial class fb
         this.lblRecord1.TabIndex = 79;
         this.lblRecord1.Text = StringTable.esa(940293847);
         // 
-        // fb
+        // Top25Panel
         // 
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
         this.BackColor = System.Drawing.Color.Black;
@@ -1043,7 +1043,7 @@ partial class fb
         this.DoubleBuffered = true;
         this.Name = StringTable.esa(940292634);
         this.Size = new System.Drawing.Size(300, 600);
-        this.Load += new System.EventHandler(this.fb_Load);
+        this.Load += new System.EventHandler(this.Top25Panel_Load);
         ((System.ComponentModel.ISupportInitialize)(this.picLogo25)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.picLogo24)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.picLogo23)).EndInit();

@@ -6,9 +6,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-public sealed partial class fb : PanelBase
+public sealed partial class Top25Panel : PanelBase
 {
-    public fb()
+    public Top25Panel()
     {
         InitializeComponent();
     }
@@ -69,7 +69,7 @@ public sealed partial class fb : PanelBase
         { LeagueContext.RefreshButton.PerformClick(); }
     }
 
-    private void fb_Load(object sender, EventArgs e)
+    private void Top25Panel_Load(object sender, EventArgs e)
     {
         RefreshTeamList();
     }
