@@ -60,14 +60,14 @@ public partial class MainWindow : Form
     public int ShownTeamId { get; private set; }
 
     /// <summary>Clears the shown team.</summary>
-    public void dwc()
+    public void ClearShownTeam()
     {
         ShownTeamId = 0;
         teamLabel.Text = string.Empty;
     }
 
     /// <summary>Shows one team.</summary>
-    public void dwo(int teamId)
+    public void ShowTeam(int teamId)
     {
         ShownTeamId = teamId;
     }

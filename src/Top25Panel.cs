@@ -27,29 +27,29 @@ public sealed partial class Top25Panel : PanelBase
         var teams = LeagueContext.GameSettings.Teams.OrderBy(a => a.TeamRank).Take(25).ToList();
         for (var i = 0; i < 25; i++)
         {
-            var label1 = (Label)Controls[StringTable.esa(940281610) + (i + 1)];
-            var pb1 = (PictureBox)Controls[StringTable.esa(940293814) + (i + 1)];
+            var label = (Label)Controls[StringTable.esa(940281610) + (i + 1)];
+            var logo = (PictureBox)Controls[StringTable.esa(940293814) + (i + 1)];
             // Each row's team ID sits in its controls' Tag. The click handlers are added once, on
             // the first refresh, and read the Tag, so a later refresh changes the team they open.
-            var cCurrentTeam = teams[i];
-            pb1.Image = cCurrentTeam.TeamLogo_Small;
-            label1.Text = cCurrentTeam.TeamNameWithRecord;
-            if (cCurrentTeam.CPURun == false)
+            var team = teams[i];
+            logo.Image = team.TeamLogo_Small;
+            label.Text = team.TeamNameWithRecord;
+            if (team.CPURun == false)
             {
-                label1.Font = new System.Drawing.Font(label1.Font, System.Drawing.FontStyle.Bold);
+                label.Font = new System.Drawing.Font(label.Font, System.Drawing.FontStyle.Bold);
             }
             else
             {
-                label1.Font = new System.Drawing.Font(label1.Font, System.Drawing.FontStyle.Regular);
+                label.Font = new System.Drawing.Font(label.Font, System.Drawing.FontStyle.Regular);
             }
-            pb1.Cursor = Cursors.Hand;
-            label1.Cursor = Cursors.Hand;
-            if (pb1.Tag == null)
+            logo.Cursor = Cursors.Hand;
+            label.Cursor = Cursors.Hand;
+            if (logo.Tag == null)
             {
-                pb1.Click += (object s, EventArgs f) => ChangeLeagues(s, f, (int)pb1.Tag);
-                label1.Click += (object s, EventArgs f) => ChangeLeagues(s, f, (int)label1.Tag);
+                logo.Click += (object s, EventArgs f) => OpenTeam(s, f, (int)logo.Tag);
+                label.Click += (object s, EventArgs f) => OpenTeam(s, f, (int)label.Tag);
             }
-            pb1.Tag = label1.Tag = cCurrentTeam.TeamID;
+            logo.Tag = label.Tag = team.TeamID;
         }
         ResumeLayout();
     }
@@ -58,12 +58,12 @@ public sealed partial class Top25Panel : PanelBase
 
     #region Events
 
-    private void ChangeLeagues(object sender, object f, int TeamID)
+    private void OpenTeam(object sender, object f, int teamId)
     {
-        // For non-Career leagues, dwc must run before dwo.
+        // For non-Career leagues, ClearShownTeam must run before ShowTeam.
         if (LeagueContext.GameSettings.LeagueType != IXDATOR.Enums.LeagueType.Career)
-        { LeagueContext.MainWindow.dwc(); }
-        LeagueContext.MainWindow.dwo(TeamID);
+        { LeagueContext.MainWindow.ClearShownTeam(); }
+        LeagueContext.MainWindow.ShowTeam(teamId);
         // RefreshButton may be unset.
         if (LeagueContext.RefreshButton != null)
         { LeagueContext.RefreshButton.PerformClick(); }

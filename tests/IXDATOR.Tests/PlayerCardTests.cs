@@ -364,7 +364,7 @@ public class PlayerCardTests
         MainWindow window = new MainWindow();
         LeagueContext.MainWindow = window;
         window.Show();
-        window.dwo(league.Teams[6].TeamID);
+        window.ShowTeam(league.Teams[6].TeamID);
         ToolStripMenuItem players = window.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(i => i.Text == "Players");
         players.DropDownItems[0].PerformClick();
         PlayerCardForm card = window.OwnedForms.OfType<PlayerCardForm>().Single();

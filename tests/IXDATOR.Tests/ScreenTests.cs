@@ -346,7 +346,7 @@ public class ScreenTests
     {
         League league = NewLeague();
         var panel = new Top25Panel();
-        typeof(Top25Panel).GetMethod("ChangeLeagues", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty, 9 });
+        typeof(Top25Panel).GetMethod("OpenTeam", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty, 9 });
         Assert.Equal(9, LeagueContext.MainWindow.ShownTeamId);
 
         // With rows under the names the lookup builds, a second refresh leaves one click per row.
@@ -426,7 +426,7 @@ public class ScreenTests
         League league = NewLeague();
         MainWindow window = LeagueContext.MainWindow;
         window.Show();
-        window.dwo(league.Teams[12].TeamID);
+        window.ShowTeam(league.Teams[12].TeamID);
         var menu = window.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(m => m.Text == "Screens");
         var items = menu.DropDownItems.Cast<ToolStripItem>().ToDictionary(i => i.Text);
 

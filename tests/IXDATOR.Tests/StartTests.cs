@@ -31,10 +31,10 @@ public class StartTests
     {
         var window = new MainWindow();
         LeagueContext.MainWindow = window;
-        window.dwo(5);
+        window.ShowTeam(5);
         Assert.Equal(5, window.ShownTeamId);
         LeagueContext.RefreshButton.PerformClick();
-        window.dwc();
+        window.ClearShownTeam();
         Assert.Equal(0, window.ShownTeamId);
     }
 }

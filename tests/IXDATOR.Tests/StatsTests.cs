@@ -469,7 +469,7 @@ public class StatsTests
         DataGridView grid = (DataGridView)window.OwnedForms[0].Controls[0];
         Assert.Equal(league.AllActivePlayers.Count, ((DataTable)grid.DataSource).Rows.Count);
 
-        window.dwo(league.Teams[2].TeamID);
+        window.ShowTeam(league.Teams[2].TeamID);
         DataGridView shown = (DataGridView)window.ShowStats("Kicking", false).Controls[0];
         Assert.Equal(Ids(league.Teams[2].Players), Ids((DataTable)shown.DataSource));
         foreach (Form f in window.OwnedForms)
