@@ -13,7 +13,7 @@ public static partial class AppUtilities
     /// The program's own objects, arrays and generic collections are copied field by field;
     /// framework objects (strings, images, fonts) are shared.
     /// </summary>
-    public static T jgb<T>(T source)
+    public static T DeepCopy<T>(T source)
     {
         return (T)DeepCopy(source, new ObjectIDGenerator(), new Dictionary<long, object>());
     }
@@ -63,7 +63,7 @@ public static partial class AppUtilities
     }
 
     /// <summary>A row of five stars for the 72x22 rating panels, filled up to the rating (0 to 5, halves shown).</summary>
-    public static Image jfy(double stars)
+    public static Image StarRatingImage(double stars)
     {
         var image = new Bitmap(72, 22);
         using (Graphics g = Graphics.FromImage(image))
@@ -92,7 +92,7 @@ public static partial class AppUtilities
     }
 
     /// <summary>An amount of money as text, in whole units of the current culture's currency.</summary>
-    public static string jgt(double amount)
+    public static string FormatMoney(double amount)
     {
         return amount.ToString("C0", CultureInfo.CurrentCulture);
     }

@@ -6,7 +6,7 @@ using System.Drawing;
 public static partial class AppUtilities
 {
     /// <summary>The colour that the key names, or the default when it names none.</summary>
-    public static Color jia(string key, Color defaultColor)
+    public static Color GetNamedColor(string key, Color defaultColor)
     {
         Color named = Color.FromName(key ?? string.Empty);
         return named.IsKnownColor ? named : defaultColor;

@@ -25,13 +25,13 @@ public class CoachInfoForm : BaseForm
         var details = new Label { Location = new Point(85, 10), Size = new Size(265, 180) };
         if (Coach != null)
         {
-            picture.Image = Coach.CoachPicture ?? DefaultImages.bla();
+            picture.Image = Coach.CoachPicture ?? DefaultImages.CoachSilhouette();
             details.Text = string.Join("\n", new[]
             {
                 Coach.FullName,
                 Coach.DisplayJob + ", " + Coach.TeamAbbreviation,
                 "Age " + Coach.Age + ", experience " + Coach.Experience,
-                "Salary " + AppUtilities.jgt(Coach.Salary * 1000000) + ", " + Coach.ContractYears + " years",
+                "Salary " + AppUtilities.FormatMoney(Coach.Salary * 1000000) + ", " + Coach.ContractYears + " years",
                 "Record " + Coach.CareerStats.Wins + "-" + Coach.CareerStats.Losses,
             });
         }

@@ -156,7 +156,7 @@ partial class ConferenceEditorForm
                 this.RestoreOriginal();
 
                 this.selectedConference = LeagueContext.GameSettings.GetConferenceByName(this.cbDivisionSelect.SelectedItem.ToString());
-                this.originalConference = AppUtilities.jgb<IXDATOR.Conference>(this.selectedConference);
+                this.originalConference = AppUtilities.DeepCopy(this.selectedConference);
                 this.saved = false;
 
                 // Update controls

@@ -3,7 +3,7 @@ using System;
 public sealed partial class ConferenceEditorForm : BaseForm
     {
         /// <summary>
-        /// selectedConference is the live object from GameSettings. originalConference is the jgb
+        /// selectedConference is the live object from GameSettings. originalConference is the DeepCopy
         /// result taken when it was selected, and RestoreOriginal reads from it.
         /// </summary>
         IXDATOR.Conference selectedConference, originalConference;

@@ -15,7 +15,7 @@ public static partial class DefaultImages
 	}
 
 	/// <summary>The blank 65x90 photo of a coach who has none.</summary>
-	public static Image bla()
+	public static Image CoachSilhouette()
 	{
 		return PlayerSilhouette();
 	}

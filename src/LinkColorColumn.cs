@@ -10,14 +10,14 @@ public sealed class LinkColorColumn : System.Windows.Forms.DataGridViewLinkColum
     {
 
         DisableVisitedTracking(false);
-        SetLinkColor(AppUtilities.jia(StringTable.esa(940270137), System.Drawing.ColorTranslator.FromHtml(StringTable.esa(940270121))));
+        SetLinkColor(AppUtilities.GetNamedColor(StringTable.esa(940270137), System.Drawing.ColorTranslator.FromHtml(StringTable.esa(940270121))));
 
     }
 
     public System.Drawing.Color GetDefaultLinkColor()
     {
         // Evaluated on every call rather than cached at construction.
-        return AppUtilities.jia(StringTable.esa(940270137), System.Drawing.ColorTranslator.FromHtml(StringTable.esa(940270121)));
+        return AppUtilities.GetNamedColor(StringTable.esa(940270137), System.Drawing.ColorTranslator.FromHtml(StringTable.esa(940270121)));
     }
 
     public void SetLinkColor(System.Drawing.Color color)
