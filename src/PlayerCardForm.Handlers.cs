@@ -13,12 +13,9 @@ public sealed partial class PlayerCardForm
     private List<int> ids;
 
     // Set once a picker has taken its first selection after a refresh; later selections refresh
-    // the card. RefreshPlayerCard clears them under its own names.
+    // the card. RefreshPlayerCard clears them.
     private bool posChanged;
     private bool numChanged;
-
-    private bool positionChanged { get { return this.posChanged; } set { this.posChanged = value; } }
-    private bool numberChanged { get { return this.numChanged; } set { this.numChanged = value; } }
 
     /// <summary>Opens the card on one player; previous and next walk through ids.</summary>
     public PlayerCardForm(Player player, List<int> ids)
@@ -45,10 +42,10 @@ public sealed partial class PlayerCardForm
 
     private void OnPreviousPlayerClick(object sender, EventArgs e)
     {
-        int ind = this.ids.FindIndex(this.IsPlayerId);
+        int index = this.ids.FindIndex(this.IsPlayerId);
         // Before the first id (or when the player is not in ids) it wraps to the last id.
-        int num = (ind <= 0 ? this.ids.Count : ind) - 1;
-        this.changePlayer(this.ids[num]);
+        int previous = (index <= 0 ? this.ids.Count : index) - 1;
+        this.changePlayer(this.ids[previous]);
         this.RefreshPlayerCard();
     }
 

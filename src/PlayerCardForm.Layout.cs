@@ -1717,13 +1717,13 @@ public sealed partial class PlayerCardForm : BaseForm
 		this.pictureBox17.TabStop = false;
 		this.pictureBox17.Click += delegate(object sender, EventArgs e)
 		{
-			// FindIndex returns -1 when the current PlayerID is not in ids. In that case num
+			// FindIndex returns -1 when the current PlayerID is not in ids. In that case next
 			// becomes 0 and the card jumps to ids[0]; after the last id it wraps to ids[0] too.
-			int ind = this.ids.FindIndex((int i) => i.Equals(this.currentPlayer.PlayerID));
-			int num = (ind + 1) % this.ids.Count;
+			int index = this.ids.FindIndex((int i) => i.Equals(this.currentPlayer.PlayerID));
+			int next = (index + 1) % this.ids.Count;
 			// The player is switched before the refresh, so RefreshPlayerCard draws the newly
 			// selected player rather than the old one.
-			this.changePlayer(this.ids[num]);
+			this.changePlayer(this.ids[next]);
 			this.RefreshPlayerCard();
 		};
 		this.label124.BackColor = Color.Transparent;

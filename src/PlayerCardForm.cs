@@ -564,8 +564,8 @@ public sealed partial class PlayerCardForm : BaseForm
             }
             // Cleared just before the selections below are assigned in code. Setting SelectedIndex
             // raises SelectedIndexChanged, and any handler runs after this reset.
-            this.positionChanged = false;
-            this.numberChanged = false;
+            this.posChanged = false;
+            this.numChanged = false;
             // The Position enum name is matched against the combo text. If nothing matches,
             // FindStringExact returns -1, which leaves the combo with no selection.
             cmbPosition.SelectedIndex = cmbPosition.FindStringExact(currentPlayer.Position.ToString());
