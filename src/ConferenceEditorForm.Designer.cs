@@ -8,7 +8,7 @@ partial class ConferenceEditorForm
 
         private System.Windows.Forms.TextBox txtDiv1, txtName, txtDiv2;
         private System.Windows.Forms.ListBox lstDiv2;
-        private System.Windows.Forms.ComboBox cbDivisionSelect;
+        private System.Windows.Forms.ComboBox cbConferenceSelect;
         System.Windows.Forms.PictureBox logo;
         private System.Windows.Forms.CheckBox isChampionship;
         System.Windows.Forms.Button btnChangeLogo;
@@ -30,7 +30,7 @@ partial class ConferenceEditorForm
             this.txtName = new System.Windows.Forms.TextBox();
             this.txtDiv2 = new System.Windows.Forms.TextBox();
             this.lstDiv2 = new System.Windows.Forms.ListBox();
-            this.cbDivisionSelect = new System.Windows.Forms.ComboBox();
+            this.cbConferenceSelect = new System.Windows.Forms.ComboBox();
             this.logo = new System.Windows.Forms.PictureBox();
             this.isChampionship = new System.Windows.Forms.CheckBox();
             this.btnChangeLogo = new System.Windows.Forms.Button();
@@ -140,22 +140,22 @@ partial class ConferenceEditorForm
             this.lstDiv2.TabIndex = 32;
             this.lstDiv2.ValueMember = StringTable.esa(940301078);
             // 
-            // cbDivisionSelect
+            // cbConferenceSelect
             // 
-            this.cbDivisionSelect.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbDivisionSelect.Font = new System.Drawing.Font(StringTable.esa(940296300), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cbDivisionSelect.Location = new System.Drawing.Point(208, 77);
-            this.cbDivisionSelect.Name = StringTable.esa(940300962);
-            this.cbDivisionSelect.Size = new System.Drawing.Size(253, 23);
-            this.cbDivisionSelect.TabIndex = 33;
-            this.cbDivisionSelect.SelectedIndexChanged += new System.EventHandler((s, e) =>
+            this.cbConferenceSelect.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbConferenceSelect.Font = new System.Drawing.Font(StringTable.esa(940296300), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cbConferenceSelect.Location = new System.Drawing.Point(208, 77);
+            this.cbConferenceSelect.Name = StringTable.esa(940300962);
+            this.cbConferenceSelect.Size = new System.Drawing.Size(253, 23);
+            this.cbConferenceSelect.TabIndex = 33;
+            this.cbConferenceSelect.SelectedIndexChanged += new System.EventHandler((s, e) =>
             {
-                if (this.cbDivisionSelect.SelectedItem == null) return;
+                if (this.cbConferenceSelect.SelectedItem == null) return;
 
                 // Copy the original back to discard unsaved changes...
                 this.RestoreOriginal();
 
-                this.selectedConference = LeagueContext.GameSettings.GetConferenceByName(this.cbDivisionSelect.SelectedItem.ToString());
+                this.selectedConference = LeagueContext.GameSettings.GetConferenceByName(this.cbConferenceSelect.SelectedItem.ToString());
                 this.originalConference = AppUtilities.DeepCopy(this.selectedConference);
                 this.saved = false;
 
@@ -213,7 +213,7 @@ partial class ConferenceEditorForm
             this.Controls.Add(this.btnChangeLogo);
             this.Controls.Add(this.isChampionship);
             this.Controls.Add(this.logo);
-            this.Controls.Add(this.cbDivisionSelect);
+            this.Controls.Add(this.cbConferenceSelect);
             this.Controls.Add(this.txtName);
             this.Controls.Add(this.txtDiv1);
             this.Controls.Add(this.txtDiv2);

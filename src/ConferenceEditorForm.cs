@@ -16,9 +16,9 @@ public sealed partial class ConferenceEditorForm : BaseForm
 
         void LoadConferences()
         {
-            this.cbDivisionSelect.Items.Clear();
+            this.cbConferenceSelect.Items.Clear();
             foreach (IXDATOR.Conference c in LeagueContext.GameSettings.Conferences)
-                this.cbDivisionSelect.Items.Add(c.Name);
+                this.cbConferenceSelect.Items.Add(c.Name);
             // Nothing is selected yet, so this returns early and the controls stay blank until a
             // conference is picked.
             this.UpdateControls();

@@ -260,7 +260,7 @@ public class ScreenTests
         Conference conf = league.Conferences[1];
         using (var editor = new ConferenceEditorForm())
         {
-            var select = Get<ComboBox>(editor, "cbDivisionSelect");
+            var select = Get<ComboBox>(editor, "cbConferenceSelect");
             Assert.Equal(league.Conferences.Count, select.Items.Count);
             select.SelectedIndex = 1;
             Assert.Equal(conf.Name, Get<TextBox>(editor, "txtName").Text);
@@ -286,7 +286,7 @@ public class ScreenTests
 
         editor = new ConferenceEditorForm { ShowInTaskbar = false };
         editor.Show();
-        Get<ComboBox>(editor, "cbDivisionSelect").SelectedIndex = 0;
+        Get<ComboBox>(editor, "cbConferenceSelect").SelectedIndex = 0;
         Get<TextBox>(editor, "txtName").Text = "Lake Conference";
         Get<TextBox>(editor, "txtDiv1").Text = "Lake East";
         Get<TextBox>(editor, "txtDiv2").Text = "Lake West";
@@ -305,7 +305,7 @@ public class ScreenTests
 
         editor = new ConferenceEditorForm { ShowInTaskbar = false };
         editor.Show();
-        Get<ComboBox>(editor, "cbDivisionSelect").SelectedIndex = 0;
+        Get<ComboBox>(editor, "cbConferenceSelect").SelectedIndex = 0;
         Get<CheckBox>(editor, "isChampionship").Checked = false;
         Get<Button>(editor, "btnOk").PerformClick();
         Assert.DoesNotContain(league.Schedule.Games, g => !string.IsNullOrEmpty(g.ConferenceChampionship));
@@ -320,7 +320,7 @@ public class ScreenTests
         string division = first.Divisions[0].Name;
         var editor = new ConferenceEditorForm { ShowInTaskbar = false };
         editor.Show();
-        var select = Get<ComboBox>(editor, "cbDivisionSelect");
+        var select = Get<ComboBox>(editor, "cbConferenceSelect");
         select.SelectedIndex = 0;
         // Changes made to the live conference while it is chosen (the logo button sets the
         // override at once).
