@@ -576,10 +576,10 @@ public sealed partial class PlayerCardForm : BaseForm
 
         #region Scouting Report
         // Handle changes to scouting report for recruit
-        // Step 1 - Set visibility and positioning
+        // Set visibility and positioning
         if (isRecruit)
         {
-            // Step 1 sets visibility in both branches, so a card reused for a non-recruit hides
+            // Visibility is set in both branches, so a card reused for a non-recruit hides
             // the recruit panels again.
             panel1.Visible = true;
             pbPlayerPersonality.Visible = false;
@@ -594,7 +594,7 @@ public sealed partial class PlayerCardForm : BaseForm
             pnlRecruitOverview.Visible = false;
         }
 
-        // Step 2 - set values if visible
+        // Set values if visible
         if (isRecruit)
         {
             // rpt stays null when there is no team or the player is not a target. The unscouted
