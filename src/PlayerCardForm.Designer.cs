@@ -9,7 +9,7 @@ public sealed partial class PlayerCardForm
 	// Created by BuildLayout.
 	private BindingSource streakDetailBindingSource;
 	private Chart chart2;
-	private ComboBox numberCombo, positionCombo;
+	private ComboBox numberCombo, cmbPosition;
 	private DataGridViewTextBoxColumn ag, capcol, playerID, yearCol;
 	private HtmlViewer compareBrowser, contractBrowser, futureBrowser, ratingsBrowser, webBrowser1;
 	private Label conferenceLabel, cs1, cs2, cs3, cs4, cs5, label1, label2, label3, label4, label5,
@@ -22,7 +22,7 @@ public sealed partial class PlayerCardForm
 		label76, label123, label124, streakLabel;
 	private ListBox CapPatch;
 	private Panel bgJadExp, panel2, panel3, panel4, panel6, panel7, panel8, panel9, panel12,
-		panel13, panel15, positionHostPanel;
+		panel13, pnlPlayerControl, positionHostPanel;
 	private PictureBox DefSepLabel, aheadLabel, historyLabel, panel29, pastOrFuture, pb,
 		pictureBox1, pictureBox4, pictureBox6, pictureBox9, pictureBox15, pictureBox17, pictureBox19,
 		pictureBox20, pictureBox21, pictureBox22, pictureBox32, pictureBox33, pictureBox34,
@@ -36,12 +36,6 @@ public sealed partial class PlayerCardForm
 		textBox40, textBox41, textBox42, textBox43, textBox44, textBox45, textBox46, textBox47,
 		textBox112, textBox113, textBox114, textBox115, textBox116, textBox117, textBox17112;
 	private ToolTip theToolTip;
-
-	// RefreshPlayerCard's names for the number and position pickers that BuildLayout puts in
-	// panel15: it fills and selects them, and the pickers' handlers react to its selection.
-	private Panel pnlPlayerControl { get { return this.panel15; } }
-	private ComboBox cmbPosition { get { return this.positionCombo; } }
-	private ComboBox cmbUpdateJerseyNumber { get { return this.numberCombo; } }
 
 	// Filled by RefreshPlayerCard and created by BuildCardControls.
 	private FlowLayoutPanel cardPanel, pnlLogo, pnlTeamContent, pnlFFVContent, pnlRecruitOverview,

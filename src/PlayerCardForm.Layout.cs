@@ -131,7 +131,7 @@ public sealed partial class PlayerCardForm : BaseForm
 		this.label1 = new System.Windows.Forms.Label();
 		this.theToolTip = new System.Windows.Forms.ToolTip(this.components);
 		this.pb = new System.Windows.Forms.PictureBox();
-		this.positionCombo = new System.Windows.Forms.ComboBox();
+		this.cmbPosition = new System.Windows.Forms.ComboBox();
 		this.label2 = new System.Windows.Forms.Label();
 		this.numberCombo = new System.Windows.Forms.ComboBox();
 		this.label49 = new System.Windows.Forms.Label();
@@ -150,7 +150,7 @@ public sealed partial class PlayerCardForm : BaseForm
 		this.pictureBox6 = new System.Windows.Forms.PictureBox();
 		this.pictureBox4 = new System.Windows.Forms.PictureBox();
 		this.pictureBox9 = new System.Windows.Forms.PictureBox();
-		this.panel15 = new System.Windows.Forms.Panel();
+		this.pnlPlayerControl = new System.Windows.Forms.Panel();
 		this.label123 = new System.Windows.Forms.Label();
 		this.pictureBox15 = new System.Windows.Forms.PictureBox();
 		this.pictureBox17 = new System.Windows.Forms.PictureBox();
@@ -237,7 +237,7 @@ public sealed partial class PlayerCardForm : BaseForm
 		((System.ComponentModel.ISupportInitialize)this.pictureBox6).BeginInit();
 		((System.ComponentModel.ISupportInitialize)this.pictureBox4).BeginInit();
 		((System.ComponentModel.ISupportInitialize)this.pictureBox9).BeginInit();
-		this.panel15.SuspendLayout();
+		this.pnlPlayerControl.SuspendLayout();
 		((System.ComponentModel.ISupportInitialize)this.pictureBox15).BeginInit();
 		((System.ComponentModel.ISupportInitialize)this.pictureBox17).BeginInit();
 		((System.ComponentModel.ISupportInitialize)this.pictureBox19).BeginInit();
@@ -1412,29 +1412,29 @@ public sealed partial class PlayerCardForm : BaseForm
 		this.pb.SizeMode = PictureBoxSizeMode.StretchImage;
 		this.pb.TabIndex = 145;
 		this.pb.TabStop = false;
-		// positionCombo and numberCombo live in panel15, which starts hidden, so neither can be
+		// cmbPosition and numberCombo live in pnlPlayerControl, which starts hidden, so neither can be
 		// used until that panel is shown.
-		this.positionCombo.BackColor = Color.FromArgb(229, 229, 229);
-		this.positionCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-		this.positionCombo.FlatStyle = FlatStyle.Flat;
-		this.positionCombo.Font = new Font(StringTable.Get(940296300), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-		this.positionCombo.ForeColor = Color.FromArgb(51, 51, 51);
-		this.positionCombo.FormattingEnabled = true;
-		this.positionCombo.Location = new Point(301, 2);
-		this.positionCombo.Name = StringTable.Get(940296181);
-		this.positionCombo.Size = new Size(56, 23);
-		this.positionCombo.TabIndex = 1;
+		this.cmbPosition.BackColor = Color.FromArgb(229, 229, 229);
+		this.cmbPosition.DropDownStyle = ComboBoxStyle.DropDownList;
+		this.cmbPosition.FlatStyle = FlatStyle.Flat;
+		this.cmbPosition.Font = new Font(StringTable.Get(940296300), 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+		this.cmbPosition.ForeColor = Color.FromArgb(51, 51, 51);
+		this.cmbPosition.FormattingEnabled = true;
+		this.cmbPosition.Location = new Point(301, 2);
+		this.cmbPosition.Name = StringTable.Get(940296181);
+		this.cmbPosition.Size = new Size(56, 23);
+		this.cmbPosition.TabIndex = 1;
 		// Parses the selected text as a Position member name, so every combo item must match an
 		// enum name exactly. Enum.Parse is case-sensitive here and throws ArgumentException on any
 		// other text. The parsed value is written to currentPlayer before the flag is checked, so
 		// even the first event changes the player.
-		this.positionCombo.SelectedIndexChanged += delegate(object sender, EventArgs e)
+		this.cmbPosition.SelectedIndexChanged += delegate(object sender, EventArgs e)
 		{
 			// SelectedItem is null when the index drops to -1, for example when the items are
 			// cleared. Skipping that case keeps the parse from running on a null item.
-			if (this.positionCombo.SelectedItem != null)
+			if (this.cmbPosition.SelectedItem != null)
 			{
-				this.currentPlayer.Position = (Position)Enum.Parse(typeof(Position), this.positionCombo.SelectedItem.ToString());
+				this.currentPlayer.Position = (Position)Enum.Parse(typeof(Position), this.cmbPosition.SelectedItem.ToString());
 				// posChanged gates the refresh. While it is false, the event only records the
 				// position and sets the flag. Each later event with a non-null selection also
 				// rebuilds the card through RefreshPlayerCard. This handler never sets the flag
@@ -1467,7 +1467,7 @@ public sealed partial class PlayerCardForm : BaseForm
 		this.numberCombo.Name = StringTable.Get(940056603);
 		this.numberCombo.Size = new Size(56, 23);
 		this.numberCombo.TabIndex = 154;
-		// Same two-stage pattern as positionCombo, with its own numChanged flag. The first
+		// Same two-stage pattern as cmbPosition, with its own numChanged flag. The first
 		// non-null selection stores the number without refreshing, and every later one refreshes
 		// the card.
 		this.numberCombo.SelectedIndexChanged += delegate(object sender, EventArgs e)
@@ -1677,15 +1677,15 @@ public sealed partial class PlayerCardForm : BaseForm
 		this.pictureBox9.TabIndex = 956;
 		this.pictureBox9.TabStop = false;
 		this.pictureBox9.Click += new EventHandler(this.OnFirstOptionClick);
-		this.panel15.BackColor = Color.Transparent;
-		this.panel15.Controls.Add(this.numberCombo);
-		this.panel15.Controls.Add(this.positionCombo);
-		this.panel15.Location = new Point(733, 214);
-		this.panel15.Name = StringTable.Get(940064486);
-		this.panel15.Size = new Size(354, 27);
-		this.panel15.TabIndex = 156;
-		// panel15 starts hidden, which keeps the number and position pickers off the card.
-		this.panel15.Visible = false;
+		this.pnlPlayerControl.BackColor = Color.Transparent;
+		this.pnlPlayerControl.Controls.Add(this.numberCombo);
+		this.pnlPlayerControl.Controls.Add(this.cmbPosition);
+		this.pnlPlayerControl.Location = new Point(733, 214);
+		this.pnlPlayerControl.Name = StringTable.Get(940064486);
+		this.pnlPlayerControl.Size = new Size(354, 27);
+		this.pnlPlayerControl.TabIndex = 156;
+		// pnlPlayerControl starts hidden, which keeps the number and position pickers off the card.
+		this.pnlPlayerControl.Visible = false;
 		// AutoEllipsis cuts text that overflows the 269x41 label and marks the cut with an
 		// ellipsis.
 		this.label123.AutoEllipsis = true;
@@ -2689,7 +2689,7 @@ public sealed partial class PlayerCardForm : BaseForm
 		this.Controls.Add(this.panel9);
 		this.Controls.Add(this.pictureBox9);
 		this.Controls.Add(this.pictureBox4);
-		this.Controls.Add(this.panel15);
+		this.Controls.Add(this.pnlPlayerControl);
 		this.Controls.Add(this.pictureBox6);
 		this.Controls.Add(this.spacerLine2);
 		this.Controls.Add(this.pictureBox32);
@@ -2828,7 +2828,7 @@ public sealed partial class PlayerCardForm : BaseForm
 		((System.ComponentModel.ISupportInitialize)this.pictureBox6).EndInit();
 		((System.ComponentModel.ISupportInitialize)this.pictureBox4).EndInit();
 		((System.ComponentModel.ISupportInitialize)this.pictureBox9).EndInit();
-		this.panel15.ResumeLayout(false);
+		this.pnlPlayerControl.ResumeLayout(false);
 		((System.ComponentModel.ISupportInitialize)this.pictureBox15).EndInit();
 		((System.ComponentModel.ISupportInitialize)this.pictureBox17).EndInit();
 		((System.ComponentModel.ISupportInitialize)this.pictureBox19).EndInit();

@@ -380,7 +380,7 @@ public sealed partial class PlayerCardForm : BaseForm
         if (currentPlayer.TeamID != 0)
             loggedIn = LeagueContext.GameSettings.GetTeamByID(currentPlayer.TeamID).LoggedIn;
         // The chained assignment sets all three controls to the same value.
-        pnlPlayerControl.Visible = cmbPosition.Visible = cmbUpdateJerseyNumber.Visible = loggedIn;
+        pnlPlayerControl.Visible = cmbPosition.Visible = numberCombo.Visible = loggedIn;
 
         // Only lblStat2 to lblStat6 change here. A position not listed leaves their text and
         // visibility as they were.
@@ -482,9 +482,9 @@ public sealed partial class PlayerCardForm : BaseForm
         {
             // Set Positions and Update
             cmbPosition.Items.Clear();
-            cmbUpdateJerseyNumber.Items.Clear();
+            numberCombo.Items.Clear();
             // The list holds 0 to 99 in order, so each item's index equals its jersey number.
-            for (int i = 0; i <= 99; i++) { cmbUpdateJerseyNumber.Items.Add(i.ToString()); }
+            for (int i = 0; i <= 99; i++) { numberCombo.Items.Add(i.ToString()); }
             // The first item is always the current position, followed by the positions the player
             // may switch to. QB has no alternative.
             switch (currentPlayer.Position)
@@ -570,7 +570,7 @@ public sealed partial class PlayerCardForm : BaseForm
             // FindStringExact returns -1, which leaves the combo with no selection.
             cmbPosition.SelectedIndex = cmbPosition.FindStringExact(currentPlayer.Position.ToString());
             // A number outside 0 to 99 finds no item and leaves the jersey combo unselected.
-            cmbUpdateJerseyNumber.SelectedIndex = cmbUpdateJerseyNumber.FindStringExact(currentPlayer.Number.ToString());
+            numberCombo.SelectedIndex = numberCombo.FindStringExact(currentPlayer.Number.ToString());
         }
         #endregion "Additional Control Setup"
 

@@ -273,7 +273,7 @@ public class PlayerCardTests
             Assert.Equal(42, rb.Number);
             Assert.StartsWith("42 ", Text(card, "lblPlayerName"));
 
-            ComboBox position = Get<ComboBox>(card, "positionCombo");
+            ComboBox position = Get<ComboBox>(card, "cmbPosition");
             position.SelectedIndex = position.FindStringExact(Constants.FullBack);
             Assert.Equal(Position.FB, rb.Position);
             Assert.EndsWith("(FB)", Text(card, "lblPlayerName"));
