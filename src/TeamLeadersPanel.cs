@@ -145,22 +145,22 @@ public sealed class TeamLeadersPanel : PanelBase
 		}
 		// Teams with no games played are left out of the ranking. If that leaves nobody, the whole
 		// league is used so the panel still fills.
-		List<Team> list = LeagueContext.GameSettings.Teams.Where(team => team.GamesPlayed > 0).ToList<Team>();
-		if (list.Count == 0)
+		List<Team> teams = LeagueContext.GameSettings.Teams.Where(team => team.GamesPlayed > 0).ToList();
+		if (teams.Count == 0)
 		{
-			list = LeagueContext.GameSettings.Teams.ToList<Team>();
+			teams = LeagueContext.GameSettings.Teams.ToList();
 		}
 		// Offense ranks descending, so the highest per-game value is listed first.
 		if (selectedView == StringTable.esa(940297142))
 		{
-			// Take(5) caps the list at five. When fewer teams exist, the list.Count >= i check
+			// Take(5) caps the list at five. When fewer teams exist, the teams.Count >= i check
 			// stops rows past the end of the list.
-			List<Team> pointsLeaders = list.OrderByDescending(team => team.SeasonStats.PointsForPerGame).Take(5).ToList<Team>();
+			List<Team> pointsLeaders = teams.OrderByDescending(team => team.SeasonStats.PointsForPerGame).Take(5).ToList();
 			PointsLogo.Image = pointsLeaders[0].TeamLogo;
 			PointsLogo.BackColor = pointsLeaders[0].TeamColor;
 			for (int i = 1; i <= 5; i++)
 			{
-				if (list.Count >= i)
+				if (teams.Count >= i)
 				{
 					// Rows are found by control name: a StringTable prefix plus the rank number.
 					// Renaming a row label in InitializeComponent breaks this lookup. All four
@@ -175,12 +175,12 @@ public sealed class TeamLeadersPanel : PanelBase
 					}
 				}
 			}
-			List<Team> yardsLeaders = list.OrderByDescending(team => team.SeasonStats.YardsForPerGame).Take(5).ToList<Team>();
+			List<Team> yardsLeaders = teams.OrderByDescending(team => team.SeasonStats.YardsForPerGame).Take(5).ToList();
 			YardsLogo.Image = yardsLeaders[0].TeamLogo;
 			YardsLogo.BackColor = yardsLeaders[0].TeamColor;
 			for (int i = 1; i <= 5; i++)
 			{
-				if (list.Count >= i)
+				if (teams.Count >= i)
 				{
 					Controls[StringTable.esa(940286676) + i].Text = yardsLeaders[i - 1].Abbreviation.ToUpper();
 					Controls[StringTable.esa(940286657) + i].Text = yardsLeaders[i - 1].SeasonStats.YardsForPerGame.ToString(StringTable.esa(940286639));
@@ -191,12 +191,12 @@ public sealed class TeamLeadersPanel : PanelBase
 					}
 				}
 			}
-			List<Team> passingLeaders = list.OrderByDescending(team => team.SeasonStats.PassingYardsPerGame).Take(5).ToList<Team>();
+			List<Team> passingLeaders = teams.OrderByDescending(team => team.SeasonStats.PassingYardsPerGame).Take(5).ToList();
 			PassingLogo.Image = passingLeaders[0].TeamLogo;
 			PassingLogo.BackColor = passingLeaders[0].TeamColor;
 			for (int i = 1; i <= 5; i++)
 			{
-				if (list.Count >= i)
+				if (teams.Count >= i)
 				{
 					Controls[StringTable.esa(940286704) + i].Text = passingLeaders[i - 1].Abbreviation.ToUpper();
 					Controls[StringTable.esa(940286690) + i].Text = passingLeaders[i - 1].SeasonStats.PassingYardsPerGame.ToString(StringTable.esa(940286639));
@@ -207,12 +207,12 @@ public sealed class TeamLeadersPanel : PanelBase
 					}
 				}
 			}
-			List<Team> rushingLeaders = list.OrderByDescending(team => team.SeasonStats.RushingYardsPerGame).Take(5).ToList<Team>();
+			List<Team> rushingLeaders = teams.OrderByDescending(team => team.SeasonStats.RushingYardsPerGame).Take(5).ToList();
 			RushingLogo.Image = rushingLeaders[0].TeamLogo;
 			RushingLogo.BackColor = rushingLeaders[0].TeamColor;
 			for (int i = 1; i <= 5; i++)
 			{
-				if (list.Count >= i)
+				if (teams.Count >= i)
 				{
 					Controls[StringTable.esa(940286700) + i].Text = rushingLeaders[i - 1].Abbreviation.ToUpper();
 					Controls[StringTable.esa(940286494) + i].Text = rushingLeaders[i - 1].SeasonStats.RushingYardsPerGame.ToString(StringTable.esa(940286639));
@@ -228,12 +228,12 @@ public sealed class TeamLeadersPanel : PanelBase
 		// than an else, so an unknown view draws nothing.
 		if (selectedView == StringTable.esa(940297092))
 		{
-			List<Team> pointsLeaders = list.OrderBy(team => team.SeasonStats.PointsAgainstPerGame).Take(5).ToList<Team>();
+			List<Team> pointsLeaders = teams.OrderBy(team => team.SeasonStats.PointsAgainstPerGame).Take(5).ToList();
 			PointsLogo.Image = pointsLeaders[0].TeamLogo;
 			PointsLogo.BackColor = pointsLeaders[0].TeamColor;
 			for (int i = 1; i <= 5; i++)
 			{
-				if (list.Count >= i)
+				if (teams.Count >= i)
 				{
 					Controls[StringTable.esa(940286642) + i].Text = pointsLeaders[i - 1].Abbreviation.ToUpper();
 					Controls[StringTable.esa(940286655) + i].Text = pointsLeaders[i - 1].SeasonStats.PointsAgainstPerGame.ToString(StringTable.esa(940286639));
@@ -244,12 +244,12 @@ public sealed class TeamLeadersPanel : PanelBase
 					}
 				}
 			}
-			List<Team> yardsLeaders = list.OrderBy(team => team.SeasonStats.YardsAgainstPerGame).Take(5).ToList<Team>();
+			List<Team> yardsLeaders = teams.OrderBy(team => team.SeasonStats.YardsAgainstPerGame).Take(5).ToList();
 			YardsLogo.Image = yardsLeaders[0].TeamLogo;
 			YardsLogo.BackColor = yardsLeaders[0].TeamColor;
 			for (int i = 1; i <= 5; i++)
 			{
-				if (list.Count >= i)
+				if (teams.Count >= i)
 				{
 					Controls[StringTable.esa(940286676) + i].Text = yardsLeaders[i - 1].Abbreviation.ToUpper();
 					Controls[StringTable.esa(940286657) + i].Text = yardsLeaders[i - 1].SeasonStats.YardsAgainstPerGame.ToString(StringTable.esa(940286639));
@@ -260,12 +260,12 @@ public sealed class TeamLeadersPanel : PanelBase
 					}
 				}
 			}
-			List<Team> passingLeaders = list.OrderBy(team => team.SeasonStats.PassingYardsAgainstPerGame).Take(5).ToList<Team>();
+			List<Team> passingLeaders = teams.OrderBy(team => team.SeasonStats.PassingYardsAgainstPerGame).Take(5).ToList();
 			PassingLogo.Image = passingLeaders[0].TeamLogo;
 			PassingLogo.BackColor = passingLeaders[0].TeamColor;
 			for (int i = 1; i <= 5; i++)
 			{
-				if (list.Count >= i)
+				if (teams.Count >= i)
 				{
 					Controls[StringTable.esa(940286704) + i].Text = passingLeaders[i - 1].Abbreviation.ToUpper();
 					Controls[StringTable.esa(940286690) + i].Text = passingLeaders[i - 1].SeasonStats.PassingYardsAgainstPerGame.ToString(StringTable.esa(940286639));
@@ -276,12 +276,12 @@ public sealed class TeamLeadersPanel : PanelBase
 					}
 				}
 			}
-			List<Team> rushingLeaders = list.OrderBy(team => team.SeasonStats.RushingYardsAgainstPerGame).Take(5).ToList<Team>();
+			List<Team> rushingLeaders = teams.OrderBy(team => team.SeasonStats.RushingYardsAgainstPerGame).Take(5).ToList();
 			RushingLogo.Image = rushingLeaders[0].TeamLogo;
 			RushingLogo.BackColor = rushingLeaders[0].TeamColor;
 			for (int i = 1; i <= 5; i++)
 			{
-				if (list.Count >= i)
+				if (teams.Count >= i)
 				{
 					Controls[StringTable.esa(940286700) + i].Text = rushingLeaders[i - 1].Abbreviation.ToUpper();
 					Controls[StringTable.esa(940286494) + i].Text = rushingLeaders[i - 1].SeasonStats.RushingYardsAgainstPerGame.ToString(StringTable.esa(940286639));
