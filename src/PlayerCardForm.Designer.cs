@@ -60,10 +60,10 @@ public sealed partial class PlayerCardForm
 		lblPlayerOfWeek, lblOtherSchools;
 	private RatingBar progOverallRating, progRatingQB, progRatingRB, progRatingFB, progRatingWR,
 		progRatingTE, progRatingG, progRatingT, progRatingC, progRatingP, progRatingK, progRatingDT,
-		progRatingDE, progRatingLB, progRatingCB, progRatingSS, progRatingFS, lblRatingStrength,
-		lblRatingAgility, lblRatingArm, lblRatingSpeed, lblRatingHands, lblRatingIntelligence,
-		lblRatingAccuracy, lblRatingPass, lblRatingRun, lblRatingTackle, lblRatingEndurance,
-		lblRatingKickDist, lblRatingKickAccuracy, progLeadershipContent, progWorkEthicContent,
+		progRatingDE, progRatingLB, progRatingCB, progRatingSS, progRatingFS, progRatingStrength,
+		progRatingAgility, progRatingArm, progRatingSpeed, progRatingHands, progRatingIntelligence,
+		progRatingAccuracy, progRatingPass, progRatingRun, progRatingTackle, progRatingEndurance,
+		progRatingKickDist, progRatingKickAccuracy, progLeadershipContent, progWorkEthicContent,
 		progCompetitivnessContent, progTeamPlayerContent, progSportsmanshipContent, progSocialContent,
 		progMarketContent, progSecurityContent, progLoyaltyContent, progWinningContent,
 		progPlayingTimeContent, progLocationContent, progPrestigeContent, progPlayerMorale,
@@ -184,19 +184,19 @@ public sealed partial class PlayerCardForm
 		this.progRatingCB = NewBar();
 		this.progRatingSS = NewBar();
 		this.progRatingFS = NewBar();
-		this.lblRatingStrength = NewBar();
-		this.lblRatingAgility = NewBar();
-		this.lblRatingArm = NewBar();
-		this.lblRatingSpeed = NewBar();
-		this.lblRatingHands = NewBar();
-		this.lblRatingIntelligence = NewBar();
-		this.lblRatingAccuracy = NewBar();
-		this.lblRatingPass = NewBar();
-		this.lblRatingRun = NewBar();
-		this.lblRatingTackle = NewBar();
-		this.lblRatingEndurance = NewBar();
-		this.lblRatingKickDist = NewBar();
-		this.lblRatingKickAccuracy = NewBar();
+		this.progRatingStrength = NewBar();
+		this.progRatingAgility = NewBar();
+		this.progRatingArm = NewBar();
+		this.progRatingSpeed = NewBar();
+		this.progRatingHands = NewBar();
+		this.progRatingIntelligence = NewBar();
+		this.progRatingAccuracy = NewBar();
+		this.progRatingPass = NewBar();
+		this.progRatingRun = NewBar();
+		this.progRatingTackle = NewBar();
+		this.progRatingEndurance = NewBar();
+		this.progRatingKickDist = NewBar();
+		this.progRatingKickAccuracy = NewBar();
 		this.progLeadershipContent = NewBar();
 		this.progWorkEthicContent = NewBar();
 		this.progCompetitivnessContent = NewBar();
@@ -250,14 +250,14 @@ public sealed partial class PlayerCardForm
 			this.progRatingP, this.lblRatingK, this.progRatingK, this.lblRatingDT, this.progRatingDT,
 			this.lblRatingDE, this.progRatingDE, this.lblRatingLB, this.progRatingLB, this.lblRatingCB,
 			this.progRatingCB, this.lblRatingSS, this.progRatingSS, this.lblRatingFS, this.progRatingFS,
-			this.lblRatingStrengthContent, this.lblRatingStrength, this.lblRatingAgilityContent,
-			this.lblRatingAgility, this.lblRatingArmContent, this.lblRatingArm, this.lblRatingSpeedContent,
-			this.lblRatingSpeed, this.lblRatingHandsContent, this.lblRatingHands,
-			this.lblRatingIntelligenceContent, this.lblRatingIntelligence, this.lblRatingAccuracyContent,
-			this.lblRatingAccuracy, this.lblRatingPassContent, this.lblRatingPass, this.lblRatingRunContent,
-			this.lblRatingRun, this.lblRatingTackleContent, this.lblRatingTackle,
-			this.lblRatingEnduranceContent, this.lblRatingEndurance, this.lblRatingKickDistContent,
-			this.lblRatingKickDist, this.lblRatingKickAccuracyContent, this.lblRatingKickAccuracy,
+			this.lblRatingStrengthContent, this.progRatingStrength, this.lblRatingAgilityContent,
+			this.progRatingAgility, this.lblRatingArmContent, this.progRatingArm, this.lblRatingSpeedContent,
+			this.progRatingSpeed, this.lblRatingHandsContent, this.progRatingHands,
+			this.lblRatingIntelligenceContent, this.progRatingIntelligence, this.lblRatingAccuracyContent,
+			this.progRatingAccuracy, this.lblRatingPassContent, this.progRatingPass, this.lblRatingRunContent,
+			this.progRatingRun, this.lblRatingTackleContent, this.progRatingTackle,
+			this.lblRatingEnduranceContent, this.progRatingEndurance, this.lblRatingKickDistContent,
+			this.progRatingKickDist, this.lblRatingKickAccuracyContent, this.progRatingKickAccuracy,
 			this.lblLeadershipContent, this.progLeadershipContent, this.lblWorkEthicContent,
 			this.progWorkEthicContent, this.lblCompetitivenessContent, this.progCompetitivnessContent,
 			this.lblTeamPlayerContent, this.progTeamPlayerContent, this.lblSportsmanshipContent,
