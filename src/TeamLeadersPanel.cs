@@ -314,7 +314,7 @@ public sealed class TeamLeadersPanel : PanelBase
 	/// </summary>
 	private void InitializeComponent()
 	{
-		ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(TeamLeadersPanel));
+		ComponentResourceManager resources = new ComponentResourceManager(typeof(TeamLeadersPanel));
 		this.OffenseLabel = new Label();
 		this.DefenseLabel = new Label();
 		this.SelectionArrow = new PictureBox();
@@ -391,7 +391,7 @@ public sealed class TeamLeadersPanel : PanelBase
 			this.RefreshLeaders();
 		};
 		this.SelectionArrow.BackColor = Color.Transparent;
-		this.SelectionArrow.Image = (Image)componentResourceManager.GetObject(StringTable.esa(940296381));
+		this.SelectionArrow.Image = (Image)resources.GetObject(StringTable.esa(940296381));
 		this.SelectionArrow.Location = new Point(14, 83);
 		this.SelectionArrow.Name = StringTable.esa(940296406);
 		this.SelectionArrow.Size = new Size(22, 22);
@@ -732,7 +732,7 @@ public sealed class TeamLeadersPanel : PanelBase
 		this.RushingValue4.TextAlign = ContentAlignment.MiddleRight;
 		base.AutoScaleMode = AutoScaleMode.None;
 		this.BackColor = Color.Black;
-		this.BackgroundImage = (Image)componentResourceManager.GetObject(StringTable.esa(940297432));
+		this.BackgroundImage = (Image)resources.GetObject(StringTable.esa(940297432));
 		base.Controls.Add(this.RushingHeaderValue);
 		base.Controls.Add(this.RushingLogo);
 		base.Controls.Add(this.RushingLeaderName);
