@@ -81,10 +81,9 @@ public sealed partial class ConferenceEditorForm : BaseForm
                         !d.FileName.EndsWith(StringTable.esa(940301265), StringComparison.InvariantCultureIgnoreCase) &&
                         !d.FileName.EndsWith(StringTable.esa(940301276), StringComparison.InvariantCultureIgnoreCase))
                     { d.Dispose(); return; }
-                    string str = d.FileName;
-                    if (System.IO.File.Exists(str))
+                    if (System.IO.File.Exists(d.FileName))
                     {
-                        System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(str);
+                        System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(d.FileName);
                         // The bitmap goes through ResizeImage at 100 by 100 and is stored as the override,
                         // which RestoreOriginal can revert.
                         this.selectedConference.OverrideConferenceLogo = AppUtilities.ResizeImage(bmp, 100, 100);
