@@ -660,8 +660,8 @@ public sealed partial class PlayerCardForm : BaseForm
             {
                 // The offer is matched by TeamID against the viewing team's ID. No offer
                 // shows 0 interest.
-                SchoolOffer so = currentPlayer.Offers.Where(a => a.TeamID == team.TeamID).FirstOrDefault();
-                progReportInterest.SetProgress(so == null ? 0 : so.Interest);
+                SchoolOffer offer = currentPlayer.Offers.Where(a => a.TeamID == team.TeamID).FirstOrDefault();
+                progReportInterest.SetProgress(offer == null ? 0 : offer.Interest);
                 this.SetPosition(progReportInterest, true);
             }
             else
