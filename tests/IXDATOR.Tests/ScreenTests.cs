@@ -372,7 +372,7 @@ public class ScreenTests
         Assert.Equal(second.TeamID, LeagueContext.MainWindow.ShownTeamId);
     }
 
-    // DESIGN.md section 4: the rows are looked up by names built from hidden strings, which the
+    // The rows are looked up by names built from hidden strings, which the
     // stand-in store does not make equal to the designer's names, so no row is found.
     [Fact]
     public void TopPanelFindsNoRowByItsHiddenNameOnceALeagueExists()
