@@ -9,22 +9,6 @@ public static partial class AppUtilities
 	/// <summary>The positions of the defensive player of the game.</summary>
 	public static readonly Position[] AwardPositions = { Position.DE, Position.DT, Position.LB, Position.CB, Position.SS, Position.FS };
 
-	public static int RangeRandom(int min, int max)
-	{
-		return RandomNext(min, max);
-	}
-
-	public static int RandomNumber(int min, int max)
-	{
-		return RandomNext(min, max);
-	}
-
-	/// <summary>A random number from min to max.</summary>
-	public static double FloatRange(double min, double max)
-	{
-		return RandomRange(min, max);
-	}
-
 	/// <summary>A random team of the list.</summary>
 	public static Team RandomTeam(List<Team> teams)
 	{

@@ -105,8 +105,8 @@ public static partial class PlayResolver
 				player2.GameStats.PlayerOfGame = 1;
 				if (LeagueContext.GameSettings.PersonalitiesEnabled)
 				{
-					// The award bonus is RandomNumber(10, 20), clamped to 1 to 100.
-					player2.Personality.Morale += AppUtilities.RandomNumber(10, 20);
+					// The award bonus is RandomNext(10, 20), clamped to 1 to 100.
+					player2.Personality.Morale += AppUtilities.RandomNext(10, 20);
 					player2.Personality.Morale = AppUtilities.Clamp(player2.Personality.Morale, 1, 100);
 				}
 				IXDATOR.Message message = new IXDATOR.Message();
@@ -140,7 +140,7 @@ public static partial class PlayResolver
 				player3.GameStats.PlayerOfGame = 1;
 				if (LeagueContext.GameSettings.PersonalitiesEnabled)
 				{
-					player3.Personality.Morale += AppUtilities.RandomNumber(10, 20);
+					player3.Personality.Morale += AppUtilities.RandomNext(10, 20);
 					player3.Personality.Morale = AppUtilities.Clamp(player3.Personality.Morale, 1, 100);
 				}
 				IXDATOR.Message message1 = new IXDATOR.Message();
@@ -282,7 +282,7 @@ public static partial class PlayResolver
 						{
 							// Competitiveness sets the upper bound of the random morale swing:
 							// below 20 gives 3, 20 to 39 gives 5, 40 to 59 gives 7, 60 to 79 gives
-							// 10, and 80 or more gives 12. A player at 55 moves by RandomNumber(1,
+							// 10, and 80 or more gives 12. A player at 55 moves by RandomNext(1,
 							// 7). num2 is reassigned for every player before it is read, so no
 							// earlier player's value carries over.
 							bool flag21 = player5.Personality.Competitiveness < 20;
@@ -321,7 +321,7 @@ public static partial class PlayResolver
 							// Winners gain morale and losers lose it. Clamp keeps the result
 							// within 1 to 100, so a player at 98 who draws 7 ends at 100, and one
 							// at 3 who loses 5 ends at 1.
-							player5.Personality.Morale += AppUtilities.RandomNumber(1, num2);
+							player5.Personality.Morale += AppUtilities.RandomNext(1, num2);
 							player5.Personality.Morale = AppUtilities.Clamp(player5.Personality.Morale, 1, 100);
 						}
 					}
@@ -366,7 +366,7 @@ public static partial class PlayResolver
 									}
 								}
 							}
-							player6.Personality.Morale -= AppUtilities.RandomNumber(1, num2);
+							player6.Personality.Morale -= AppUtilities.RandomNext(1, num2);
 							player6.Personality.Morale = AppUtilities.Clamp(player6.Personality.Morale, 1, 100);
 						}
 						player6.GameStats.Losses++;
@@ -416,7 +416,7 @@ public static partial class PlayResolver
 									}
 								}
 							}
-							player7.Personality.Morale += AppUtilities.RandomNumber(1, num2);
+							player7.Personality.Morale += AppUtilities.RandomNext(1, num2);
 							player7.Personality.Morale = AppUtilities.Clamp(player7.Personality.Morale, 1, 100);
 						}
 						player7.GameStats.Wins++;
@@ -462,7 +462,7 @@ public static partial class PlayResolver
 									}
 								}
 							}
-							player8.Personality.Morale -= AppUtilities.RandomNumber(1, num2);
+							player8.Personality.Morale -= AppUtilities.RandomNext(1, num2);
 							player8.Personality.Morale = AppUtilities.Clamp(player8.Personality.Morale, 1, 100);
 						}
 						player8.GameStats.Losses++;
@@ -908,7 +908,7 @@ public static partial class PlayResolver
 									}
 								}
 							}
-							player13.Personality.Morale += AppUtilities.RandomNumber(1, num2);
+							player13.Personality.Morale += AppUtilities.RandomNext(1, num2);
 							player13.Personality.Morale = AppUtilities.Clamp(player13.Personality.Morale, 1, 100);
 						}
 						player13.GameStats.Wins++;
@@ -954,7 +954,7 @@ public static partial class PlayResolver
 									}
 								}
 							}
-							player14.Personality.Morale -= AppUtilities.RandomNumber(1, num2);
+							player14.Personality.Morale -= AppUtilities.RandomNext(1, num2);
 							player14.Personality.Morale = AppUtilities.Clamp(player14.Personality.Morale, 1, 100);
 						}
 						player14.GameStats.Losses++;
@@ -1004,7 +1004,7 @@ public static partial class PlayResolver
 									}
 								}
 							}
-							player15.Personality.Morale += AppUtilities.RandomNumber(1, num2);
+							player15.Personality.Morale += AppUtilities.RandomNext(1, num2);
 							player15.Personality.Morale = AppUtilities.Clamp(player15.Personality.Morale, 1, 100);
 						}
 						player15.GameStats.Wins++;
@@ -1050,7 +1050,7 @@ public static partial class PlayResolver
 									}
 								}
 							}
-							player16.Personality.Morale -= AppUtilities.RandomNumber(1, num2);
+							player16.Personality.Morale -= AppUtilities.RandomNext(1, num2);
 							player16.Personality.Morale = AppUtilities.Clamp(player16.Personality.Morale, 1, 100);
 						}
 						player16.GameStats.Losses++;

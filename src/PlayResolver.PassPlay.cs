@@ -99,7 +99,7 @@ public static partial class PlayResolver
         int morale = (LeagueContext.GameSettings.PersonalitiesEnabled ? player1.Personality.Morale : 90);
         // The second read happens only when the first target's chance is below 51. Intelligence
         // 70, Experience 20 and morale 90 give 99, so a 1..200 roll passes about half the time.
-        if (AppUtilities.RangeRandom(1, 200) < player1.Attributes.Intelligence + player1.Experience + morale / 10 && completionChance < 51)
+        if (AppUtilities.RandomNext(1, 200) < player1.Attributes.Intelligence + player1.Experience + morale / 10 && completionChance < 51)
         {
             Player strategyTarget1 = GetStrategyTarget(o, g.OffensiveTeam.StrategyPrimaryReceiver, g.OffensiveTeam.ActiveGamePlan);
             // The second target replaces the first only if strictly better. Otherwise, against a
@@ -111,13 +111,13 @@ public static partial class PlayResolver
             }
             else if (!d.IsBlitz)
             {
-                player1.Actions.Add(new Action(false, StringTable.Get(940245126), 0, 0, player1.X + (int)AppUtilities.FloatRange(-5d, 5d), player1.Y));
+                player1.Actions.Add(new Action(false, StringTable.Get(940245126), 0, 0, player1.X + (int)AppUtilities.RandomRange(-5d, 5d), player1.Y));
             }
             // Against a blitz, a chance of about Intelligence/8 percent removes OffensivePlayers[1]
             // from the target pool. The target is redrawn until it is someone else, and
             // OffensivePlayers[1] keeps only its first action, then moves to 3 units (one yard) behind
             // the line.
-            if (d.IsBlitz && AppUtilities.RangeRandom(1, 100) < player1.Intelligence / 8)
+            if (d.IsBlitz && AppUtilities.RandomNext(1, 100) < player1.Intelligence / 8)
             {
                 while (player.PlayerID == OffensivePlayers[1].PlayerID)
                 {
@@ -158,7 +158,7 @@ public static partial class PlayResolver
                     {
                         // The incompletion roll runs on every frame the passer still holds the
                         // ball, before the throw check below.
-                        if (!flag5 && AppUtilities.RangeRandom(1, 100) > completionChance)
+                        if (!flag5 && AppUtilities.RandomNext(1, 100) > completionChance)
                         {
                             if (!OvertimeStarted)
                             {
@@ -191,7 +191,7 @@ public static partial class PlayResolver
                                     player11.SeasonStats.Targeted += 1;
                                 }
                             }
-                            if (AppUtilities.RangeRandom(1, num5) > player.Attributes.Hands + player.Experience)
+                            if (AppUtilities.RandomNext(1, num5) > player.Attributes.Hands + player.Experience)
                             {
                                 playDatum1.Incompletion = true;
                                 playDatum1.BallStart = new PlayerCoordinate()
@@ -237,7 +237,7 @@ public static partial class PlayResolver
                                 {
                                     num6 += 5;
                                 }
-                                if (AppUtilities.RangeRandom(1, 100) + num6 > 60)
+                                if (AppUtilities.RandomNext(1, 100) + num6 > 60)
                                 {
                                     if (!OvertimeStarted)
                                     {
@@ -266,7 +266,7 @@ public static partial class PlayResolver
                         // A blitz read, made when Intelligence beats a 1..100 roll, lowers the
                         // throw bar by Intelligence/20.
                         int num7 = 0;
-                        if (d.IsBlitz && player1.Intelligence > AppUtilities.RangeRandom(1, 100))
+                        if (d.IsBlitz && player1.Intelligence > AppUtilities.RandomNext(1, 100))
                         {
                             num7 = player1.Intelligence / 20;
                         }
@@ -274,7 +274,7 @@ public static partial class PlayResolver
                         // Intelligence 80 the roll is 1..20 against 10, about half the frames, or
                         // about 70 percent with a blitz read (num7 4). At Intelligence 43 or below
                         // the roll can never pass 10 without a blitz read.
-                        if (!flag5 && 10 - num7 < AppUtilities.RangeRandom(1, player1.Attributes.Intelligence / 4))
+                        if (!flag5 && 10 - num7 < AppUtilities.RandomNext(1, player1.Attributes.Intelligence / 4))
                         {
                             playDatum1.BallStart = new PlayerCoordinate()
                             {
@@ -362,10 +362,10 @@ public static partial class PlayResolver
                             // with personalities off) + Intelligence + Experience. The drift is up
                             // to 15 - Intelligence/10 units, for example ±7 at Intelligence 80.
                             int currentFocusLevel = (LeagueContext.GameSettings.PersonalitiesEnabled ? first.Personality.Leadership : 80);
-                            if (AppUtilities.RangeRandom(1, 250) > currentFocusLevel + first.Attributes.Intelligence + first.Experience)
+                            if (AppUtilities.RandomNext(1, 250) > currentFocusLevel + first.Attributes.Intelligence + first.Experience)
                             {
                                 double single2 = 15 - first.Attributes.Intelligence / 10;
-                                first.Actions.Add(new Action(false, StringTable.Get(940245126), 0, 0, first.X + (int)AppUtilities.FloatRange(-single2, single2), first.Y));
+                                first.Actions.Add(new Action(false, StringTable.Get(940245126), 0, 0, first.X + (int)AppUtilities.RandomRange(-single2, single2), first.Y));
                             }
                         }
                         else if (first.HasBall && first.Position != Position.QB)
@@ -398,7 +398,7 @@ public static partial class PlayResolver
                                     {
                                         num8 += 10;
                                     }
-                                    if (AppUtilities.RangeRandom(1, first.Intelligence) > num8)
+                                    if (AppUtilities.RandomNext(1, first.Intelligence) > num8)
                                     {
                                         // Cuts are tried only 15 to 60 units (5 to 20 yards) past
                                         // the line, and only with the covering defender deeper
@@ -412,12 +412,12 @@ public static partial class PlayResolver
                                                 Player defender1 = GetCoveringDefender(first);
                                                 if (defender1.Y > first.Y)
                                                 {
-                                                    int num9 = AppUtilities.RangeRandom(3, 10);
+                                                    int num9 = AppUtilities.RandomNext(3, 10);
                                                     if (defender1.X > first.X)
                                                     {
-                                                        num9 = AppUtilities.RangeRandom(-10, -3);
+                                                        num9 = AppUtilities.RandomNext(-10, -3);
                                                     }
-                                                    int num10 = AppUtilities.RangeRandom(4, 8);
+                                                    int num10 = AppUtilities.RandomNext(4, 8);
                                                     first.Actions.Add(new Action(false, StringTable.Get(940245126), 0, 0, first.X + num9, first.Y + num10));
                                                 }
                                             }
@@ -524,7 +524,7 @@ public static partial class PlayResolver
                     if (num1 <= 5 && GetFormationPosition(DefensivePlayers.IndexOf(player3), d.Formation) == Position.LB)
                     {
                         int positionSkill = player3.GetPositionSkill(Position.LB);
-                        if (positionSkill < 60 && AppUtilities.RangeRandom(1, player3.Intelligence) < 15)
+                        if (positionSkill < 60 && AppUtilities.RandomNext(1, player3.Intelligence) < 15)
                         {
                             player3.CurrentAction = StringTable.Get(940245177);
                         }
@@ -611,7 +611,7 @@ public static partial class PlayResolver
                                 {
                                     // Marks the first action complete with a chance of about
                                     // Agility × 0.8 percent.
-                                    if (AppUtilities.RangeRandom(1, 100) >= player3.Agility * 0.8)
+                                    if (AppUtilities.RandomNext(1, 100) >= player3.Agility * 0.8)
                                     {
                                         break;
                                     }
@@ -624,14 +624,14 @@ public static partial class PlayResolver
                                     // up adds a -2..2 unit drift each way, under 10 picks a new
                                     // best target, and the middle range follows the carrier only
                                     // past the line.
-                                    int num5 = AppUtilities.RangeRandom(1, 100);
+                                    int num5 = AppUtilities.RandomNext(1, 100);
                                     if (player.HasBall)
                                     {
                                         player3.TargetPlayer = player;
                                     }
                                     else if (num5 >= 75)
                                     {
-                                        player3.Actions.Add(new Action(false, StringTable.Get(940231848), 0, 2, -2 + AppUtilities.RangeRandom(0, 4), -2 + AppUtilities.RangeRandom(0, 4)));
+                                        player3.Actions.Add(new Action(false, StringTable.Get(940231848), 0, 2, -2 + AppUtilities.RandomNext(0, 4), -2 + AppUtilities.RandomNext(0, 4)));
                                     }
                                     else if (num5 < 10)
                                     {
@@ -759,9 +759,9 @@ public static partial class PlayResolver
                                             player3.Actions.Add(new Action(false, StringTable.Get(940231848), 0, 3, 0f, LineOfScrimmageY + 35 - player3.Y));
                                         }
                                     }
-                                    else if (AppUtilities.RangeRandom(1, 100) > 80)
+                                    else if (AppUtilities.RandomNext(1, 100) > 80)
                                     {
-                                        player3.Actions.Add(new Action(false, StringTable.Get(940231848), 0, 3, AppUtilities.RangeRandom(-2, 2), AppUtilities.RangeRandom(-2, 2)));
+                                        player3.Actions.Add(new Action(false, StringTable.Get(940231848), 0, 3, AppUtilities.RandomNext(-2, 2), AppUtilities.RandomNext(-2, 2)));
                                     }
                                     else
                                     {
@@ -775,7 +775,7 @@ public static partial class PlayResolver
                                     // With a RunSupport line role, in the first 2 frames a
                                     // 1..Intelligence roll under 10 skips this frame's chase;
                                     // otherwise the defender rushes the passer.
-                                    if (g.DefensiveTeam.ActiveGamePlan.DLRole == DLRole.RunSupport && AppUtilities.RangeRandom(1, player3.Intelligence) < 10 && num1 < 3)
+                                    if (g.DefensiveTeam.ActiveGamePlan.DLRole == DLRole.RunSupport && AppUtilities.RandomNext(1, player3.Intelligence) < 10 && num1 < 3)
                                     {
                                         break;
                                     }
@@ -787,7 +787,7 @@ public static partial class PlayResolver
                                 {
                                     // Before the catch this goes after the passer about 60 percent
                                     // of frames and after OffensivePlayers[1] otherwise.
-                                    player3.TargetPlayer = (player.HasBall ? player : (AppUtilities.RangeRandom(1, 100) > 40 ? player1 : OffensivePlayers[1]));
+                                    player3.TargetPlayer = (player.HasBall ? player : (AppUtilities.RandomNext(1, 100) > 40 ? player1 : OffensivePlayers[1]));
                                     ChasePlayer(player3, num1, o);
                                     break;
                                 }
@@ -803,7 +803,7 @@ public static partial class PlayResolver
                     if (flag10)
                     {
                         player3.CurrentAction = currentAction;
-                        if (AppUtilities.RangeRandom(1, player3.Agility) > 20)
+                        if (AppUtilities.RandomNext(1, player3.Agility) > 20)
                         {
                             player3.Actions.RemoveAll(MatchActionSecond);
                         }
@@ -879,7 +879,7 @@ public static partial class PlayResolver
                             // units forward before the spot is used.
                             if (state.BallCarrier.Y <= 1f)
                             {
-                                state.BallCarrier.Y += AppUtilities.RangeRandom(0, 6);
+                                state.BallCarrier.Y += AppUtilities.RandomNext(0, 6);
                             }
                             // Before the catch the carrier is always the passer, so this branch is
                             // the passer caught behind the line. Tackled at or past the line, he
@@ -914,7 +914,7 @@ public static partial class PlayResolver
                                     // changes num11 itself.
                                     num12 = Math.Min(5, player1.Intelligence / 15);
                                 }
-                                if (d.IsBlitz && player1.Attributes.Intelligence + num12 > 70 && AppUtilities.RangeRandom(1, player1.Attributes.Intelligence) > 50)
+                                if (d.IsBlitz && player1.Attributes.Intelligence + num12 > 70 && AppUtilities.RandomNext(1, player1.Attributes.Intelligence) > 50)
                                 {
                                     num11 -= player1.Attributes.Intelligence / 6;
                                 }
@@ -936,7 +936,7 @@ public static partial class PlayResolver
                                 // A throwaway is possible only while StartingQuarter is below 3.
                                 // It counts an attempt but no tackle, sack or yards, because yards
                                 // is forced to 0 later.
-                                if (StartingQuarter < 3 && AppUtilities.RangeRandom(1, 100) > num11)
+                                if (StartingQuarter < 3 && AppUtilities.RandomNext(1, 100) > num11)
                                 {
                                     flag4 = true;
                                     ClockResetRequested = true;
@@ -997,7 +997,7 @@ public static partial class PlayResolver
                     }
                     // A defender who did not tackle comes off his block with a chance of about
                     // Strength percent.
-                    if (AppUtilities.RangeRandom(1, 100) < player5.Attributes.Strength)
+                    if (AppUtilities.RandomNext(1, 100) < player5.Attributes.Strength)
                     {
                         player5.EngagedInBlock = false;
                     }
@@ -1161,10 +1161,10 @@ public static partial class PlayResolver
                 // not be empty. With personalities on, a 1..150 roll above Agility +
                 // Competitiveness redraws once.
                 List<Player> players1 = OffensivePlayers.Concat(DefensivePlayers).Where(state.IsFumbleRecoverer).ToList();
-                Player item4 = players1[AppUtilities.RangeRandom(0, players1.Count - 1)];
-                if (LeagueContext.GameSettings.PersonalitiesEnabled && AppUtilities.RangeRandom(1, 150) > item4.Agility + item4.Personality.Competitiveness)
+                Player item4 = players1[AppUtilities.RandomNext(0, players1.Count - 1)];
+                if (LeagueContext.GameSettings.PersonalitiesEnabled && AppUtilities.RandomNext(1, 150) > item4.Agility + item4.Personality.Competitiveness)
                 {
-                    item4 = players1[AppUtilities.RangeRandom(0, players1.Count - 1)];
+                    item4 = players1[AppUtilities.RandomNext(0, players1.Count - 1)];
                 }
                 // Replay frames picked by the context get the ball reassigned to the recoverer.
                 if (!LeagueContext.GameSettings.DisablePlayDisplay)
@@ -1268,10 +1268,10 @@ public static partial class PlayResolver
                 if (flag6)
                 {
                     List<Player> players2 = OffensivePlayers.Concat(DefensivePlayers).Where(state.IsCatchFumbleRecoverer).ToList();
-                    Player item5 = players2[AppUtilities.RangeRandom(0, players2.Count - 1)];
-                    if (LeagueContext.GameSettings.PersonalitiesEnabled && AppUtilities.RangeRandom(1, 150) > item5.Agility + item5.Personality.Competitiveness)
+                    Player item5 = players2[AppUtilities.RandomNext(0, players2.Count - 1)];
+                    if (LeagueContext.GameSettings.PersonalitiesEnabled && AppUtilities.RandomNext(1, 150) > item5.Agility + item5.Personality.Competitiveness)
                     {
-                        item5 = players2[AppUtilities.RangeRandom(0, players2.Count - 1)];
+                        item5 = players2[AppUtilities.RandomNext(0, players2.Count - 1)];
                     }
                     if (!OvertimeStarted)
                     {
