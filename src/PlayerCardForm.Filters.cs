@@ -27,11 +27,6 @@ public sealed partial class PlayerCardForm : BaseForm
         return target.PlayerID == currentPlayer.PlayerID;
     }
 
-    private bool IsCurrentPlayerTarget(TargetPlayer target)
-    {
-        return target.PlayerID == currentPlayer.PlayerID;
-    }
-
     private static bool IsActivelyRecruiting(SchoolOffer offer)
     {
         return offer.ActiveRecruiting;
@@ -66,16 +61,6 @@ public sealed partial class PlayerCardForm : BaseForm
     {
         // For int, Equals gives the same result as ==.
         return playerId.Equals(currentPlayer.PlayerID);
-    }
-
-    private static bool IsTeamSignedIn(Team team)
-    {
-        return team.LoggedIn;
-    }
-
-    private bool MatchesPlayerId(int playerId)
-    {
-        return playerId == currentPlayer.PlayerID;
     }
 
     private sealed class TeamContext

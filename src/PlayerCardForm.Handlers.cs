@@ -108,7 +108,7 @@ public sealed partial class PlayerCardForm
     /// </summary>
     private Team GetUserTeam()
     {
-        Team team = LeagueContext.GameSettings.Teams.FirstOrDefault(IsTeamSignedIn);
+        Team team = LeagueContext.GameSettings.Teams.FirstOrDefault(IsTeamLoggedIn);
         if (LeagueContext.GameSettings.LeagueType == LeagueType.Standard)
             team = LeagueContext.GetNcaaTeam();
         return team;
@@ -128,7 +128,7 @@ public sealed partial class PlayerCardForm
     {
         Team team = this.GetUserTeam();
         if (team != null)
-            team.WatchList.RemoveAll(this.MatchesPlayerId);
+            team.WatchList.RemoveAll(this.IsPlayerId);
         this.RefreshPlayerCard();
     }
 

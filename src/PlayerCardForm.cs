@@ -605,7 +605,7 @@ public sealed partial class PlayerCardForm : BaseForm
             bool interviewed = false;
             TargetPlayer targetPlayer = null;
             if (team != null)
-                targetPlayer = team.RecruitingCenter.TargetPlayers.FirstOrDefault(IsCurrentPlayerTarget);
+                targetPlayer = team.RecruitingCenter.TargetPlayers.FirstOrDefault(IsCurrentTarget);
             // Only a completed interview unlocks the personality values. Any other status blanks
             // them below.
             if ((targetPlayer != null) && (targetPlayer.Interview == InterviewStatus.Completed))
